@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using System.Reflection;
-using LastUseData;
 using System.Text;
 
 namespace MeterView_XL
@@ -12,8 +11,8 @@ namespace MeterView_XL
     {       
         private void butLogSetSave_Click(object sender, EventArgs e)
         {
-            LastData.PCLogFile = PCLogFile;
-            LastData.PCLogInterval = dtpPCLogInterval.Text;
+            LastUseData.LastData.PCLogFile = PCLogFile;
+            LastUseData.LastData.PCLogInterval = dtpPCLogInterval.Text;
             // PCLogInterval holds ten times the seconds value from dtp_string_to_seconds. For
             // example, 90 seconds is stored as 900.
             PCLogInterval = (dtp_string_to_seconds(dtpPCLogInterval.Text) * 10);
@@ -35,7 +34,7 @@ namespace MeterView_XL
                 PCLogFlags |= 0x10;
             if (chkLogRLRunTime.Checked)
                 PCLogFlags |= 0x20;
-            LastData.PCLogFlags = PCLogFlags;
+            LastUseData.LastData.PCLogFlags = PCLogFlags;
             // A new header is requested only when the set of logged columns changes. Changing only
             // the file or the interval keeps the current header.
             if (flags != PCLogFlags)
@@ -336,7 +335,7 @@ namespace MeterView_XL
             // The stop state is saved to LastData. The log fields become editable again only while
             // logging is stopped.
             PCLogStart = false;
-            LastData.PCLogStart = PCLogStart;
+            LastUseData.LastData.PCLogStart = PCLogStart;
             panPCLogFields.Enabled = true;
             // Giving the start button the stop button's color shows that logging is no longer
             // active.
@@ -723,7 +722,7 @@ namespace MeterView_XL
             // Labels are restored from the saved copy. Row 0 is never touched.
             for(int row = 1;row < MainReadingListSize; row++)
             {
-                LabelEditField[row].Text = LastData.ReadingLabels[row];
+                LabelEditField[row].Text = LastUseData.LastData.ReadingLabels[row];
             }
         }
         

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Xml.Serialization;
 using System.IO.Ports;
-using PORTSETTINGS;
-using UsbSupport;
-using CommSup;
 
 
 namespace MeterView_XL
@@ -484,8 +481,8 @@ namespace MeterView_XL
             // The model name must be at least five characters long. Character 3 is passed on for
             // the picture, and everything from character 4 on chooses the layout. For a name
             // "ABCD22", "D" and "22" are used.
-            TELNODORModelName = ScrnSup.get_TELNODOR_model_name(locType, out PV1Precision, out PV2Precision);
-            load_meter_image(TELNODORModelName.Substring(3, 1));
+            PDCModelName = ScrnSup.get_PDC_model_name(locType, out PV1Precision, out PV2Precision);
+            load_meter_image(PDCModelName.Substring(3, 1));
 
             // These defaults are set before the switch so that a model loaded earlier leaves
             // nothing behind. Cases change only what differs. A suffix with no case keeps these
@@ -499,7 +496,7 @@ namespace MeterView_XL
             lblLabel4.Text = "PV1 percent";
             lblKFactLabel.Visible = false;
 
-            switch (TELNODORModelName.Substring(4))
+            switch (PDCModelName.Substring(4))
             {
                 case "02":
                 case "06":

@@ -361,7 +361,7 @@ namespace MeterView_XL
                                     // disabled. They are re-enabled when the READ_LOG reply is
                                     // handled.
                                     CmdData[0] = RestartLog;
-                                    CommServ.send_command((int)LogCommand, CmdData, 1);
+                                    CommServ.send_command(LogCommand, CmdData, 1);
                                     QueueState = PROC_QUEUE_STATES.PQ_WF_RESPONSE;
                                     ShowStatus.show_status("LogDownload", "Log download in progress, please wait", "Log Download", "Cancel");
                                     panAdvanceScreen.Enabled = false;
@@ -477,7 +477,7 @@ namespace MeterView_XL
 
                                     // If this check was queued ahead of a protected action, finish
                                     // that action now that the lock state is known.
-                                    if (PreChkFlag != TRY_PW_FUNCTIONS.TPW_NONE) finish_PW_check(PreChkFlag);
+                                    if (PreChkFlag != TRY_PW_FUNCTIONS.TPW_IDLE) finish_PW_check(PreChkFlag);
 
                                     break;
 

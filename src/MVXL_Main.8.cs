@@ -17,7 +17,7 @@ namespace MeterView_XL
 			{
 				// double.Parse follows the current culture's decimal separator and throws on text
 				// it cannot read, so it runs only after a 0 result.
-				MVXL_Main.ScrnSup.CF_Rly2Setpoint = double.Parse(this.txtROutSet2.Text);
+				ScrnSup.CF_Rly2Setpoint = double.Parse(this.txtROutSet2.Text);
 				e.Handled = true;
 				return;
 			}
@@ -34,7 +34,7 @@ namespace MeterView_XL
 			// any other result leaves the setting at its old value.
 			if (this.handle_numeric_entry(this.txtROutSet2, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2Setpoint = double.Parse(this.txtROutSet2.Text);
+				ScrnSup.CF_Rly2Setpoint = double.Parse(this.txtROutSet2.Text);
 			}
 		}
 
@@ -43,7 +43,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtROutReset2, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2Resetpoint = double.Parse(this.txtROutReset2.Text);
+				ScrnSup.CF_Rly2Resetpoint = double.Parse(this.txtROutReset2.Text);
 				e.Handled = true;
 				return;
 			}
@@ -58,7 +58,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtROutReset2, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2Resetpoint = double.Parse(this.txtROutReset2.Text);
+				ScrnSup.CF_Rly2Resetpoint = double.Parse(this.txtROutReset2.Text);
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace MeterView_XL
 			{
 				// uint.Parse throws on a sign, a fraction or anything past 4294967295, so the text
 				// must be a whole non-negative number of seconds when this runs.
-				MVXL_Main.ScrnSup.CF_Rly1DelayOnSec = uint.Parse(this.txtROutOnDelay1.Text);
+				ScrnSup.CF_Rly1DelayOnSec = uint.Parse(this.txtROutOnDelay1.Text);
 				e.Handled = true;
 				return;
 			}
@@ -84,7 +84,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtROutOnDelay1, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly1DelayOnSec = uint.Parse(this.txtROutOnDelay1.Text);
+				ScrnSup.CF_Rly1DelayOnSec = uint.Parse(this.txtROutOnDelay1.Text);
 			}
 		}
 
@@ -93,7 +93,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtROutOffDelay1, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly1DelayOffSec = uint.Parse(this.txtROutOffDelay1.Text);
+				ScrnSup.CF_Rly1DelayOffSec = uint.Parse(this.txtROutOffDelay1.Text);
 				e.Handled = true;
 				return;
 			}
@@ -108,7 +108,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtROutOffDelay1, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly1DelayOffSec = uint.Parse(this.txtROutOffDelay1.Text);
+				ScrnSup.CF_Rly1DelayOffSec = uint.Parse(this.txtROutOffDelay1.Text);
 			}
 		}
 
@@ -117,7 +117,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtROutOnDelay2, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2DelayOnSec = uint.Parse(this.txtROutOnDelay2.Text);
+				ScrnSup.CF_Rly2DelayOnSec = uint.Parse(this.txtROutOnDelay2.Text);
 				e.Handled = true;
 				return;
 			}
@@ -132,7 +132,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtROutOnDelay2, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2DelayOnSec = uint.Parse(this.txtROutOnDelay2.Text);
+				ScrnSup.CF_Rly2DelayOnSec = uint.Parse(this.txtROutOnDelay2.Text);
 			}
 		}
 
@@ -141,7 +141,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtROutOffDelay2, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2DelayOffSec = uint.Parse(this.txtROutOffDelay2.Text);
+				ScrnSup.CF_Rly2DelayOffSec = uint.Parse(this.txtROutOffDelay2.Text);
 				e.Handled = true;
 				return;
 			}
@@ -156,7 +156,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtROutOffDelay2, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2DelayOffSec = uint.Parse(this.txtROutOffDelay2.Text);
+				ScrnSup.CF_Rly2DelayOffSec = uint.Parse(this.txtROutOffDelay2.Text);
 			}
 		}
 
@@ -164,24 +164,24 @@ namespace MeterView_XL
 		{
 			// The combo index is the decimal-place count. SS[0] holds PV1's current DP and is set
 			// to match CF_PV1DP before update_units redraws the units.
-			MVXL_Main.ScrnSup.CF_PV1DP = (byte)this.cboRateDP.SelectedIndex;
-			MVXL_Main.ScrnSup.SS[0].CurrentDP = MVXL_Main.ScrnSup.CF_PV1DP;
+			ScrnSup.CF_PV1DP = (byte)this.cboRateDP.SelectedIndex;
+			ScrnSup.SS[0].CurrentDP = ScrnSup.CF_PV1DP;
 			this.update_units();
 		}
 
 		private void cboTotalDP_SelectionChangeCommitted_1(object sender, System.EventArgs e)
 		{
-			MVXL_Main.ScrnSup.CF_TotalDP = (byte)this.cboTotalDP.SelectedIndex;
+			ScrnSup.CF_TotalDP = (byte)this.cboTotalDP.SelectedIndex;
 			// SS[2] carries the total's DP; SS[1] carries PV2's and SS[3] the grand total's in the
 			// neighbouring handlers.
-			MVXL_Main.ScrnSup.SS[2].CurrentDP = MVXL_Main.ScrnSup.CF_TotalDP;
+			ScrnSup.SS[2].CurrentDP = ScrnSup.CF_TotalDP;
 			this.update_units();
 		}
 
 		private void cboGTotalDP_SelectionChangeCommitted_1(object sender, System.EventArgs e)
 		{
-			MVXL_Main.ScrnSup.CF_GTotalDP = (byte)this.cboGTotalDP.SelectedIndex;
-			MVXL_Main.ScrnSup.SS[3].CurrentDP = MVXL_Main.ScrnSup.CF_GTotalDP;
+			ScrnSup.CF_GTotalDP = (byte)this.cboGTotalDP.SelectedIndex;
+			ScrnSup.SS[3].CurrentDP = ScrnSup.CF_GTotalDP;
 			this.update_units();
 		}
 
@@ -190,15 +190,15 @@ namespace MeterView_XL
 			// The relay screen is rearranged from the current function and alarm maps before the
 			// new sample mode is stored. The third argument is true for relay 1 and false for
 			// relay 2.
-			this.fix_relay_out_screen(MVXL_Main.ScrnSup.ROut1FuncMap[this.cboROutFunction1.SelectedIndex], MVXL_Main.ScrnSup.ROut1AlarmMap[this.cboROutAlarm1.SelectedIndex], true, false);
-			MVXL_Main.ScrnSup.CF_Rly1SampleMode = (byte)this.cboRly1SampleMode.SelectedIndex;
+			this.fix_relay_out_screen(ScrnSup.ROut1FuncMap[this.cboROutFunction1.SelectedIndex], ScrnSup.ROut1AlarmMap[this.cboROutAlarm1.SelectedIndex], true, false);
+			ScrnSup.CF_Rly1SampleMode = (byte)this.cboRly1SampleMode.SelectedIndex;
 			this.update_units();
 		}
 
 		private void cboRly2SampleMode_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-			this.fix_relay_out_screen(MVXL_Main.ScrnSup.ROut2FuncMap[this.cboROutFunction2.SelectedIndex], MVXL_Main.ScrnSup.ROut2AlarmMap[this.cboROutAlarm2.SelectedIndex], false, false);
-			MVXL_Main.ScrnSup.CF_Rly2SampleMode = (byte)this.cboRly2SampleMode.SelectedIndex;
+			this.fix_relay_out_screen(ScrnSup.ROut2FuncMap[this.cboROutFunction2.SelectedIndex], ScrnSup.ROut2AlarmMap[this.cboROutAlarm2.SelectedIndex], false, false);
+			ScrnSup.CF_Rly2SampleMode = (byte)this.cboRly2SampleMode.SelectedIndex;
 		}
 
 		private void txtRly1SampleCount_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -208,7 +208,7 @@ namespace MeterView_XL
 			{
 				// The sample count is kept as a float, unlike the whole-second delay, timer and
 				// sample-time settings.
-				MVXL_Main.ScrnSup.CF_Rly1SampCount = float.Parse(this.txtRly1SampleCount.Text);
+				ScrnSup.CF_Rly1SampCount = float.Parse(this.txtRly1SampleCount.Text);
 				e.Handled = true;
 				return;
 			}
@@ -223,7 +223,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtRly1SampleCount, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly1SampCount = float.Parse(this.txtRly1SampleCount.Text);
+				ScrnSup.CF_Rly1SampCount = float.Parse(this.txtRly1SampleCount.Text);
 			}
 		}
 
@@ -232,7 +232,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtRly2SampleCount, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2SampCount = float.Parse(this.txtRly2SampleCount.Text);
+				ScrnSup.CF_Rly2SampCount = float.Parse(this.txtRly2SampleCount.Text);
 				e.Handled = true;
 				return;
 			}
@@ -247,7 +247,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtRly2SampleCount, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2SampCount = float.Parse(this.txtRly2SampleCount.Text);
+				ScrnSup.CF_Rly2SampCount = float.Parse(this.txtRly2SampleCount.Text);
 			}
 		}
 
@@ -256,7 +256,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtRly1SampleTime, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly1SampleTimeSec = uint.Parse(this.txtRly1SampleTime.Text);
+				ScrnSup.CF_Rly1SampleTimeSec = uint.Parse(this.txtRly1SampleTime.Text);
 				e.Handled = true;
 				return;
 			}
@@ -271,7 +271,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtRly1SampleTime, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly1SampleTimeSec = uint.Parse(this.txtRly1SampleTime.Text);
+				ScrnSup.CF_Rly1SampleTimeSec = uint.Parse(this.txtRly1SampleTime.Text);
 			}
 		}
 
@@ -280,7 +280,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtRly2SampleTime, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2SampleTimeSec = uint.Parse(this.txtRly2SampleTime.Text);
+				ScrnSup.CF_Rly2SampleTimeSec = uint.Parse(this.txtRly2SampleTime.Text);
 				e.Handled = true;
 				return;
 			}
@@ -295,7 +295,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtRly2SampleTime, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2SampleTimeSec = uint.Parse(this.txtRly2SampleTime.Text);
+				ScrnSup.CF_Rly2SampleTimeSec = uint.Parse(this.txtRly2SampleTime.Text);
 			}
 		}
 
@@ -304,7 +304,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtROutTimerOn1, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly1TimerOnSec = uint.Parse(this.txtROutTimerOn1.Text);
+				ScrnSup.CF_Rly1TimerOnSec = uint.Parse(this.txtROutTimerOn1.Text);
 				e.Handled = true;
 				return;
 			}
@@ -319,7 +319,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtROutTimerOn1, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly1TimerOnSec = uint.Parse(this.txtROutTimerOn1.Text);
+				ScrnSup.CF_Rly1TimerOnSec = uint.Parse(this.txtROutTimerOn1.Text);
 			}
 		}
 
@@ -328,7 +328,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtROutTimerOn2, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2TimerOnSec = uint.Parse(this.txtROutTimerOn2.Text);
+				ScrnSup.CF_Rly2TimerOnSec = uint.Parse(this.txtROutTimerOn2.Text);
 				e.Handled = true;
 				return;
 			}
@@ -343,7 +343,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtROutTimerOn2, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2TimerOnSec = uint.Parse(this.txtROutTimerOn2.Text);
+				ScrnSup.CF_Rly2TimerOnSec = uint.Parse(this.txtROutTimerOn2.Text);
 			}
 		}
 
@@ -352,7 +352,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtROutTimerOff1, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly1TimerOffSec = uint.Parse(this.txtROutTimerOff1.Text);
+				ScrnSup.CF_Rly1TimerOffSec = uint.Parse(this.txtROutTimerOff1.Text);
 				e.Handled = true;
 				return;
 			}
@@ -367,7 +367,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtROutTimerOff1, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly1TimerOffSec = uint.Parse(this.txtROutTimerOff1.Text);
+				ScrnSup.CF_Rly1TimerOffSec = uint.Parse(this.txtROutTimerOff1.Text);
 			}
 		}
 
@@ -376,7 +376,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtROutTimerOff2, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2TimerOffSec = uint.Parse(this.txtROutTimerOff2.Text);
+				ScrnSup.CF_Rly2TimerOffSec = uint.Parse(this.txtROutTimerOff2.Text);
 				e.Handled = true;
 				return;
 			}
@@ -391,7 +391,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtROutTimerOff2, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2TimerOffSec = uint.Parse(this.txtROutTimerOff2.Text);
+				ScrnSup.CF_Rly2TimerOffSec = uint.Parse(this.txtROutTimerOff2.Text);
 			}
 		}
 
@@ -401,42 +401,42 @@ namespace MeterView_XL
 			// stored flag matches it.
 			this.radRlyBatchAuto1.Checked = true;
 			this.radRlyBatchManual1.Checked = false;
-			MVXL_Main.ScrnSup.CF_BatchModeAuto = true;
+			ScrnSup.CF_BatchModeAuto = true;
 		}
 
 		private void radRlyBatchManual1_Click(object sender, System.EventArgs e)
 		{
 			this.radRlyBatchAuto1.Checked = false;
 			this.radRlyBatchManual1.Checked = true;
-			MVXL_Main.ScrnSup.CF_BatchModeAuto = false;
+			ScrnSup.CF_BatchModeAuto = false;
 		}
 
 		private void radRlyBatchUp1_Click(object sender, System.EventArgs e)
 		{
 			this.radRlyBatchUp1.Checked = true;
 			this.radRlyBatchDown1.Checked = false;
-			MVXL_Main.ScrnSup.CF_BatchModeCountDown = false;
+			ScrnSup.CF_BatchModeCountDown = false;
 		}
 
 		private void radRlyBatchDown1_Click(object sender, System.EventArgs e)
 		{
 			this.radRlyBatchUp1.Checked = false;
 			this.radRlyBatchDown1.Checked = true;
-			MVXL_Main.ScrnSup.CF_BatchModeCountDown = true;
+			ScrnSup.CF_BatchModeCountDown = true;
 		}
 
 		private void radRlyBatchPreclose2_Click(object sender, System.EventArgs e)
 		{
 			this.radRlyBatchPreclose2.Checked = true;
 			this.radRlyBatchPreset2.Checked = false;
-			MVXL_Main.ScrnSup.CF_BatchModeRly2Preclose = true;
+			ScrnSup.CF_BatchModeRly2Preclose = true;
 		}
 
 		private void radRlyBatchPreset2_Click(object sender, System.EventArgs e)
 		{
 			this.radRlyBatchPreclose2.Checked = false;
 			this.radRlyBatchPreset2.Checked = true;
-			MVXL_Main.ScrnSup.CF_BatchModeRly2Preclose = false;
+			ScrnSup.CF_BatchModeRly2Preclose = false;
 		}
 
 		private void txtRlyPreset1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -444,7 +444,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtRlyPreset1, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly1BatchPreset = double.Parse(this.txtRlyPreset1.Text);
+				ScrnSup.CF_Rly1BatchPreset = double.Parse(this.txtRlyPreset1.Text);
 				e.Handled = true;
 				return;
 			}
@@ -459,7 +459,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtRlyPreset1, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly1BatchPreset = double.Parse(this.txtRlyPreset1.Text);
+				ScrnSup.CF_Rly1BatchPreset = double.Parse(this.txtRlyPreset1.Text);
 			}
 		}
 
@@ -468,22 +468,22 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtRlyMaxPreset1, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_BatchPresetMax = double.Parse(this.txtRlyMaxPreset1.Text);
+				ScrnSup.CF_BatchPresetMax = double.Parse(this.txtRlyMaxPreset1.Text);
 				e.Handled = true;
 				// A lower maximum pulls both batch presets down to it and rewrites their boxes in
 				// each box's decimal format. With a maximum of 500, a preset of 750 becomes 500.
 				// Raising the maximum leaves the presets as they are.
-				if (MVXL_Main.ScrnSup.CF_Rly1BatchPreset > MVXL_Main.ScrnSup.CF_BatchPresetMax)
+				if (ScrnSup.CF_Rly1BatchPreset > ScrnSup.CF_BatchPresetMax)
 				{
-					MVXL_Main.ScrnSup.CF_Rly1BatchPreset = MVXL_Main.ScrnSup.CF_BatchPresetMax;
-					this.txtRlyPreset1.Text = MVXL_Main.ScrnSup.CF_Rly1BatchPreset.ToString(this.formatDP(this.txtRlyPreset1));
+					ScrnSup.CF_Rly1BatchPreset = ScrnSup.CF_BatchPresetMax;
+					this.txtRlyPreset1.Text = ScrnSup.CF_Rly1BatchPreset.ToString(this.formatDP(this.txtRlyPreset1));
 				}
-				if (MVXL_Main.ScrnSup.CF_Rly2BatchPreset > MVXL_Main.ScrnSup.CF_BatchPresetMax)
+				if (ScrnSup.CF_Rly2BatchPreset > ScrnSup.CF_BatchPresetMax)
 				{
-					MVXL_Main.ScrnSup.CF_Rly2BatchPreset = MVXL_Main.ScrnSup.CF_BatchPresetMax;
+					ScrnSup.CF_Rly2BatchPreset = ScrnSup.CF_BatchPresetMax;
 					// Relay 2's batch preset is shown in txtRlyPreclose2, not in a box of its own
 					// name.
-					this.txtRlyPreclose2.Text = MVXL_Main.ScrnSup.CF_Rly2BatchPreset.ToString(this.formatDP(this.txtRlyPreclose2));
+					this.txtRlyPreclose2.Text = ScrnSup.CF_Rly2BatchPreset.ToString(this.formatDP(this.txtRlyPreclose2));
 					return;
 				}
 			}
@@ -497,18 +497,18 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtRlyMaxPreset1, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_BatchPresetMax = double.Parse(this.txtRlyMaxPreset1.Text);
+				ScrnSup.CF_BatchPresetMax = double.Parse(this.txtRlyMaxPreset1.Text);
 				// Same clamp as on Enter, so tabbing away from the box also pulls the presets down
 				// to the new maximum.
-				if (MVXL_Main.ScrnSup.CF_Rly1BatchPreset > MVXL_Main.ScrnSup.CF_BatchPresetMax)
+				if (ScrnSup.CF_Rly1BatchPreset > ScrnSup.CF_BatchPresetMax)
 				{
-					MVXL_Main.ScrnSup.CF_Rly1BatchPreset = MVXL_Main.ScrnSup.CF_BatchPresetMax;
-					this.txtRlyPreset1.Text = MVXL_Main.ScrnSup.CF_Rly1BatchPreset.ToString(this.formatDP(this.txtRlyPreset1));
+					ScrnSup.CF_Rly1BatchPreset = ScrnSup.CF_BatchPresetMax;
+					this.txtRlyPreset1.Text = ScrnSup.CF_Rly1BatchPreset.ToString(this.formatDP(this.txtRlyPreset1));
 				}
-				if (MVXL_Main.ScrnSup.CF_Rly2BatchPreset > MVXL_Main.ScrnSup.CF_BatchPresetMax)
+				if (ScrnSup.CF_Rly2BatchPreset > ScrnSup.CF_BatchPresetMax)
 				{
-					MVXL_Main.ScrnSup.CF_Rly2BatchPreset = MVXL_Main.ScrnSup.CF_BatchPresetMax;
-					this.txtRlyPreclose2.Text = MVXL_Main.ScrnSup.CF_Rly2BatchPreset.ToString(this.formatDP(this.txtRlyPreclose2));
+					ScrnSup.CF_Rly2BatchPreset = ScrnSup.CF_BatchPresetMax;
+					this.txtRlyPreclose2.Text = ScrnSup.CF_Rly2BatchPreset.ToString(this.formatDP(this.txtRlyPreclose2));
 				}
 			}
 		}
@@ -518,7 +518,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtRlyPreclose2, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2BatchPreset = double.Parse(this.txtRlyPreclose2.Text);
+				ScrnSup.CF_Rly2BatchPreset = double.Parse(this.txtRlyPreclose2.Text);
 				e.Handled = true;
 				return;
 			}
@@ -533,7 +533,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtRlyPreclose2, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_Rly2BatchPreset = double.Parse(this.txtRlyPreclose2.Text);
+				ScrnSup.CF_Rly2BatchPreset = double.Parse(this.txtRlyPreclose2.Text);
 			}
 		}
 
@@ -542,7 +542,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtBatchDelay1, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_BatchAutoDelaySec = uint.Parse(this.txtBatchDelay1.Text);
+				ScrnSup.CF_BatchAutoDelaySec = uint.Parse(this.txtBatchDelay1.Text);
 				e.Handled = true;
 				return;
 			}
@@ -557,7 +557,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtBatchDelay1, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_BatchAutoDelaySec = uint.Parse(this.txtBatchDelay1.Text);
+				ScrnSup.CF_BatchAutoDelaySec = uint.Parse(this.txtBatchDelay1.Text);
 			}
 		}
 
@@ -567,35 +567,35 @@ namespace MeterView_XL
 			// Source index 1 is refused while PV2Function is non-zero, unless the PV1 units type
 			// is 1, 3 or 6. On refusal the combo is put back to the stored CF_PV2Source, so the
 			// screen and the setting agree and nothing else changes.
-			if (MVXL_Main.ScrnSup.CF_PV2Function != 0 && b == 1 && MVXL_Main.ScrnSup.CF_PV1UnitsType != 1 && MVXL_Main.ScrnSup.CF_PV1UnitsType != 3 && MVXL_Main.ScrnSup.CF_PV1UnitsType != 6)
+			if (ScrnSup.CF_PV2Function != 0 && b == 1 && ScrnSup.CF_PV1UnitsType != 1 && ScrnSup.CF_PV1UnitsType != 3 && ScrnSup.CF_PV1UnitsType != 6)
 			{
 				MessageBox.Show("Invalid entry - Selection conflicts with PV1 settings.", "Error", MessageBoxButtons.OK);
-				this.cboPV2Source.SelectedIndex = (int)MVXL_Main.ScrnSup.CF_PV2Source;
+				this.cboPV2Source.SelectedIndex = (int)ScrnSup.CF_PV2Source;
 				return;
 			}
 			// The source is stored before set_PV2_panel runs, so the panel is built for the new
 			// source.
-			MVXL_Main.ScrnSup.CF_PV2Source = b;
+			ScrnSup.CF_PV2Source = b;
 			this.set_PV2_panel();
-			if (MVXL_Main.ScrnSup.CF_PV2Source != 0)
+			if (ScrnSup.CF_PV2Source != 0)
 			{
 				// Any non-zero source takes its two input points from PV1 scale column 2, rows 0
 				// and 1, into PV2 scale column 1.
 				this.dgvPV2Scale[1, 0].Value = this.dgvScaleData[2, 0].Value;
 				this.dgvPV2Scale[1, 1].Value = this.dgvScaleData[2, 1].Value;
-				if (MVXL_Main.ScrnSup.CF_PV2Function == 0)
+				if (ScrnSup.CF_PV2Function == 0)
 				{
 					// With PV1 units type 1 and scale units 2, the copied cells hold feet-inch
 					// text. ftin_text_to_float converts that text, and the values go through
 					// CF_ScaleSetInputPV2 instead of the S1 setter.
-					if (MVXL_Main.ScrnSup.CF_PV1UnitsType == 1 && MVXL_Main.ScrnSup.CF_PV1ScaleUnits == 2)
+					if (ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2)
 					{
-						MVXL_Main.ScrnSup.CF_ScaleSetInputPV2(this.ftin_text_to_float(this.dgvPV2Scale[1, 0].Value.ToString()), 0);
-						MVXL_Main.ScrnSup.CF_ScaleSetInputPV2(this.ftin_text_to_float(this.dgvPV2Scale[1, 1].Value.ToString()), 1);
+						ScrnSup.CF_ScaleSetInputPV2(this.ftin_text_to_float(this.dgvPV2Scale[1, 0].Value.ToString()), 0);
+						ScrnSup.CF_ScaleSetInputPV2(this.ftin_text_to_float(this.dgvPV2Scale[1, 1].Value.ToString()), 1);
 						return;
 					}
-					MVXL_Main.ScrnSup.CF_ScaleSetInputPV2S1(float.Parse(this.dgvPV2Scale[1, 0].Value.ToString()), 0);
-					MVXL_Main.ScrnSup.CF_ScaleSetInputPV2S1(float.Parse(this.dgvPV2Scale[1, 1].Value.ToString()), 1);
+					ScrnSup.CF_ScaleSetInputPV2S1(float.Parse(this.dgvPV2Scale[1, 0].Value.ToString()), 0);
+					ScrnSup.CF_ScaleSetInputPV2S1(float.Parse(this.dgvPV2Scale[1, 1].Value.ToString()), 1);
 					return;
 				}
 			}
@@ -603,21 +603,21 @@ namespace MeterView_XL
 			{
 				// Source 0 limits both PV2 input points to 0..23 before the scale is rebuilt: 30
 				// becomes 23, -2 becomes 0, and 12.5 stays.
-				if (MVXL_Main.ScrnSup.CF_ScalePV2In(0) < 0f)
+				if (ScrnSup.CF_ScalePV2In(0) < 0f)
 				{
-					MVXL_Main.ScrnSup.CF_ScaleSetInputPV2(0f, 0);
+					ScrnSup.CF_ScaleSetInputPV2(0f, 0);
 				}
-				else if (MVXL_Main.ScrnSup.CF_ScalePV2In(0) > 23f)
+				else if (ScrnSup.CF_ScalePV2In(0) > 23f)
 				{
-					MVXL_Main.ScrnSup.CF_ScaleSetInputPV2(23f, 0);
+					ScrnSup.CF_ScaleSetInputPV2(23f, 0);
 				}
-				if (MVXL_Main.ScrnSup.CF_ScalePV2In(1) < 0f)
+				if (ScrnSup.CF_ScalePV2In(1) < 0f)
 				{
-					MVXL_Main.ScrnSup.CF_ScaleSetInputPV2(0f, 1);
+					ScrnSup.CF_ScaleSetInputPV2(0f, 1);
 				}
-				else if (MVXL_Main.ScrnSup.CF_ScalePV2In(1) > 23f)
+				else if (ScrnSup.CF_ScalePV2In(1) > 23f)
 				{
-					MVXL_Main.ScrnSup.CF_ScaleSetInputPV2(23f, 1);
+					ScrnSup.CF_ScaleSetInputPV2(23f, 1);
 				}
 				// Runs after the clamping, so the rebuilt scale only sees inputs within 0..23.
 				this.init_scale(368);
@@ -629,7 +629,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtScaleExpo, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_PV1Exponent = float.Parse(this.txtScaleExpo.Text);
+				ScrnSup.CF_PV1Exponent = float.Parse(this.txtScaleExpo.Text);
 				e.Handled = true;
 				return;
 			}
@@ -644,7 +644,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtScaleExpo, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_PV1Exponent = float.Parse(this.txtScaleExpo.Text);
+				ScrnSup.CF_PV1Exponent = float.Parse(this.txtScaleExpo.Text);
 			}
 		}
 
@@ -654,7 +654,7 @@ namespace MeterView_XL
 			if (num == 0)
 			{
 				// The panel is refreshed at once so it shows the new diameter.
-				MVXL_Main.ScrnSup.CF_RhtDiam = float.Parse(this.txtRHTDiameter.Text);
+				ScrnSup.CF_RhtDiam = float.Parse(this.txtRHTDiameter.Text);
 				e.Handled = true;
 				this.set_PV2_panel();
 				return;
@@ -670,7 +670,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtRHTDiameter, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_RhtDiam = float.Parse(this.txtRHTDiameter.Text);
+				ScrnSup.CF_RhtDiam = float.Parse(this.txtRHTDiameter.Text);
 			}
 			// set_PV2_panel runs even when the text did not validate, so the panel is redrawn on
 			// every exit from the box.
@@ -682,7 +682,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtRHTLength, e.KeyChar);
 			if (num == 0)
 			{
-				MVXL_Main.ScrnSup.CF_RhtLen = float.Parse(this.txtRHTLength.Text);
+				ScrnSup.CF_RhtLen = float.Parse(this.txtRHTLength.Text);
 				this.set_PV2_panel();
 				e.Handled = true;
 				return;
@@ -698,7 +698,7 @@ namespace MeterView_XL
 		{
 			if (this.handle_numeric_entry(this.txtRHTLength, '\r') == 0)
 			{
-				MVXL_Main.ScrnSup.CF_RhtLen = float.Parse(this.txtRHTLength.Text);
+				ScrnSup.CF_RhtLen = float.Parse(this.txtRHTLength.Text);
 			}
 			this.set_PV2_panel();
 		}
@@ -707,8 +707,8 @@ namespace MeterView_XL
 		{
 			// The combo index goes through DispUnitsMap2 to the stored units code. The scale
 			// source is re-initialised before the custom fields and labels are updated.
-			MVXL_Main.ScrnSup.CF_PV2DispUnits = MVXL_Main.ScrnSup.DispUnitsMap2[this.cboDispPV2Units.SelectedIndex];
-			MVXL_Main.ScrnSup.init_scale_source();
+			ScrnSup.CF_PV2DispUnits = ScrnSup.DispUnitsMap2[this.cboDispPV2Units.SelectedIndex];
+			ScrnSup.init_scale_source();
 			// Only the item displayed as "CUSTOM" enables the custom unit fields. The test is on
 			// the display text, so renaming that item changes behaviour.
 			if (this.cboDispPV2Units.Text == "CUSTOM")
@@ -725,8 +725,8 @@ namespace MeterView_XL
 
 		private void cboPV2DP_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-			MVXL_Main.ScrnSup.CF_PV2DP = (byte)this.cboPV2DP.SelectedIndex;
-			MVXL_Main.ScrnSup.SS[1].CurrentDP = MVXL_Main.ScrnSup.CF_PV2DP;
+			ScrnSup.CF_PV2DP = (byte)this.cboPV2DP.SelectedIndex;
+			ScrnSup.SS[1].CurrentDP = ScrnSup.CF_PV2DP;
 			this.update_units();
 		}
 
@@ -772,14 +772,14 @@ namespace MeterView_XL
 			// action on top. For example, flags 0xE5 keep 0x05, and a map value of 0x40 then gives
 			// 0x45. The merge uses addition, not OR, so map entries must have the low five bits
 			// clear or they carry into the kept bits. The byte cast drops anything past 255.
-			MVXL_Main.ScrnSup.CF_OC1AlarmFlags = (byte)((int)(MVXL_Main.ScrnSup.CF_OC1AlarmFlags & 31) + MVXL_Main.ScrnSup.ResetActionMap[this.cboPOutResetAction1.SelectedIndex]);
+			ScrnSup.CF_OC1AlarmFlags = (byte)((int)(ScrnSup.CF_OC1AlarmFlags & 31) + ScrnSup.ResetActionMap[this.cboPOutResetAction1.SelectedIndex]);
 		}
 
 		private void cboPOutResetAction2_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
 			// Same flag merge as output 1: the low five bits are kept and the reset action from
 			// ResetActionMap is added above them.
-			MVXL_Main.ScrnSup.CF_OC2AlarmFlags = (byte)((int)(MVXL_Main.ScrnSup.CF_OC2AlarmFlags & 31) + MVXL_Main.ScrnSup.ResetActionMap[this.cboPOutResetAction2.SelectedIndex]);
+			ScrnSup.CF_OC2AlarmFlags = (byte)((int)(ScrnSup.CF_OC2AlarmFlags & 31) + ScrnSup.ResetActionMap[this.cboPOutResetAction2.SelectedIndex]);
 		}
 
 		private void chkROutADRed1_Click(object sender, System.EventArgs e)
@@ -789,11 +789,11 @@ namespace MeterView_XL
 				// The handler flips the box itself and copies the new state into the setting, so
 				// both change together.
 				this.chkROutADRed1.Checked = false;
-				MVXL_Main.ScrnSup.CF_Rly1AlarmRed = false;
+				ScrnSup.CF_Rly1AlarmRed = false;
 				return;
 			}
 			this.chkROutADRed1.Checked = true;
-			MVXL_Main.ScrnSup.CF_Rly1AlarmRed = true;
+			ScrnSup.CF_Rly1AlarmRed = true;
 		}
 
 		private void chkROutADRed2_Click(object sender, System.EventArgs e)
@@ -801,11 +801,11 @@ namespace MeterView_XL
 			if (this.chkROutADRed2.Checked)
 			{
 				this.chkROutADRed2.Checked = false;
-				MVXL_Main.ScrnSup.CF_Rly2AlarmRed = false;
+				ScrnSup.CF_Rly2AlarmRed = false;
 				return;
 			}
 			this.chkROutADRed2.Checked = true;
-			MVXL_Main.ScrnSup.CF_Rly2AlarmRed = true;
+			ScrnSup.CF_Rly2AlarmRed = true;
 		}
 
 		private void chkROutADFlash2_Click(object sender, System.EventArgs e)
@@ -813,11 +813,11 @@ namespace MeterView_XL
 			if (this.chkROutADFlash2.Checked)
 			{
 				this.chkROutADFlash2.Checked = false;
-				MVXL_Main.ScrnSup.CF_Rly2AlarmFlash = false;
+				ScrnSup.CF_Rly2AlarmFlash = false;
 				return;
 			}
 			this.chkROutADFlash2.Checked = true;
-			MVXL_Main.ScrnSup.CF_Rly2AlarmFlash = true;
+			ScrnSup.CF_Rly2AlarmFlash = true;
 		}
 
 		private void chkROutADFlash1_Click(object sender, System.EventArgs e)
@@ -825,11 +825,11 @@ namespace MeterView_XL
 			if (this.chkROutADFlash1.Checked)
 			{
 				this.chkROutADFlash1.Checked = false;
-				MVXL_Main.ScrnSup.CF_Rly1AlarmFlash = false;
+				ScrnSup.CF_Rly1AlarmFlash = false;
 				return;
 			}
 			this.chkROutADFlash1.Checked = true;
-			MVXL_Main.ScrnSup.CF_Rly1AlarmFlash = true;
+			ScrnSup.CF_Rly1AlarmFlash = true;
 		}
 
 		private void cboTotalLimit_SelectionChangeCommitted(object sender, System.EventArgs e)
@@ -837,20 +837,20 @@ namespace MeterView_XL
 			// Index 0 is the standard total limit; every other index selects the extended limit.
 			if (this.cboTotalLimit.SelectedIndex == 0)
 			{
-				MVXL_Main.ScrnSup.CF_ExtendedTotal = false;
+				ScrnSup.CF_ExtendedTotal = false;
 				return;
 			}
-			MVXL_Main.ScrnSup.CF_ExtendedTotal = true;
+			ScrnSup.CF_ExtendedTotal = true;
 		}
 
 		private void cboGTotalLimit_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
 			if (this.cboGTotalLimit.SelectedIndex == 0)
 			{
-				MVXL_Main.ScrnSup.CF_ExtendedGTotal = false;
+				ScrnSup.CF_ExtendedGTotal = false;
 				return;
 			}
-			MVXL_Main.ScrnSup.CF_ExtendedGTotal = true;
+			ScrnSup.CF_ExtendedGTotal = true;
 		}
 
 		private void txtInitialTotal_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -860,7 +860,7 @@ namespace MeterView_XL
 			{
 				// The typed total is converted to base units before it is held in InitTotal. 2 is
 				// passed here for the total, and 3 for the grand total below.
-				this.InitTotal = MVXL_Main.ScrnSup.conv_to_base(double.Parse(this.txtInitialTotal.Text), 2);
+				this.InitTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialTotal.Text), 2);
 				e.Handled = true;
 				return;
 			}
@@ -877,7 +877,7 @@ namespace MeterView_XL
 			// InitTotal.
 			if (this.txtInitialTotal.Text.Length > 0 && this.handle_numeric_entry(this.txtInitialTotal, '\r') == 0)
 			{
-				this.InitTotal = MVXL_Main.ScrnSup.conv_to_base(double.Parse(this.txtInitialTotal.Text), 2);
+				this.InitTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialTotal.Text), 2);
 			}
 		}
 
@@ -886,7 +886,7 @@ namespace MeterView_XL
 			int num = this.handle_numeric_entry(this.txtInitialGTotal, e.KeyChar);
 			if (num == 0)
 			{
-				this.InitGTotal = MVXL_Main.ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), 3);
+				this.InitGTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), 3);
 				e.Handled = true;
 				return;
 			}
@@ -901,7 +901,7 @@ namespace MeterView_XL
 		{
 			if (this.txtInitialGTotal.Text.Length > 0 && this.handle_numeric_entry(this.txtInitialGTotal, '\r') == 0)
 			{
-				this.InitGTotal = MVXL_Main.ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), 3);
+				this.InitGTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), 3);
 			}
 		}
 
@@ -939,21 +939,21 @@ namespace MeterView_XL
 			{
 				return;
 			}
-			if (MVXL_Main.CommServ.MeterConnected)
+			if (CommServ.MeterConnected)
 			{
 				// The box is re-read so that a value typed without Enter or leaving the box is
 				// still used. If the text does not validate, InitTotal keeps its previous value.
 				if (this.handle_numeric_entry(this.txtInitialTotal, '\r') == 0)
 				{
-					this.InitTotal = MVXL_Main.ScrnSup.conv_to_base(double.Parse(this.txtInitialTotal.Text), 2);
+					this.InitTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialTotal.Text), 2);
 				}
 				this.SetTotalInitFlag = true;
 				this.picInitTotalSet.Image = new Bitmap(Assembly.GetEntryAssembly().GetManifestResourceStream("MeterView_XL.images.SetTotalClick.png"));
-				MVXL_Main.ShowStatus.show_status("InitTotal", "Would you like to write initial total to the meter?", "Initial Value", "Cancel/OK");
+				ShowStatus.show_status("InitTotal", "Would you like to write initial total to the meter?", "Initial Value", "Cancel/OK");
 				return;
 			}
 			// Nothing is written and no flag is set when no meter is connected.
-			MVXL_Main.ShowStatus.show_status("Meter is not connected", "Error", 15);
+			ShowStatus.show_status("Meter is not connected", "Error", 15);
 		}
 
 		private void picInitTotalSet_MouseEnter(object sender, System.EventArgs e)
@@ -979,18 +979,18 @@ namespace MeterView_XL
 			{
 				return;
 			}
-			if (MVXL_Main.CommServ.MeterConnected)
+			if (CommServ.MeterConnected)
 			{
 				if (this.handle_numeric_entry(this.txtInitialGTotal, '\r') == 0)
 				{
-					this.InitGTotal = MVXL_Main.ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), 3);
+					this.InitGTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), 3);
 				}
 				this.SetGTotalInitFlag = true;
 				this.picInitGTotalSet.Image = new Bitmap(Assembly.GetEntryAssembly().GetManifestResourceStream("MeterView_XL.images.SetGTotalClick.png"));
-				MVXL_Main.ShowStatus.show_status("InitTotalG", "Would you like to write initial grand total to the meter?", "Initial Value", "Cancel/OK");
+				ShowStatus.show_status("InitTotalG", "Would you like to write initial grand total to the meter?", "Initial Value", "Cancel/OK");
 				return;
 			}
-			MVXL_Main.ShowStatus.show_status("Meter is not connected", "Error", 15);
+			ShowStatus.show_status("Meter is not connected", "Error", 15);
 		}
 
 		private void picInitGTotalSet_MouseEnter(object sender, System.EventArgs e)

@@ -92,7 +92,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
         }
         return tstStr;
     }
-    public int handle_text_entry(TextBox locControl, char locChar) {
+    public int handle_text_entry(TextBox locControl, char locChar = '\r') {
         int locIndex;
         int i;
         string tstStr = locControl.Name;
@@ -128,7 +128,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
         }
         return 1;
     }
-    public int handle_numeric_entry(TextBox locControl, char locChar)
+    public int handle_numeric_entry(TextBox locControl, char locChar = '\r')
     {
         string tstStr = locControl.Name;
         int locIndex;

@@ -298,7 +298,7 @@ namespace MeterView_XL
             return stemp;
         }
 
-        public static double ConvertFromBase(double value, byte type, byte unit_pick, byte unit_time_pick, float custom_factor)
+        public static double ConvertFromBase(double value, byte type, byte unit_pick, byte unit_time_pick = 0, double custom_factor = 1.0)
         {
             // An unhandled type returns 0.
             double result = 0;
@@ -374,7 +374,7 @@ namespace MeterView_XL
             return result;
         }
 
-        public static double ConvertToBase(double value, byte type, byte unit_pick, byte unit_time_pick, float custom_factor)
+        public static double ConvertToBase(double value, byte type, byte unit_pick, byte unit_time_pick = 0, double custom_factor = 1.0)
         {
             double result = 0;
 

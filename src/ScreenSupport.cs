@@ -636,6 +636,14 @@ namespace MeterView_XL
 	/// </summary>
 	public const int PV1_SCALE = 112;
 	public const int PV2_SCALE = 368;
+	/// <summary>
+	/// The scale tables by their base offsets, as init_scale takes them.
+	/// </summary>
+	public enum REG
+	{
+		SCALE = PV1_SCALE,
+		SCALE2 = PV2_SCALE
+	}
 
 
     public ScreenSupport(MVXL_Main locClass)

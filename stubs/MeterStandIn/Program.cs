@@ -1,0 +1,180 @@
+// Stands in for the process meter that the program talks to over USB HID. It listens on the
+// loopback TCP address in MVXL_METER_ADDR (default 127.0.0.1:5840), where the UsbLibrary
+// stand-in connects, and answers 64-byte frames. Each line typed on standard input sets the
+// input (mA, or Hz for family 133).
+using System;
+using System.Globalization;
+using System.Net;
+using System.Threading;
+using UsbLibrary;
+
+namespace MeterStandIn
+{
+    public static class Program
+    {
+        const string USAGE =
+            "usage: MeterStandIn.exe [--family 124|125|133] [--model N] [--seed FILE.mve]\n" +
+            "                        [--password N] [--input X] [--log-interval S] [--verbose]\n" +
+            "  --family        meter family (default: the seed file's, else 124)\n" +
+            "  --model         model index in the family's table (default: the seed file's, else 1)\n" +
+            "  --seed          .mve file in ConfigData's layout; seeds the config and factory defaults\n" +
+            "                  (default: a built-in 2-point config)\n" +
+            "  --password      main password, 0 = none (default 0)\n" +
+            "  --input         mA, or Hz for family 133 (default 12 mA / 500 Hz)\n" +
+            "  --log-interval  seconds between log records, 0 = none (default 60)\n" +
+            "  --verbose       print one line per request to stderr\n" +
+            "Listens on " + MeterAddress.ENV_NAME + " (loopback host:port or port; default 127.0.0.1:5840).\n" +
+            "Type a number per line to change the input.";
+
+        public static int Main(string[] args)
+        {
+            int family = 0;
+            int model = 0;
+            string seed = null;
+            uint password = 0;
+            double input = double.NaN;
+            int logInterval = 60;
+            bool verbose = false;
+
+            try
+            {
+                for (int i = 0; i < args.Length; i++)
+                {
+                    switch (args[i])
+                    {
+                        case "--family":
+                            family = int.Parse(args[++i], CultureInfo.InvariantCulture);
+                            break;
+                        case "--model":
+                            model = int.Parse(args[++i], CultureInfo.InvariantCulture);
+                            break;
+                        case "--seed":
+                            seed = args[++i];
+                            break;
+                        case "--password":
+                            password = uint.Parse(args[++i], CultureInfo.InvariantCulture);
+                            break;
+                        case "--input":
+                            input = double.Parse(args[++i], CultureInfo.InvariantCulture);
+                            break;
+                        case "--log-interval":
+                            logInterval = int.Parse(args[++i], CultureInfo.InvariantCulture);
+                            break;
+                        case "--verbose":
+                            verbose = true;
+                            break;
+                        default:
+                            Console.Error.WriteLine(USAGE);
+                            return 2;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                Console.Error.WriteLine(USAGE);
+                return 2;
+            }
+
+            if (seed != null)
+            {
+                byte[] fileId, fileConfig;
+                try
+                {
+                    MeterCore.read_mve(seed, out fileId, out fileConfig);
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("seed " + seed + ": " + e.Message);
+                    return 2;
+                }
+                if (fileId.Length == MeterCore.ID_SIZE && MeterCore.max_model(fileId[3]) > 0)
+                {
+                    if (family == 0)
+                    {
+                        family = fileId[3];
+                    }
+                    else if ((family == 133) != (fileId[3] == 133))
+                    {
+                        Console.Error.WriteLine("warning: seed is family " + fileId[3] + ", whose config layout differs from " + family);
+                    }
+                    if (model == 0 && family == fileId[3])
+                    {
+                        model = fileId[2] & 0x1f;
+                    }
+                }
+            }
+            if (family == 0)
+            {
+                family = 124;
+            }
+            if (MeterCore.max_model(family) == 0)
+            {
+                Console.Error.WriteLine("--family must be 124, 125 or 133");
+                return 2;
+            }
+            if (model == 0)
+            {
+                model = 1;
+            }
+            if (model < 1 || model > MeterCore.max_model(family))
+            {
+                Console.Error.WriteLine("--model must be 1.." + MeterCore.max_model(family) + " for family " + family);
+                return 2;
+            }
+            if (double.IsNaN(input))
+            {
+                input = family == 133 ? 500 : 12;
+            }
+
+            string error;
+            IPEndPoint endPoint = MeterAddress.get_endpoint(out error);
+            if (endPoint == null)
+            {
+                Console.Error.WriteLine(error);
+                return 2;
+            }
+
+            MeterCore core = new MeterCore(family, model, seed, password, input, logInterval);
+            TcpTransport transport = new TcpTransport(endPoint, core, verbose);
+            try
+            {
+                transport.start();
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("cannot listen on " + endPoint + ": " + e.Message);
+                return 1;
+            }
+
+            Timer ticker = new Timer(state => core.tick(), null, 100, 100);
+            Console.WriteLine("meter stand-in: family " + family + " model " + model + ", listening on " + endPoint
+                              + " (" + MeterAddress.ENV_NAME + ")");
+            Console.WriteLine(core.status_line());
+
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                double value;
+                line = line.Trim();
+                if (line.Length == 0)
+                {
+                    continue;
+                }
+                if (double.TryParse(line, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+                {
+                    core.set_input(value);
+                    Console.WriteLine(core.status_line());
+                }
+                else
+                {
+                    Console.WriteLine("? type a number (" + (family == 133 ? "Hz" : "mA") + ")");
+                }
+            }
+
+            // Standard input closed: keep answering until killed.
+            Thread.Sleep(Timeout.Infinite);
+            GC.KeepAlive(ticker);
+            return 0;
+        }
+    }
+}
