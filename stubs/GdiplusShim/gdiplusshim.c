@@ -2,10 +2,11 @@
  * Platform shim for Debian's libgdiplus, not part of the program. Mono's configuration
  * (mono.config, made by the build) points System.Drawing's native library at this file, which
  * passes every call on to libgdiplus except these:
- * - Font metrics: the pango build of libgdiplus cannot measure a family loaded from a file into a
- *   PrivateFontCollection (FontFamilyNotFound), so Font.Height throws. The program loads its
- *   14-segment display font that way. Such a call is retried on the installed family of the same
- *   name; the build's font comes from Debian's fonts-dseg, which is installed.
+ * - Private fonts: the pango build of libgdiplus can neither measure nor draw a family loaded
+ *   from a file into a PrivateFontCollection (FontFamilyNotFound, so Font.Height throws; text
+ *   shows as empty boxes). The program loads its 14-segment display font that way. Such a font
+ *   is made, and such a metric read, from the installed family of the same name instead; the
+ *   build's font comes from Debian's fonts-dseg, which is installed.
  * - Image files: the program names them with Windows paths ('\'); MONO_IOMAP maps those for
  *   managed file access but not for libgdiplus, so the separators are mapped here.
  */
@@ -16,6 +17,7 @@
 typedef int GpStatus;
 typedef void GpFontFamily;
 typedef void GpImage;
+typedef void GpFont;
 typedef unsigned short WCHAR;
 typedef unsigned short UINT16;
 
@@ -42,6 +44,29 @@ static GpStatus retry_installed(const char *symbol, const GpFontFamily *family, 
     status = real(installed, style, value);
     GdipDeleteFontFamily(installed);
     return status;
+}
+
+typedef GpStatus (*font_fn)(const GpFontFamily *, float, int, int, GpFont **);
+
+GpStatus GdipCreateFont(const GpFontFamily *family, float emSize, int style, int unit, GpFont **font)
+{
+    font_fn real = (font_fn)dlsym(RTLD_NEXT, "GdipCreateFont");
+    metric_fn em_height = (metric_fn)dlsym(RTLD_NEXT, "GdipGetEmHeight");
+    UINT16 value;
+    WCHAR name[LF_FACESIZE];
+    GpFontFamily *installed = 0;
+    /* libgdiplus's own metric code makes fonts too: those calls go straight through. */
+    static __thread int probing;
+
+    if (!probing) {
+        probing = 1;
+        if (em_height(family, style, &value) == FONT_FAMILY_NOT_FOUND
+            && GdipGetFamilyName(family, name, 0) == 0
+            && GdipCreateFontFamilyFromName(name, 0, &installed) == 0)
+            family = installed;
+        probing = 0;
+    }
+    return real(family, emSize, style, unit, font);
 }
 
 GpStatus GdipGetEmHeight(const GpFontFamily *family, int style, UINT16 *emHeight)
