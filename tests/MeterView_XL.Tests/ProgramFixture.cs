@@ -14,7 +14,7 @@ namespace MeterView_XL.Tests
 
         public ProgramFixture()
         {
-            Host = ProgramHost.Start(AppDomain.CurrentDomain.BaseDirectory);
+            Host = ProgramHost.Start();
         }
 
         public void Dispose()

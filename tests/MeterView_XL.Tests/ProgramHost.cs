@@ -18,15 +18,20 @@ namespace MeterView_XL.Tests
         private ProgramHost inner;
         private List<string> errors = new List<string>();
 
-        public static ProgramHost Start(string workDir)
+        /// <summary>
+        /// meterAddr names where the USB library stand-in looks for a meter; null starts the
+        /// program with no meter present.
+        /// </summary>
+        public static ProgramHost Start(string meterAddr = null)
         {
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.SetEnvironmentVariable("MVXL_METER_ADDR", meterAddr ?? MeterProcess.FreeAddress());
             AppDomainSetup setup = new AppDomainSetup();
             setup.ApplicationBase = baseDir;
             ProgramHost host = new ProgramHost();
             host.domain = AppDomain.CreateDomain("MeterView_XL", null, setup);
             host.inner = (ProgramHost)host.domain.CreateInstanceAndUnwrap(typeof(ProgramHost).Assembly.FullName, typeof(ProgramHost).FullName);
-            host.inner.run_main(Path.Combine(baseDir, "MeterView_XL.exe"), workDir);
+            host.inner.run_main(Path.Combine(baseDir, "MeterView_XL.exe"), baseDir);
             host.WaitFor(f => f.Visible && f.ScrnSup != null && f.cboMeterTypeItems().Length > 0, 30);
             return host;
         }
@@ -88,9 +93,9 @@ namespace MeterView_XL.Tests
                         return;
                     }
                 }
-                catch (InvalidOperationException)
+                catch (Exception)
                 {
-                    // The form is not up yet.
+                    // The form, or what cond reads, is not up yet.
                 }
                 if (DateTime.Now > end)
                 {
