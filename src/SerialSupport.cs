@@ -22,15 +22,15 @@ namespace MeterView_XL
 	public class SerialSupport : Form
 	{
 		/// <summary>
-		/// Baud rates by list index. LastData.PBaudRate, CF_ModbusBaud and the main form's
-		/// cboBaudRate hold the index (default 3, 9600).
+		/// Baud rates by list index, the order of the main form's cboBaudRate items.
+		/// LastData.PBaudRate, CF_ModbusBaud and both combos hold the index (default 3, 9600).
 		/// </summary>
-		public static readonly int[] BaudRates = { 1200, 2400, 4800, 9600, 19200, 38400, 57600, 115200 };
+		public static readonly int[] BaudRates = { 1200, 2400, 4800, 9600, 19200, 38400 };
 		/// <summary>
-		/// Parity by list index, in System.IO.Ports.Parity order. LastData.PParity, CF_ModbusParity
-		/// and the main form's cboParity hold the index (default 2, Even).
+		/// Parity by list index, the order of the main form's cboParity items (none, even, odd).
+		/// LastData.PParity, CF_ModbusParity and both combos hold the index (default 2).
 		/// </summary>
-		public static readonly string[] Parities = { "None", "Odd", "Even" };
+		public static readonly Parity[] Parities = { Parity.None, Parity.Even, Parity.Odd };
 		public const int MAX_SLAVE_ID = 247;
 		public const int MAX_XMIT_DELAY = 199;
 		private const int DEF_BAUD_INDEX = 3;
@@ -284,7 +284,7 @@ namespace MeterView_XL
 		{
 			if (index < 0 || index >= Parities.Length)
 				index = DEF_PARITY_INDEX;
-			return (Parity)index;
+			return Parities[index];
 		}
 
 		/// <summary>
@@ -755,9 +755,7 @@ namespace MeterView_XL
 			"4800",
 			"9600",
 			"19200",
-			"38400",
-			"57600",
-			"115200"});
+			"38400"});
 			this.cboSerBaudRate.Location = new System.Drawing.Point(140, 42);
 			this.cboSerBaudRate.Name = "cboSerBaudRate";
 			this.cboSerBaudRate.Size = new System.Drawing.Size(100, 21);
@@ -775,9 +773,9 @@ namespace MeterView_XL
 			// 
 			this.cboSerParity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboSerParity.Items.AddRange(new object[] {
-			"None",
-			"Odd",
-			"Even"});
+			"none",
+			"even",
+			"odd"});
 			this.cboSerParity.Location = new System.Drawing.Point(140, 72);
 			this.cboSerParity.Name = "cboSerParity";
 			this.cboSerParity.Size = new System.Drawing.Size(100, 21);

@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Text;
 
@@ -210,6 +211,24 @@ namespace MeterStandIn
                 advance();
                 return string.Format("input={0} {1}  PV1={2:0.####}  %={3:0.#}  total={4:0.###}  GT={5:0.###}  mA out={6:0.###}  log={7}",
                                      input, is133 ? "Hz" : "mA", pv1, pv1Pct, total, gtotal, maOut, log.Count);
+            }
+        }
+
+        /// <summary>
+        /// The meter's state on one line of key=value pairs (byte blocks in hex), for whoever
+        /// checks what the program has done to the meter.
+        /// </summary>
+        public string state_line()
+        {
+            lock (sync)
+            {
+                advance();
+                return string.Format(CultureInfo.InvariantCulture,
+                                     "state id={0} config={1} password={2} total={3:R} gtotal={4:R} min={5:R} max={6:R} maout={7:R} outputs={8} manual={9} nrgt={10} power={11} log={12} clock={13:yyyy-MM-ddTHH:mm:ss}",
+                                     BitConverter.ToString(id).Replace("-", ""), BitConverter.ToString(config).Replace("-", ""),
+                                     mainPW, total, gtotal, min, max, maOut, BitConverter.ToString(outState).Replace("-", ""),
+                                     BitConverter.ToString(manual).Replace("-", ""), nrgt ? 1 : 0, power, log.Count,
+                                     clock_now());
             }
         }
 

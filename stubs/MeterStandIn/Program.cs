@@ -24,7 +24,7 @@ namespace MeterStandIn
             "  --log-interval  seconds between log records, 0 = none (default 60)\n" +
             "  --verbose       print one line per request to stderr\n" +
             "Listens on " + MeterAddress.ENV_NAME + " (loopback host:port or port; default 127.0.0.1:5840).\n" +
-            "Type a number per line to change the input.";
+            "Type a number per line to change the input, or state to print the meter's state.";
 
         public static int Main(string[] args)
         {
@@ -160,14 +160,18 @@ namespace MeterStandIn
                 {
                     continue;
                 }
-                if (double.TryParse(line, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+                if (line == "state")
+                {
+                    Console.WriteLine(core.state_line());
+                }
+                else if (double.TryParse(line, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                 {
                     core.set_input(value);
                     Console.WriteLine(core.status_line());
                 }
                 else
                 {
-                    Console.WriteLine("? type a number (" + (family == 133 ? "Hz" : "mA") + ")");
+                    Console.WriteLine("? type a number (" + (family == 133 ? "Hz" : "mA") + "), or state");
                 }
             }
 

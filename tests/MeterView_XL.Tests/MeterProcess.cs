@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -13,6 +15,7 @@ namespace MeterView_XL.Tests
     {
         public string Address;
         private Process proc;
+        private BlockingCollection<string> states = new BlockingCollection<string>();
 
         public static string FreeAddress()
         {
@@ -56,6 +59,13 @@ namespace MeterView_XL.Tests
             psi.RedirectStandardOutput = true;
             psi.EnvironmentVariables["MVXL_METER_ADDR"] = m.Address;
             m.proc = Process.Start(psi);
+            m.proc.OutputDataReceived += (s, e) =>
+            {
+                if (e.Data != null && e.Data.StartsWith("state "))
+                {
+                    m.states.Add(e.Data);
+                }
+            };
             m.proc.BeginOutputReadLine();
             return m;
         }
@@ -67,6 +77,45 @@ namespace MeterView_XL.Tests
         {
             proc.StandardInput.WriteLine(value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             proc.StandardInput.Flush();
+        }
+
+        /// <summary>
+        /// What the meter holds now: id, config (hex), password, total, gtotal, min, max, maout,
+        /// outputs, manual, nrgt, power, log (record count), clock.
+        /// </summary>
+        public Dictionary<string, string> State()
+        {
+            proc.StandardInput.WriteLine("state");
+            proc.StandardInput.Flush();
+            string line;
+            if (!states.TryTake(out line, 10000))
+            {
+                throw new TimeoutException("meter stand-in gave no state");
+            }
+            Dictionary<string, string> state = new Dictionary<string, string>();
+            foreach (string pair in line.Substring(6).Split(' '))
+            {
+                int eq = pair.IndexOf('=');
+                if (eq > 0)
+                {
+                    state[pair.Substring(0, eq)] = pair.Substring(eq + 1);
+                }
+            }
+            return state;
+        }
+
+        /// <summary>
+        /// The meter's configuration image.
+        /// </summary>
+        public byte[] Config()
+        {
+            string hex = State()["config"];
+            byte[] config = new byte[hex.Length / 2];
+            for (int i = 0; i < config.Length; i++)
+            {
+                config[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
+            }
+            return config;
         }
 
         public void Dispose()
