@@ -81,6 +81,21 @@ namespace MeterView_XL.Tests
             return (T)form.Invoke(f, form, arg);
         }
 
+        /// <summary>
+        /// Starts f on the form's UI thread without waiting for it, for actions that open a
+        /// modal dialog; the dialog is then reached with Run through Application.OpenForms.
+        /// </summary>
+        public void Post(Func<MVXL_Main, bool> f)
+        {
+            if (inner != null)
+            {
+                inner.Post(f);
+                return;
+            }
+            MVXL_Main form = find_form();
+            form.BeginInvoke(f, form);
+        }
+
         public void WaitFor(Func<MVXL_Main, bool> cond, int seconds)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
