@@ -8,37 +8,10 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using CMD_IDS = MeterView_XL.CommService.CMD_IDS;
 
 namespace MeterStandIn
 {
-    /// <summary>
-    /// Mirrors CommService.CMD_IDS in src/CommService.cs. Keep the numbers equal. A local copy
-    /// because the main program does not build yet.
-    /// </summary>
-    public enum CMD_IDS
-    {
-        CMD_GET_ID = 1,
-        CMD_GET_POLL = 2,
-        CMD_PW_CHECK = 4,
-        CMD_PW_CHANGE = 5,
-        CMD_READ_CONFIG = 8,
-        CMD_WRITE_CONFIG = 9,
-        CMD_COMMIT_CONFIG = 10,
-        CMD_FACTORY_DEFAULTS = 12,
-        CMD_RELAY_CTRL = 16,
-        CMD_SET_TOTAL = 22,
-        CMD_SET_GTOTAL = 23,
-        CMD_RESET_TOTALS = 24,
-        CMD_RESET_MINMAX = 25,
-        CMD_MANUAL_RELAY_CONTROL = 26,
-        CMD_SET_NRRESETGT = 31,
-        CMD_SET_POWERRESSET = 36,
-        CMD_SET_MTIME = 38,
-        CMD_SERIAL_HB = 47,
-        CMD_EEPROM_ERASE = 49,
-        CMD_READ_RAM_POINTER = 128
-    }
-
     public class MeterCore
     {
         public const int FRAME_SIZE = 64;
