@@ -28,9 +28,11 @@ namespace MeterView_XL
             // side appears only once.
             if (PortStatus.Length > 0)
             {
-                txtPortStatus.Text = PortStatus;    // New status message from the serial port
+                string status = PortStatus;
+                txtPortStatus.Text = status;    // New status message from the serial port
                 txtPortStatus.Select(0, 0);
-                PortStatus = "";
+                // A message the timer thread set meanwhile is kept for the next tick.
+                System.Threading.Interlocked.CompareExchange(ref PortStatus, "", status);
             }
 
             // While a connection attempt is pending, return before stopping the timer so it keeps
