@@ -1,5 +1,5 @@
 // Stands in for the process meter: holds what a meter holds and answers each 64-byte request
-// with one 64-byte reply. No transport here; TcpTransport (and later a serial one) feeds it.
+// with one 64-byte reply. No transport here; TcpTransport and SerialTransport feed it.
 // Layouts follow src/ScreenSupport.cs (change_meter_map, CF_* accessors) and
 // shared/notes/protocol.md §3.2 and §4.2. All values are little-endian, in base units.
 using System;

@@ -1,9 +1,11 @@
 // Stands in for the process meter that the program talks to over USB HID. It listens on the
 // loopback TCP address in MVXL_METER_ADDR (default 127.0.0.1:5840), where the UsbLibrary
-// stand-in connects, and answers 64-byte frames. Each line typed on standard input sets the
-// input (mA, or Hz for family 133).
+// stand-in connects, and answers 64-byte frames. With --serial it answers on a serial line
+// instead (SerialTransport). Each line typed on standard input sets the input (mA, or Hz for
+// family 133).
 using System;
 using System.Globalization;
+using System.IO;
 using System.Net;
 using System.Threading;
 using UsbLibrary;
@@ -15,6 +17,7 @@ namespace MeterStandIn
         const string USAGE =
             "usage: MeterStandIn.exe [--family 124|125|133] [--model N] [--seed FILE.mve]\n" +
             "                        [--password N] [--input X] [--log-interval S] [--verbose]\n" +
+            "                        [--serial PATH [--slave N]]\n" +
             "  --family        meter family (default: the seed file's, else 124)\n" +
             "  --model         model index in the family's table (default: the seed file's, else 1)\n" +
             "  --seed          .mve file in ConfigData's layout; seeds the config and factory defaults\n" +
@@ -23,7 +26,10 @@ namespace MeterStandIn
             "  --input         mA, or Hz for family 133 (default 12 mA / 500 Hz)\n" +
             "  --log-interval  seconds between log records, 0 = none (default 60)\n" +
             "  --verbose       print one line per request to stderr\n" +
-            "Listens on " + MeterAddress.ENV_NAME + " (loopback host:port or port; default 127.0.0.1:5840).\n" +
+            "  --serial        answer on a pseudo-terminal linked at PATH (the program's serial port)\n" +
+            "                  instead of the USB link\n" +
+            "  --slave         the meter's slave ID on the serial line, 1..247 (default 1)\n" +
+            "Without --serial, listens on " + MeterAddress.ENV_NAME + " (loopback host:port or port; default 127.0.0.1:5840).\n" +
             "Type a number per line to change the input, or state to print the meter's state.";
 
         public static int Main(string[] args)
@@ -35,6 +41,8 @@ namespace MeterStandIn
             double input = double.NaN;
             int logInterval = 60;
             bool verbose = false;
+            string serial = null;
+            int slave = 1;
 
             try
             {
@@ -62,6 +70,12 @@ namespace MeterStandIn
                             break;
                         case "--verbose":
                             verbose = true;
+                            break;
+                        case "--serial":
+                            serial = args[++i];
+                            break;
+                        case "--slave":
+                            slave = int.Parse(args[++i], CultureInfo.InvariantCulture);
                             break;
                         default:
                             Console.Error.WriteLine(USAGE);
@@ -126,29 +140,53 @@ namespace MeterStandIn
                 input = family == 133 ? 500 : 12;
             }
 
-            string error;
-            IPEndPoint endPoint = MeterAddress.get_endpoint(out error);
-            if (endPoint == null)
+            if (slave < 1 || slave > 247)
             {
-                Console.Error.WriteLine(error);
+                Console.Error.WriteLine("--slave must be 1..247");
                 return 2;
             }
 
             MeterCore core = new MeterCore(family, model, seed, password, input, logInterval);
-            TcpTransport transport = new TcpTransport(endPoint, core, verbose);
-            try
+            if (serial != null)
             {
-                transport.start();
+                try
+                {
+                    new SerialTransport(serial, slave, core, verbose).start();
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("serial " + serial + ": " + e.Message);
+                    return 1;
+                }
+                Console.WriteLine("meter stand-in: family " + family + " model " + model + ", slave " + slave + " on the serial port "
+                                  + serial + " (start the program with LD_PRELOAD="
+                                  + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ptyshim.so") + ")");
             }
-            catch (Exception e)
+            else
             {
-                Console.Error.WriteLine("cannot listen on " + endPoint + ": " + e.Message);
-                return 1;
+                string error;
+                IPEndPoint endPoint = MeterAddress.get_endpoint(out error);
+                if (endPoint == null)
+                {
+                    Console.Error.WriteLine(error);
+                    return 2;
+                }
+
+                TcpTransport transport = new TcpTransport(endPoint, core, verbose);
+                try
+                {
+                    transport.start();
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("cannot listen on " + endPoint + ": " + e.Message);
+                    return 1;
+                }
+                Console.WriteLine("meter stand-in: family " + family + " model " + model + ", listening on " + endPoint
+                                  + " (" + MeterAddress.ENV_NAME + ")");
             }
 
             Timer ticker = new Timer(state => core.tick(), null, 100, 100);
-            Console.WriteLine("meter stand-in: family " + family + " model " + model + ", listening on " + endPoint
-                              + " (" + MeterAddress.ENV_NAME + ")");
             Console.WriteLine(core.status_line());
 
             string line;
