@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace MeterStandIn
@@ -224,11 +225,36 @@ namespace MeterStandIn
             {
                 advance();
                 return string.Format(CultureInfo.InvariantCulture,
-                                     "state id={0} config={1} password={2} total={3:R} gtotal={4:R} min={5:R} max={6:R} maout={7:R} outputs={8} manual={9} nrgt={10} power={11} log={12} clock={13:yyyy-MM-ddTHH:mm:ss}",
+                                     "state id={0} config={1} password={2} total={3:R} gtotal={4:R} min={5:R} max={6:R} maout={7:R} outputs={8} manual={9} nrgt={10} power={11} log={12} clock={13:yyyy-MM-ddTHH:mm:ss} records={14}",
                                      BitConverter.ToString(id).Replace("-", ""), BitConverter.ToString(config).Replace("-", ""),
                                      mainPW, total, gtotal, min, max, maOut, BitConverter.ToString(outState).Replace("-", ""),
                                      BitConverter.ToString(manual).Replace("-", ""), nrgt ? 1 : 0, power, log.Count,
-                                     clock_now());
+                                     clock_now(), BitConverter.ToString(log.SelectMany(rec => rec).ToArray()).Replace("-", ""));
+            }
+        }
+
+        /// <summary>
+        /// Puts n interval records, one a second up to now, ahead of the log, as if the meter had
+        /// logged before the stand-in started.
+        /// </summary>
+        public void fill_log(int n)
+        {
+            lock (sync)
+            {
+                DateTime start = clockBase;
+                List<byte[]> later = log;
+                log = new List<byte[]>();
+                for (int i = n; i > 0; i--)
+                {
+                    clockBase = start.AddSeconds(-i);
+                    add_log(LOGF_INTERVAL);
+                }
+                clockBase = start;
+                log.AddRange(later);
+                if (log.Count > LOG_MAX_RECORDS)
+                {
+                    log.RemoveRange(LOG_MAX_RECORDS, log.Count - LOG_MAX_RECORDS);
+                }
             }
         }
 

@@ -14,7 +14,8 @@ namespace MeterStandIn
     {
         const string USAGE =
             "usage: MeterStandIn.exe [--family 124|125|133] [--model N] [--seed FILE.mve]\n" +
-            "                        [--password N] [--input X] [--log-interval S] [--verbose]\n" +
+            "                        [--password N] [--input X] [--log-interval S] [--log-fill N]\n" +
+            "                        [--verbose]\n" +
             "  --family        meter family (default: the seed file's, else 124)\n" +
             "  --model         model index in the family's table (default: the seed file's, else 1)\n" +
             "  --seed          .mve file in ConfigData's layout; seeds the config and factory defaults\n" +
@@ -22,6 +23,7 @@ namespace MeterStandIn
             "  --password      main password, 0 = none (default 0)\n" +
             "  --input         mA, or Hz for family 133 (default 12 mA / 500 Hz)\n" +
             "  --log-interval  seconds between log records, 0 = none (default 60)\n" +
+            "  --log-fill      log records already there at start, one a second before it (default 0)\n" +
             "  --verbose       print one line per request to stderr\n" +
             "Listens on " + MeterAddress.ENV_NAME + " (loopback host:port or port; default 127.0.0.1:5840).\n" +
             "Type a number per line to change the input, or state to print the meter's state.";
@@ -34,6 +36,7 @@ namespace MeterStandIn
             uint password = 0;
             double input = double.NaN;
             int logInterval = 60;
+            int logFill = 0;
             bool verbose = false;
 
             try
@@ -59,6 +62,9 @@ namespace MeterStandIn
                             break;
                         case "--log-interval":
                             logInterval = int.Parse(args[++i], CultureInfo.InvariantCulture);
+                            break;
+                        case "--log-fill":
+                            logFill = int.Parse(args[++i], CultureInfo.InvariantCulture);
                             break;
                         case "--verbose":
                             verbose = true;
@@ -135,6 +141,7 @@ namespace MeterStandIn
             }
 
             MeterCore core = new MeterCore(family, model, seed, password, input, logInterval);
+            core.fill_log(logFill);
             TcpTransport transport = new TcpTransport(endPoint, core, verbose);
             try
             {
