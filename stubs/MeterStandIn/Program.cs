@@ -16,8 +16,8 @@ namespace MeterStandIn
     {
         const string USAGE =
             "usage: MeterStandIn.exe [--family 124|125|133] [--model N] [--seed FILE.mve]\n" +
-            "                        [--password N] [--input X] [--log-interval S] [--verbose]\n" +
-            "                        [--serial PATH [--slave N]]\n" +
+            "                        [--password N] [--input X] [--log-interval S] [--log-fill N]\n" +
+            "                        [--verbose] [--serial PATH [--slave N]]\n" +
             "  --family        meter family (default: the seed file's, else 124)\n" +
             "  --model         model index in the family's table (default: the seed file's, else 1)\n" +
             "  --seed          .mve file in ConfigData's layout; seeds the config and factory defaults\n" +
@@ -25,6 +25,7 @@ namespace MeterStandIn
             "  --password      main password, 0 = none (default 0)\n" +
             "  --input         mA, or Hz for family 133 (default 12 mA / 500 Hz)\n" +
             "  --log-interval  seconds between log records, 0 = none (default 60)\n" +
+            "  --log-fill      log records already there at start, one a second before it (default 0)\n" +
             "  --verbose       print one line per request to stderr\n" +
             "  --serial        answer on a pseudo-terminal linked at PATH (the program's serial port)\n" +
             "                  instead of the USB link\n" +
@@ -40,6 +41,7 @@ namespace MeterStandIn
             uint password = 0;
             double input = double.NaN;
             int logInterval = 60;
+            int logFill = 0;
             bool verbose = false;
             string serial = null;
             int slave = 1;
@@ -67,6 +69,9 @@ namespace MeterStandIn
                             break;
                         case "--log-interval":
                             logInterval = int.Parse(args[++i], CultureInfo.InvariantCulture);
+                            break;
+                        case "--log-fill":
+                            logFill = int.Parse(args[++i], CultureInfo.InvariantCulture);
                             break;
                         case "--verbose":
                             verbose = true;
@@ -147,6 +152,7 @@ namespace MeterStandIn
             }
 
             MeterCore core = new MeterCore(family, model, seed, password, input, logInterval);
+            core.fill_log(logFill);
             if (serial != null)
             {
                 try
