@@ -232,7 +232,7 @@ namespace MeterView_XL.Tests
         }
 
         [Fact]
-        public void Totals_reset_behind_the_total_password_and_min_max_reset()
+        public void Totals_reset_behind_their_passwords_until_the_grand_total_is_made_non_resettable()
         {
             using (MeterProcess meter = start_meter("--input", "12"))
             using (ProgramHost host = connect(meter))
@@ -267,20 +267,40 @@ namespace MeterView_XL.Tests
                 answer(host, "MainResetTotal", true);
                 answer(host, "TryTotalPassW", true, "77");
                 wait_state(meter, "total", t => t == "0");
-                // The grand total has no password of its own here.
+                // The grand total's own password, likewise.
+                click(host, "picPWGTotal");
+                answer(host, "ChangeGTotalPassW", true, "55");
+                host.WaitFor(f => f.ShowStatus.Visible && f.ShowStatus.Controls.Find("lblStatus", true)[0].Text == "Configuration Save Success", 20);
+                Assert.Equal(55u, BitConverter.ToUInt32(meter.Config(), 0x1c));
+                host.Run(f => { f.ShowStatus.close_status(); return true; });
                 click(host, "picResetGTotal");
                 answer(host, "MainResetGTotal", true);
+                answer(host, "TryGTotalPassW", true, "55");
                 wait_state(meter, "gtotal", t => t == "0");
-                meter.SetInput(20);
+                // A non-resettable grand total, once set and sent, locks its reset. (Mono's
+                // RadioButton flips Checked before Click even with AutoCheck off, so its handler
+                // is called as .NET's click would run it.)
+                click(host, "radGTotalResetDis");
+                host.Run(f => { f.Call("radNonResetGT_Click", f.Ctl("radNonResetGT"), EventArgs.Empty); return true; });
+                answer(host, "NRGTSet", true);
+                click(host, "picApply");
+                answer(host, "Apply_Meter", true);
+                wait_state(meter, "nrgt", n => n == "1");
+                host.WaitFor(f => !f.Ctl("picResetGTotal").Enabled && !f.Ctl("chkResetGT").Enabled, 20);
+                // Max and min reset to the reading now (0 at 4 mA; 50 at 12 mA).
                 click(host, "picResetMax");
                 answer(host, "MainResetMax", true);
-                wait_state(meter, "max", t => t == "250" || t == "100");
+                wait_state(meter, "max", t => t == "0");
+                meter.SetInput(12);
+                click(host, "picResetMin");
+                answer(host, "MainResetMin", true);
+                wait_state(meter, "min", t => Math.Abs(double.Parse(t, System.Globalization.CultureInfo.InvariantCulture) - 50) < 0.01);
                 Assert.Empty(host.Errors());
             }
         }
 
         [Fact]
-        public void Manual_control_drives_the_outputs_and_auto_all_returns_them()
+        public void Manual_control_drives_the_outputs_relay_1_information_clears_and_auto_all_returns_them()
         {
             using (MeterProcess meter = start_meter())
             using (ProgramHost host = connect(meter))
@@ -295,6 +315,12 @@ namespace MeterView_XL.Tests
                 wait_state(meter, "manual", m => m.Substring(4, 8) == "03020302");
                 Assert.Equal("12.5", meter.State()["maout"]);
                 host.WaitFor(f => f.Ctl("lblOpenCollect_1").Text.Contains("On") && f.Ctl("lblRelay_2").Text.Contains("Off") && f.Ctl("lblMAOut").Text.StartsWith("12.5"), 20);
+                // Relay 1 has now cycled once; clearing its information zeroes the count.
+                host.WaitFor(f => f.Ctl("lblCyclesR1").Text == "1", 20);
+                click(host, "picRelayInfo");
+                click(host, "picClearR1");
+                answer(host, "RelayInfoReset", true);
+                host.WaitFor(f => f.Ctl("lblCyclesR1").Text == "0", 20);
                 click(host, "butMCAutoAll");
                 click(host, "butMCApply");
                 wait_state(meter, "manual", m => m.Substring(4, 8) == "01010101" && m.Substring(20, 2) == "01");
