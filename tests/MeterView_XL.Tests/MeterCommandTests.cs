@@ -144,13 +144,7 @@ namespace MeterView_XL.Tests
                 // The right one lets the clock go to the meter.
                 click(host, "picSetMeterTime");
                 answer(host, "TryMainPassW", true, "1234");
-                host.WaitFor(f => true, 1);
-                DateTime end = DateTime.Now.AddSeconds(15);
-                while (!meter.State()["clock"].StartsWith("2031-05-06T07:08") && DateTime.Now < end)
-                {
-                    Thread.Sleep(300);
-                }
-                Assert.StartsWith("2031-05-06T07:08", meter.State()["clock"]);
+                wait_state(meter, "clock", c => c.StartsWith("2031-05-06T07:08"));
                 // A change with a wrong current password is refused; the right one takes.
                 click(host, "picPWMain");
                 answer(host, "ChangeMainPassW", true, "1111", "4321");
