@@ -94,7 +94,7 @@ namespace MeterView_XL
 				cbo_selects(ScrnSup.VolumeUnits, ScrnSup.GTotalUnitsMap, cboDispGTotalUnits, 
 				            (System.Byte) (ScrnSup.CF_GTotalDispUnits & 0x3F));
 				
-				ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H, ScrnSup.PV2FuncMap, cboPV2ScaleUnits, ScrnSup.CF_PV2Function);
+				ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H, ScrnSup.PV2FuncMap, cboPV2ScaleFunc, ScrnSup.CF_PV2Function);
 				ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1, ScrnSup.PV1FuncMap, cboScaleFunc, ScrnSup.CF_PV1Function);
 				
 				// Keeps the low six unit bits and ORs in the chosen multiplier. For example, 0x47
@@ -253,7 +253,7 @@ namespace MeterView_XL
 				            (System.Byte) (ScrnSup.CF_TotalDispUnits & 0x3F));
 				cbo_selects(ScrnSup.VolumeUnits, ScrnSup.GTotalUnitsMap, cboDispGTotalUnits, 
 				            (System.Byte) (ScrnSup.CF_GTotalDispUnits & 0x3F));
-				ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H, ScrnSup.PV2FuncMap, cboPV2ScaleUnits, ScrnSup.CF_PV2Function);
+				ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H, ScrnSup.PV2FuncMap, cboPV2ScaleFunc, ScrnSup.CF_PV2Function);
 				ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1, ScrnSup.PV1FuncMap, cboScaleFunc, ScrnSup.CF_PV1Function);
 				X = cbo_selects(ScrnSup.TotalX, ScrnSup.TotalXMap, cboTotalX, (System.Byte) (ScrnSup.CF_TotalDispUnits & 0xC0));
 				ScrnSup.TotalLabelX = ScrnSup.LabelX[cboTotalX.SelectedIndex];
@@ -369,7 +369,7 @@ namespace MeterView_XL
 					                                       cboScaleUnits, ScrnSup.CF_PV1ScaleUnits);
 				}
 				
-				ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H, ScrnSup.PV2FuncMap, cboPV2ScaleUnits, ScrnSup.CF_PV2Function);
+				ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H, ScrnSup.PV2FuncMap, cboPV2ScaleFunc, ScrnSup.CF_PV2Function);
 				ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1, ScrnSup.PV1FuncMap, cboScaleFunc, ScrnSup.CF_PV1Function);
 				ScrnSup.CF_UserF1 = cbo_selects(ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);
 				ScrnSup.CF_UserF2 = cbo_selects(ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
@@ -489,7 +489,7 @@ namespace MeterView_XL
 				ScrnSup.CF_PV2ScaleUnits = cbo_units_select(ScrnSup.CF_PV2UnitsType, ScrnSup.ScaleUnitsMap2, 
 				                                            cboPV2ScaleUnits, ScrnSup.CF_PV2ScaleUnits);
 				ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1, ScrnSup.PV1FuncMap, cboScaleFunc, ScrnSup.CF_PV1Function);
-				ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H, ScrnSup.PV2FuncMap, cboPV2ScaleUnits, ScrnSup.CF_PV2Function);
+				ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H, ScrnSup.PV2FuncMap, cboPV2ScaleFunc, ScrnSup.CF_PV2Function);
 				ScrnSup.CF_UserF1 = cbo_selects(ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);
 				ScrnSup.CF_UserF2 = cbo_selects(ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
 				ScrnSup.CF_UserF3 = cbo_selects(ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);

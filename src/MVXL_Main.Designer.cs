@@ -2804,9 +2804,6 @@ namespace MeterView_XL
             // 
             this.cboPV2ScaleFunc.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboPV2ScaleFunc.FormattingEnabled = true;
-            this.cboPV2ScaleFunc.Items.AddRange(new object[] {
-            "linear",
-            "round horz tank"});
             this.cboPV2ScaleFunc.Location = new System.Drawing.Point(19, 32);
             this.cboPV2ScaleFunc.Name = "cboPV2ScaleFunc";
             this.cboPV2ScaleFunc.Size = new System.Drawing.Size(160, 24);
