@@ -1,0 +1,160 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MeterView_XL.Tests
+{
+    /// <summary>
+    /// The configuration screens offline, as a user works them: model choice, typed fields and
+    /// combo choices, each through the handlers the form wires.
+    /// </summary>
+    [Collection("Offline program")]
+    public class ConfigScreenTests
+    {
+        private ProgramHost host;
+
+        public ConfigScreenTests(ProgramFixture program)
+        {
+            host = program.Host;
+        }
+
+        private static bool choose_model(MVXL_Main f, string model)
+        {
+            ComboBox cbo = (ComboBox)f.Ctl("cboMeterType");
+            cbo.SelectedIndex = cbo.Items.IndexOf(model);
+            return true;
+        }
+
+        private static bool shown(MVXL_Main f, string tab, string name)
+        {
+            f.Ctl(tab).RaiseClick();
+            return f.Ctl(name).Visible;
+        }
+
+        private static string[] items(MVXL_Main f, string name)
+        {
+            return ((ComboBox)f.Ctl(name)).Items.Cast<object>().Select(i => i.ToString()).ToArray();
+        }
+
+        private static void commit(MVXL_Main f, string name, string item)
+        {
+            ComboBox cbo = (ComboBox)f.Ctl(name);
+            cbo.SelectedIndex = cbo.Items.IndexOf(item);
+            raise(cbo, "OnSelectionChangeCommitted", EventArgs.Empty);
+        }
+
+        private static void raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+        }
+
+        /// <summary>
+        /// Presses a key in a field as the keyboard does; whether the field refused it is kept in
+        /// the program's domain as "handled".
+        /// </summary>
+        private static bool key(MVXL_Main f, string name, char c)
+        {
+            KeyPressEventArgs e = new KeyPressEventArgs(c);
+            raise(f.Ctl(name), "OnKeyPress", e);
+            AppDomain.CurrentDomain.SetData("handled", e.Handled);
+            return true;
+        }
+
+        /// <summary>
+        /// Waits for the message box a posted action opened, closes it and returns its title and text.
+        /// </summary>
+        private string close_message()
+        {
+            host.WaitFor(f => Application.OpenForms.Cast<Form>().Any(o => o.Modal && o.Visible), 10);
+            return host.Run(f =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().First(o => o.Modal && o.Visible);
+                FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                string shown_text = box.Text + ": " + (text != null ? text.GetValue(box) : "");
+                box.Close();
+                return shown_text;
+            });
+        }
+
+        [Fact]
+        public void Choosing_a_model_loads_its_defaults_and_shows_its_family_layout()
+        {
+            // Family 133: K-factor, gate, serial and clock panels.
+            host.Run((f, m) => choose_model(f, m), "PD6X34");
+            Assert.Equal("SFT133", host.Run(f => f.Ctl("txtSFTNumber").Text));
+            Assert.Equal(new[] { true, true, true, true }, host.Run(f => new[] { shown(f, "picKFactOn", "panKFact"), shown(f, "picKFactOn", "panGateSettings"), shown(f, "picSystemOn", "panSerialSettings"), shown(f, "picSystemOn", "panSetTime") }));
+
+            // Family 124 hides them.
+            host.Run((f, m) => choose_model(f, m), "PD6604");
+            Assert.Equal("SFT124", host.Run(f => f.Ctl("txtSFTNumber").Text));
+            Assert.Equal(new[] { false, false, false, false }, host.Run(f => new[] { shown(f, "picKFactOn", "panKFact"), shown(f, "picKFactOn", "panGateSettings"), shown(f, "picSystemOn", "panSerialSettings"), shown(f, "picSystemOn", "panSetTime") }));
+
+            // Family 125 lists the PV2 functions in their own combo, and units in the units combo.
+            host.Run((f, m) => choose_model(f, m), "PD6X24");
+            Assert.Equal(new[] { "linear", "round horz tank" }, host.Run(f => items(f, "cboPV2ScaleFunc")));
+            Assert.DoesNotContain("linear", host.Run(f => items(f, "cboPV2ScaleUnits")));
+            Assert.Empty(host.Errors());
+        }
+
+        [Fact]
+        public void Typed_values_land_in_the_configuration_on_Enter_on_leaving_and_when_sent()
+        {
+            host.Run((f, m) => choose_model(f, m), "PD6X34");
+            // Enter stores the tag.
+            Assert.Equal("TANK 7", host.Run(f => { f.Ctl("txtTopCustTag").Text = "TANK 7"; key(f, "txtTopCustTag", '\r'); return f.ScrnSup.CF_Tag; }));
+            // Leaving the field stores it too.
+            Assert.Equal(12u, host.Run(f => { f.Ctl("txtPOutOnDelay1").Text = "12"; raise(f.Ctl("txtPOutOnDelay1"), "OnLeave", EventArgs.Empty); return f.ScrnSup.CF_OC1DelayOnSec; }));
+            // A field left as typed is gathered when the configuration is sent.
+            Assert.Equal("HIGH", host.Run(f => { f.Ctl("txtROutMessage1").Text = "HIGH"; f.Call("update_data_togo"); return f.ScrnSup.CF_Rly1AlarmMessage; }));
+            Assert.Empty(host.Errors());
+        }
+
+        [Fact]
+        public void Past_limit_values_are_clamped_and_unshowable_characters_refused_with_their_messages()
+        {
+            host.Run((f, m) => choose_model(f, m), "PD6X34");
+            // ParamLimits: on delay 0 to 9999 seconds.
+            host.Run(f => { f.Ctl("txtPOutOnDelay1").Text = "123456"; return true; });
+            host.Post(f => key(f, "txtPOutOnDelay1", '\r'));
+            Assert.Equal("Error: Enterd value is over limit, Please re-enter", close_message());
+            host.WaitFor(f => f.ScrnSup.CF_OC1DelayOnSec == 9999, 10);
+            Assert.Equal("9999", host.Run(f => f.Ctl("txtPOutOnDelay1").Text));
+
+            // The 14-segment display has no '~'; a '-' may only lead a number.
+            host.Post(f => key(f, "txtTopCustTag", '~'));
+            Assert.Equal("Error: Invalid meter character, Please re-enter", close_message());
+            host.WaitFor(f => (bool)AppDomain.CurrentDomain.GetData("handled"), 10);
+            host.Run(f => { f.Ctl("txtPOutOnDelay1").Text = "5"; return true; });
+            host.Post(f => key(f, "txtPOutOnDelay1", '-'));
+            Assert.Equal("Error: Invalid numeric character, Please re-enter", close_message());
+            host.WaitFor(f => (bool)AppDomain.CurrentDomain.GetData("handled"), 10);
+            Assert.Empty(host.Errors());
+        }
+
+        [Fact]
+        public void Combo_choices_refill_units_lists_and_show_their_dependent_panels()
+        {
+            host.Run((f, m) => choose_model(f, m), "PD6604");
+            // A units family fills the scale and display units lists with its units.
+            host.Run(f => { commit(f, "cboUnitsFamily", "temp"); return true; });
+            Assert.Equal(new[] { "`F", "`C", "K", "`Ra" }, host.Run(f => items(f, "cboScaleUnits")));
+            Assert.Equal("`F", host.Run(f => items(f, "cboDispRateUnits")[0]));
+
+            // PV2 on shows its scale and display panels; its own family fills its lists.
+            host.Run((f, m) => choose_model(f, m), "PD6X24");
+            host.Run(f => { f.Ctl("radTotalDisable").RaiseClick(); f.Ctl("radDualScaleEnable").RaiseClick(); return true; });
+            Assert.Equal(new[] { true, true }, host.Run(f => new[] { shown(f, "picKFactOn", "panScale4"), shown(f, "picDisplayOn", "panDispPV2") }));
+            host.Run(f => { commit(f, "cboPV2UnitsFamily", "volume"); return true; });
+            Assert.Equal("GAL", host.Run(f => items(f, "cboPV2ScaleUnits")[0]));
+            host.Run(f => { f.Ctl("radDualScaleDisable").RaiseClick(); return true; });
+            Assert.Equal(new[] { false, false }, host.Run(f => new[] { shown(f, "picKFactOn", "panScale4"), shown(f, "picDisplayOn", "panDispPV2") }));
+
+            // An output mode shows its sub-panel.
+            host.Run(f => { commit(f, "cboPOutType1", "alarm"); return true; });
+            Assert.True(host.Run(f => shown(f, "picPulseOutOn", "panOC1Alarm")));
+            Assert.Empty(host.Errors());
+        }
+    }
+}
