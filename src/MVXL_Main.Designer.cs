@@ -8166,7 +8166,7 @@ namespace MeterView_XL
             // 
             this.dtpMeterDate.Location = new System.Drawing.Point(80, 5);
             this.dtpMeterDate.Name = "dtpMeterDate";
-            this.dtpMeterDate.Size = new System.Drawing.Size(230, 22);
+            this.dtpMeterDate.Size = new System.Drawing.Size(245, 22);
             this.dtpMeterDate.TabIndex = 1;
             this.dtpMeterDate.ValueChanged += new System.EventHandler(this.dtpMeterDate_ValueChanged);
             // 
