@@ -157,4 +157,32 @@ namespace MeterView_XL.Tests
             Assert.Empty(host.Errors());
         }
     }
+
+    /// <summary>
+    /// The screens with a meter: a family 133 stand-in whose tags and K-factor differ from the
+    /// shipped default.
+    /// </summary>
+    public class MeterConfigScreenTests
+    {
+        [Fact]
+        public void After_a_read_the_screens_show_the_meters_configuration()
+        {
+            string seed = MeterProcess.Seed("_MeterDefault_6X34.mve", c =>
+            {
+                System.Text.Encoding.ASCII.GetBytes("TANK 9  PLANT 4 ").CopyTo(c, 0x20);
+                Buffer.BlockCopy(BitConverter.GetBytes(2.5f), 0, c, 0x60, 4);
+            });
+            using (MeterProcess meter = MeterProcess.Start("--family", "133", "--seed", "\"" + seed + "\""))
+            using (ProgramHost host = ProgramHost.Start(meter.Address))
+            {
+                host.WaitFor(f => f.ShowStatus.Visible && f.ShowStatus.Text == "Read Meter", 30);
+                host.Run(f => { f.ShowStatus.Controls.Find("but2", true)[0].RaiseClick(); return true; });
+                host.WaitFor(f => f.Ctl("txtTopCustTag").Text == "TANK 9", 30);
+                Assert.Equal(new[] { "PD6X34", "PLANT 4", "2.5" }, host.Run(f => new[] { f.Ctl("cboMeterType").Text, f.Ctl("txtSystemTag").Text, f.Ctl("txtKFactor").Text }));
+                // Each screen opens on the read configuration.
+                Assert.True(host.Run(f => new[] { "picKFactOn", "picDisplayOn", "picPulseOutOn", "pic420mAOn", "picRelayOn", "picAdvanceOn", "picSystemOn", "picMSOn" }.All(t => { f.Ctl(t).RaiseClick(); return f.Ctl("panSystemScreen").Visible == (t == "picSystemOn"); })));
+                Assert.Empty(host.Errors());
+            }
+        }
+    }
 }
