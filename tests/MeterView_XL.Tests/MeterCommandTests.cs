@@ -271,11 +271,9 @@ namespace MeterView_XL.Tests
                 answer(host, "MainResetGTotal", true);
                 answer(host, "TryGTotalPassW", true, "55");
                 wait_state(meter, "gtotal", t => t == "0");
-                // A non-resettable grand total, once set and sent, locks its reset. (Mono's
-                // RadioButton flips Checked before Click even with AutoCheck off, so its handler
-                // is called as .NET's click would run it.)
+                // A non-resettable grand total, once set and sent, locks its reset.
                 click(host, "radGTotalResetDis");
-                host.Run(f => { f.Call("radNonResetGT_Click", f.Ctl("radNonResetGT"), EventArgs.Empty); return true; });
+                click(host, "radNonResetGT");
                 answer(host, "NRGTSet", true);
                 click(host, "picApply");
                 answer(host, "Apply_Meter", true);
