@@ -122,9 +122,9 @@ namespace MeterView_XL
                 textToOut = tw.ReadLine();                  // "MeterView XL,Process Scale Data"
                 if (whichPV)
                 {
-                    // On the PV path a header containing "Rate" marks a totalizer scale. A header
-                    // with neither "Rate" nor "Process" passes with no type check.
-                    if (textToOut.Contains("Rate"))
+                    // On the PV path a header containing "Totalizer" marks a totalizer scale. A
+                    // header with neither "Totalizer" nor "Process" passes with no type check.
+                    if (textToOut.Contains("Totalizer"))
                     {
                         if(!MainForm.UseTotalizer)
                             return "Wrong meter type, this scale is for a totalizer";
