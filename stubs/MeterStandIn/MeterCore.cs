@@ -232,6 +232,19 @@ namespace MeterStandIn
             }
         }
 
+        /// <summary>
+        /// Writes bytes into the configuration at offset, as a change made on the meter's keys.
+        /// </summary>
+        public void set_config(int offset, byte[] bytes)
+        {
+            lock (sync)
+            {
+                Buffer.BlockCopy(bytes, 0, config, offset, bytes.Length);
+                sync_tag();
+                compute(0);
+            }
+        }
+
         public void set_input(double value)
         {
             lock (sync)

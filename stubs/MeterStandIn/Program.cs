@@ -24,7 +24,8 @@ namespace MeterStandIn
             "  --log-interval  seconds between log records, 0 = none (default 60)\n" +
             "  --verbose       print one line per request to stderr\n" +
             "Listens on " + MeterAddress.ENV_NAME + " (loopback host:port or port; default 127.0.0.1:5840).\n" +
-            "Type a number per line to change the input, or state to print the meter's state.";
+            "Type a number per line to change the input, state to print the meter's state, or\n" +
+            "config OFFSET HEX to write bytes (hex) into the configuration at OFFSET (hex).";
 
         public static int Main(string[] args)
         {
@@ -163,6 +164,17 @@ namespace MeterStandIn
                 if (line == "state")
                 {
                     Console.WriteLine(core.state_line());
+                }
+                else if (line.StartsWith("config "))
+                {
+                    string[] parts = line.Split(' ');
+                    byte[] bytes = new byte[parts[2].Length / 2];
+                    for (int i = 0; i < bytes.Length; i++)
+                    {
+                        bytes[i] = Convert.ToByte(parts[2].Substring(2 * i, 2), 16);
+                    }
+                    core.set_config(Convert.ToInt32(parts[1], 16), bytes);
+                    Console.WriteLine(core.status_line());
                 }
                 else if (double.TryParse(line, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                 {
