@@ -634,11 +634,11 @@ namespace MeterView_XL
                                 }
                                 else if (strControl.StartsWith("dgv"))
                                 {
-                                    // Both scale tables print CF_PV1ScaleCount rows from cell 1
-                                    // (input) and cell 2 (display), so each grid needs at least
-                                    // that many rows. A count of zero prints only the heading row.
+                                    // Each scale table prints its own point count of rows from
+                                    // cell 1 (input) and cell 2 (display). A count of zero prints
+                                    // only the heading row.
                                     sectionStr = sectionStr + "input" + "\t" + "display" + "\r\n";
-                                    for (j = 0; j < ScrnSup.CF_PV1ScaleCount; j++)
+                                    for (j = 0; j < (strControl == "dgvScaleData" ? ScrnSup.CF_PV1ScaleCount : ScrnSup.CF_PV2ScaleCount); j++)
                                     {
                                         if (j > 0)
                                         {

@@ -220,6 +220,10 @@ namespace MeterView_XL.Tests
                 {
                     ((ComboBox)f.Ctl("cboMeterType")).SelectedItem = "PD6604";
                     f.ScrnSup.CF_Tag = "PRINT5  ";
+                    // A dual scale whose PV2 table has fewer points than PV1's.
+                    f.ScrnSup.CF_DualScaleEnable = true;
+                    f.ScrnSup.CF_PV1ScaleCount = 3;
+                    f.ScrnSup.CF_PV2ScaleCount = 2;
                     f.update_config_info();
                     preview = new PreviewPrintController();
                     ((PrintDocument)field(f, "pDoc")).PrintController = preview;
@@ -232,7 +236,8 @@ namespace MeterView_XL.Tests
                 string all = string.Join("\n", lines);
                 Assert.Contains("PD6604\tSoftware ID: SFT124", all);
                 Assert.Contains("custom tag\tPRINT5", all);
-                Assert.Contains("\t4.000\t0\r\n\t20.000\t100", all);
+                Assert.Contains("PV1 scale\tinput\tdisplay\r\n\t4.000\t0\r\n\t20.000\t100\r\n\t0.000\t0\r", all);
+                Assert.Contains("PV2 scale\tinput\tdisplay\r\n\t4.000\t0\r\n\t20.000\t100\r\n", all);
                 // 45 lines a page, each page drawn.
                 int[] inked = host.Run(f =>
                 {
