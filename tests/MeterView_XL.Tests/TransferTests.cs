@@ -92,24 +92,21 @@ namespace MeterView_XL.Tests
         }
 
         /// <summary>
-        /// Sends the configuration with the custom tag set to tag: Send, OK, and the password
-        /// when the meter asks for one.
+        /// Sends the configuration with the custom tag set to tag: Send, OK, and the password the
+        /// locked meter asks for.
         /// </summary>
         private static void send_tag(ProgramHost host, string tag, string password)
         {
             host.Run((f, t) => { f.Ctl("txtTopCustTag").Text = t; f.Ctl("picApply").RaiseClick(); return true; }, tag);
             host.WaitFor(f => f.ShowStatus.Visible && f.ShowStatus.Text == "Write to Meter", 10);
             host.Run(f => { f.ShowStatus.Controls.Find("but2", true)[0].RaiseClick(); return true; });
-            if (password != null)
+            host.WaitFor(f => f.ShowStatus.Visible && f.ShowStatus.Text == "Password", 10);
+            host.Run((f, p) =>
             {
-                host.WaitFor(f => f.ShowStatus.Visible && f.ShowStatus.Text == "Password", 10);
-                host.Run((f, p) =>
-                {
-                    f.ShowStatus.Controls.Find("txtTryPW", true)[0].Text = p;
-                    f.ShowStatus.Controls.Find("but2", true)[0].RaiseClick();
-                    return true;
-                }, password);
-            }
+                f.ShowStatus.Controls.Find("txtTryPW", true)[0].Text = p;
+                f.ShowStatus.Controls.Find("but2", true)[0].RaiseClick();
+                return true;
+            }, password);
         }
 
         [Fact]
@@ -272,9 +269,8 @@ namespace MeterView_XL.Tests
             {
                 using (ProgramHost host = ProgramHost.Start())
                 {
-                    host.Run(f => { f.ScrnSup.CF_PV1ScaleCount = 4; ((ComboBox)f.Ctl("cboMeterType")).SelectedItem = "PD6604"; f.ScrnSup.CF_Tag = "SAVED5  "; return true; });
+                    host.Run(f => { ((ComboBox)f.Ctl("cboMeterType")).SelectedItem = "PD6604"; f.ScrnSup.CF_PV1ScaleCount = 4; f.ScrnSup.CF_Tag = "SAVED5  "; return true; });
                     host.Post(f => { f.Ctl("picSave").RaiseClick(); return true; });
-                    host.WaitFor(f => find_dialog() != null, 20);
                     accept_dialog(host, saved);
                     Assert.True(File.Exists(saved));
 
@@ -292,6 +288,7 @@ namespace MeterView_XL.Tests
                     host.Post(f => { f.Ctl("picLoad").RaiseClick(); return true; });
                     accept_dialog(host, foreign);
                     Assert.Equal("PD6604", host.Run(f => f.Ctl("cboMeterType").Text));
+                    Assert.Equal(4, host.Run(f => (int)f.ScrnSup.CF_PV1ScaleCount));
                     Assert.Equal(Path.GetFileName(saved), host.Run(f => f.LastUseData.LastData.LastUsedConfig));
                     Assert.Empty(host.Errors());
                 }
