@@ -91,6 +91,11 @@ namespace MeterView_XL.Tests
 
         private static string[] rows(string path)
         {
+            // The file appears once the dialog's handler has gone on to write it.
+            if (!File.Exists(path))
+            {
+                return new string[0];
+            }
             return File.ReadAllLines(path).Where(l => l.Length > 0).ToArray();
         }
 
