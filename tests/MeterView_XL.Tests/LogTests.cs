@@ -214,6 +214,12 @@ namespace MeterView_XL.Tests
                     });
                     host.Post(f => { f.Ctl("butSaveAs").RaiseClick(); return true; });
                     save_as(host, csv);
+                    // The dialog's handler takes the name, then writes the file's header.
+                    DateTime end = DateTime.Now.AddSeconds(10);
+                    while (!File.Exists(csv) && DateTime.Now < end)
+                    {
+                        Thread.Sleep(200);
+                    }
                     host.Run(f =>
                     {
                         f.Ctl("butLogSetSave").RaiseClick();
@@ -222,7 +228,7 @@ namespace MeterView_XL.Tests
                         f.Ctl("butLogSetCancel").RaiseClick();
                         return true;
                     });
-                    DateTime end = DateTime.Now.AddSeconds(30);
+                    end = DateTime.Now.AddSeconds(30);
                     while (rows(csv).Length < 4 + 3 && DateTime.Now < end)
                     {
                         Thread.Sleep(500);
