@@ -469,6 +469,7 @@ namespace MeterView_XL
             float tempInpx, tempDispx;
 
             if (whichScale == (int)ScreenSupport.REG.SCALE) {
+                DataLoadFlag = true;
                 dgvScaleData.Rows.Clear();
 
                 if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara) {
@@ -504,6 +505,7 @@ namespace MeterView_XL
                     return false;
                 }
 
+                DataLoadFlag = true;
                 dgvPV2Scale.Rows.Clear();
                 dgvPV2Scale.Columns[1].HeaderText = "Input";
                 fix_scale_labels();
@@ -535,6 +537,7 @@ namespace MeterView_XL
                 }
             }
 
+            DataLoadFlag = false;
             return true;
         }
 

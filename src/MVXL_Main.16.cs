@@ -479,8 +479,8 @@ namespace MeterView_XL
             byte PV2Precision;
 
             // The model name must be at least five characters long. Character 3 is passed on for
-            // the picture, and everything from character 4 on chooses the layout. For a name
-            // "ABCD22", "D" and "22" are used.
+            // the picture, and everything from four places after "PD" on chooses the layout, as
+            // in load_default_config. For "PD6622" and "DEMO PD6622", "22" is used.
             PDCModelName = ScrnSup.get_PDC_model_name(locType, out PV1Precision, out PV2Precision);
             load_meter_image(PDCModelName.Substring(3, 1));
 
@@ -496,7 +496,7 @@ namespace MeterView_XL
             lblLabel4.Text = "PV1 percent";
             lblKFactLabel.Visible = false;
 
-            switch (PDCModelName.Substring(4))
+            switch (PDCModelName.Substring(PDCModelName.IndexOf("PD") + 4))
             {
                 case "02":
                 case "06":

@@ -123,10 +123,10 @@ namespace MeterView_XL {
 		}
 
 		private void dgvScaleData_CellLeave(object sender, DataGridViewCellEventArgs e) {
-			// CellLeave events raised while DataLoadFlag is set are ignored, so filling the grid
-			// does not write values back to ScrnSup.
-			if (!DataLoadFlag) {
-				if (currentTextBox != null) {
+			// CellLeave events raised while DataLoadFlag is set write nothing back to ScrnSup, so
+			// filling the grid keeps the loaded values; the edit box is still detached.
+			if (currentTextBox != null) {
+				if (!DataLoadFlag) {
 					int zrow = dgvScaleData.CurrentCell.RowIndex;
 					int zcol = dgvScaleData.CurrentCell.ColumnIndex;
 
@@ -160,15 +160,15 @@ namespace MeterView_XL {
 					}
 					// else  partial entry, copy canceled
 					dgvScaleData.CurrentCell.Value = currentTextBox.Text;
-
-					// Detach and clear the box so a later Leave or key on this control cannot
-					// commit the value again. The next EditingControlShowing attaches fresh
-					// handlers.
-					currentTextBox.KeyDown -= new KeyEventHandler(currentTextBox_KeyDown);
-					currentTextBox.KeyPress -= new KeyPressEventHandler(currentTextBox_KeyPress);
-					currentTextBox.Leave -= new EventHandler(currentTextBox_Leave);
-					currentTextBox = null;
 				}
+
+				// Detach and clear the box so a later Leave or key on this control cannot
+				// commit the value again. The next EditingControlShowing attaches fresh
+				// handlers.
+				currentTextBox.KeyDown -= new KeyEventHandler(currentTextBox_KeyDown);
+				currentTextBox.KeyPress -= new KeyPressEventHandler(currentTextBox_KeyPress);
+				currentTextBox.Leave -= new EventHandler(currentTextBox_Leave);
+				currentTextBox = null;
 			}
 		}
 
@@ -300,8 +300,8 @@ namespace MeterView_XL {
 		}
 
 		private void dgvPV2Scale_CellLeave(object sender, DataGridViewCellEventArgs e) {
-			if (!DataLoadFlag) {
-				if (currentPV2TextBox != null) {
+			if (currentPV2TextBox != null) {
+				if (!DataLoadFlag) {
 					int zrow = dgvPV2Scale.CurrentCell.RowIndex;
 					int zcol = dgvPV2Scale.CurrentCell.ColumnIndex;
 
@@ -345,12 +345,12 @@ namespace MeterView_XL {
 					}
 					// else partial entry, copy canceled
 					dgvPV2Scale.CurrentCell.Value = currentPV2TextBox.Text;
-
-					currentPV2TextBox.KeyDown -= new KeyEventHandler(currentPV2TextBox_KeyDown);
-					currentPV2TextBox.KeyPress -= new KeyPressEventHandler(currentPV2TextBox_KeyPress);
-					currentPV2TextBox.Leave -= new EventHandler(currentPV2TextBox_Leave);
-					currentPV2TextBox = null;
 				}
+
+				currentPV2TextBox.KeyDown -= new KeyEventHandler(currentPV2TextBox_KeyDown);
+				currentPV2TextBox.KeyPress -= new KeyPressEventHandler(currentPV2TextBox_KeyPress);
+				currentPV2TextBox.Leave -= new EventHandler(currentPV2TextBox_Leave);
+				currentPV2TextBox = null;
 			}
 		}
 

@@ -99,6 +99,17 @@ namespace MeterView_XL.Tests
         }
 
         [Fact]
+        public void A_DEMO_model_after_another_shows_its_base_models_layout()
+        {
+            host.Run((f, m) => choose_model(f, m), "PD6602");
+            host.Run((f, m) => choose_model(f, m), "DEMO PD6X34");
+            Assert.Equal(new[] { true, true, true, true, false }, host.Run(f => new[] { shown(f, "picKFactOn", "panKFact"), shown(f, "picKFactOn", "panGateSettings"), shown(f, "picSystemOn", "panSerialSettings"), shown(f, "picSystemOn", "panSetTime"), shown(f, "picKFactOn", "panDualScale") }));
+            host.Run((f, m) => choose_model(f, m), "DEMO PD6604");
+            Assert.Equal(new[] { false, false, false, false, true }, host.Run(f => new[] { shown(f, "picKFactOn", "panKFact"), shown(f, "picKFactOn", "panGateSettings"), shown(f, "picSystemOn", "panSerialSettings"), shown(f, "picSystemOn", "panSetTime"), shown(f, "picKFactOn", "panDualScale") }));
+            Assert.Empty(host.Errors());
+        }
+
+        [Fact]
         public void Typed_values_land_in_the_configuration_on_Enter_on_leaving_and_when_sent()
         {
             host.Run((f, m) => choose_model(f, m), "PD6X34");

@@ -299,5 +299,45 @@ namespace MeterView_XL.Tests
                 File.Delete(foreign);
             }
         }
+
+        [Fact]
+        public void Load_replaces_a_scale_point_just_typed_in_the_grid_and_the_old_edit_box_stays_out()
+        {
+            string saved = data_file("transfer-" + Guid.NewGuid().ToString("N") + ".mve");
+            try
+            {
+                using (ProgramHost host = ProgramHost.Start())
+                {
+                    host.Run(f => { ((ComboBox)f.Ctl("cboMeterType")).SelectedItem = "PD6604"; f.ScrnSup.CF_PV1ScaleCount = 4; f.ScrnSup.CF_ScaleSetDisplayPV1(250, 3); f.update_config_info(); return true; });
+                    host.Post(f => { f.Ctl("picSave").RaiseClick(); return true; });
+                    accept_dialog(host, saved);
+
+                    // The last row's display typed over and Enter pressed: the grid ends the edit
+                    // (Mono's does on Enter), the box commits it, and the cell stays current.
+                    Assert.Equal(999f, host.Run(f =>
+                    {
+                        f.Ctl("picKFactOn").RaiseClick();
+                        DataGridView g = (DataGridView)f.Ctl("dgvScaleData");
+                        g.CurrentCell = g.Rows[3].Cells[2];
+                        g.BeginEdit(true);
+                        g.EditingControl.Text = "999";
+                        g.EndEdit();
+                        return f.ScrnSup.CF_ScalePV1Disp(3);
+                    }));
+                    host.Post(f => { f.Ctl("picLoad").RaiseClick(); return true; });
+                    accept_dialog(host, saved);
+                    Assert.Equal("250|250", host.Run(f => ((DataGridView)f.Ctl("dgvScaleData")).Rows[3].Cells[2].Value + "|" + f.ScrnSup.CF_ScalePV1Disp(3)));
+
+                    // Moving on in the grid commits nothing from the old box.
+                    host.Run(f => { DataGridView g = (DataGridView)f.Ctl("dgvScaleData"); g.CurrentCell = g.Rows[1].Cells[2]; return true; });
+                    Assert.Equal(new[] { 0f, 100f, 0f, 250f }, host.Run(f => new[] { f.ScrnSup.CF_ScalePV1Disp(0), f.ScrnSup.CF_ScalePV1Disp(1), f.ScrnSup.CF_ScalePV1Disp(2), f.ScrnSup.CF_ScalePV1Disp(3) }));
+                    Assert.Empty(host.Errors());
+                }
+            }
+            finally
+            {
+                File.Delete(saved);
+            }
+        }
     }
 }
