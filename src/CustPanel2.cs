@@ -26,26 +26,30 @@ namespace MeterView_XL
             
             base.OnPaint(e);
 
-            // The rectangle is shrunk by the pen width so the right and bottom edges of the
-            // outline stay inside the painted area.
-            Rectangle r = e.ClipRectangle;
+            // The border follows the panel's edges, whatever part of it is being repainted. The
+            // rectangle is shrunk by the pen width so the right and bottom edges of the outline
+            // stay inside the painted area.
+            Rectangle r = this.ClientRectangle;
 
             r.Width = r.Width - this.brushWidth;
             r.Height = r.Height - this.brushWidth;
 
-            e.Graphics.DrawRectangle(new Pen(new SolidBrush(colorBorder), this.brushWidth), r);
+            using (Pen borderPen = new Pen(colorBorder, this.brushWidth))
+            {
+                e.Graphics.DrawRectangle(borderPen, r);
+            }
         }
 
 
         public Color BorderColor
         {
             get { return colorBorder; }
-            set { colorBorder = value; }
+            set { colorBorder = value; Invalidate(); }
         }
 
         public int BrushWidth
         {
-            set { brushWidth = value; }
+            set { brushWidth = value; Invalidate(); }
         }
     }
 }

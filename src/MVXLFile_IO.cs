@@ -119,7 +119,7 @@ namespace MeterView_XL
             {
                 // Open the file
                 tw = new StreamReader(locFileName);
-                textToOut = tw.ReadLine();                  // "MeterView XL,Process Scale Data"
+                textToOut = tw.ReadLine() ?? "";            // "MeterView XL,Process Scale Data"
                 if (whichPV)
                 {
                     // On the PV path a header containing "Totalizer" marks a totalizer scale. A
@@ -154,9 +154,10 @@ namespace MeterView_XL
                         for (index = 0; index < Points; index++)
                         {
                             textToOut = tw.ReadLine();          // "Pt:#,input,display"
-                            fileStrings = textToOut.Split(',');
-                            // A row without exactly three comma fields stops the loop early. Index
-                            // then stays below Points, and the file is reported as bad format.
+                            fileStrings = (textToOut ?? "").Split(',');
+                            // A row without exactly three comma fields, or the end of the file, stops
+                            // the loop early. Index then stays below Points, and the file is reported
+                            // as bad format.
                             if (fileStrings.Length != 3)
                                 break;
 
@@ -282,6 +283,7 @@ namespace MeterView_XL
                         }
                     }
                 }
+                retValue = true;
             }
             catch (IOException io)
             {
@@ -303,10 +305,10 @@ namespace MeterView_XL
             string[] fileStrings;
             int index;
 
-            // Look in first 10 lines
+            // Look in first 10 lines. Past the end of the file the match is not found.
             for (index = 0; index < 10; index++)
             {
-                fileStrings = locStream.ReadLine().Split(',');
+                fileStrings = (locStream.ReadLine() ?? "").Split(',');
                 if (fileStrings[0].Contains(match))
                     return fileStrings[1];
             }

@@ -488,7 +488,7 @@ namespace MeterView_XL
                         ScrnSup.CF_Rly1DelayOffSec = UInt32.Parse(txtClockDuration[index].Text);
                         break;
                     case 3 :
-                        ScrnSup.CF_Rly1DelayOffSec = UInt32.Parse(txtClockDuration[index].Text);
+                        ScrnSup.CF_Rly2DelayOffSec = UInt32.Parse(txtClockDuration[index].Text);
                         break;                    
                 }
                 e.Handled = true;
@@ -516,7 +516,7 @@ namespace MeterView_XL
                         ScrnSup.CF_Rly1DelayOffSec = UInt32.Parse(txtClockDuration[index].Text);
                         break;
                     case 3 :
-                        ScrnSup.CF_Rly1DelayOffSec = UInt32.Parse(txtClockDuration[index].Text);
+                        ScrnSup.CF_Rly2DelayOffSec = UInt32.Parse(txtClockDuration[index].Text);
                         break;                    
                 }
             }            
@@ -542,7 +542,7 @@ namespace MeterView_XL
                         ScrnSup.CF_Rly1DelayOffSec = UInt32.Parse(txtIntervalDuration[index].Text);
                         break;
                     case 3 :
-                        ScrnSup.CF_Rly1DelayOffSec = UInt32.Parse(txtIntervalDuration[index].Text);
+                        ScrnSup.CF_Rly2DelayOffSec = UInt32.Parse(txtIntervalDuration[index].Text);
                         break;                    
                 }
                 e.Handled = true;
@@ -570,7 +570,7 @@ namespace MeterView_XL
                         ScrnSup.CF_Rly1DelayOffSec = UInt32.Parse(txtIntervalDuration[index].Text);
                         break;
                     case 3 :
-                        ScrnSup.CF_Rly1DelayOffSec = UInt32.Parse(txtIntervalDuration[index].Text);
+                        ScrnSup.CF_Rly2DelayOffSec = UInt32.Parse(txtIntervalDuration[index].Text);
                         break;                    
                 }
             }            
@@ -906,13 +906,13 @@ namespace MeterView_XL
             // The factory password prompt is shown only when a meter is connected.
             if(CommServ.MeterConnected)
             {
-                FacDefsClickFlag = true; 
+                FactUseOnlyFlag = true; 
                 ShowStatus.show_status("TryFactUsePassW","Enter factory use password","Factory use password","Cancel/OK");
             }
             else
             {
-                FacDefsClickFlag = false; 
-                picFactDefs.Image = new Bitmap(Assembly.GetEntryAssembly().GetManifestResourceStream("MeterView_XL.images.RedNorm.png"));
+                FactUseOnlyFlag = false; 
+                picFactUseOnly.Image = new Bitmap(Assembly.GetEntryAssembly().GetManifestResourceStream("MeterView_XL.images.RedNorm.png"));
                 ShowStatus.show_status("Meter is not connected","Error",15);
             }
         }

@@ -87,9 +87,8 @@ namespace MeterView_XL
             picRelayInfo.Image = new Bitmap(Assembly.GetEntryAssembly().GetManifestResourceStream("MeterView_XL.images.RelayInfoImage.png"));
             picReadMeter.Image = new Bitmap(Assembly.GetEntryAssembly().GetManifestResourceStream("MeterView_XL.images.ReadMeterImage.png"));
             SSFont = new PrivateFontCollection();
-            // This is a relative path, so the font file is looked up from the current working
-            // directory, not from StartupPath.
-            SSFont.AddFontFile("LoopLeaderII_14-Segment.ttf");
+            // The font file is looked up beside the program, whatever the working directory.
+            SSFont.AddFontFile(Application.StartupPath + "\\LoopLeaderII_14-Segment.ttf");
             // locFont is reused for each size. Each assignment creates a new Font, and txtFeet and
             // txtInch share one object.
             locFont = new Font(SSFont.Families[0], 46, System.Drawing.FontStyle.Regular);

@@ -102,7 +102,7 @@ namespace MeterView_XL
                 txtDispRateConvFactor.Text = txtDispRateConvFactor.Text.Substring(0, ValueLimits.Limits[get_limit_index(txtDispRateConvFactor.Name)].MaxLength);
             }
             txtPV2DispRateConvFactor.Text = ((float)MeterUnits.ConvertToBase(ScrnSup.CF_PV2FactorCustomUnits,
-                ScrnSup.CF_PV2UnitsType, ScrnSup.CF_PV2ScaleUnits)).ToString(formatDP(txtDispRateConvFactor));
+                ScrnSup.CF_PV2UnitsType, ScrnSup.CF_PV2ScaleUnits)).ToString(formatDP(txtPV2DispRateConvFactor));
             if (txtPV2DispRateConvFactor.Text.Length > ValueLimits.Limits[get_limit_index(txtPV2DispRateConvFactor.Name)].MaxLength)
             {
                 txtPV2DispRateConvFactor.Text = txtPV2DispRateConvFactor.Text.Substring(0, ValueLimits.Limits[get_limit_index(txtPV2DispRateConvFactor.Name)].MaxLength);

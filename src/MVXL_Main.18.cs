@@ -647,7 +647,7 @@ namespace MeterView_XL
                     }
 
                     set_alaram_mode_off(whichRly, false);
-                    this.ScrnSup.CF_Rly2AlarmMode = 5; // TotalPulse
+                    if (whichRly == false) this.ScrnSup.CF_Rly2AlarmMode = 5; // TotalPulse
 
                     rlyLabel.Text = "timer function";
                     rlyLabel.Visible = true;

@@ -72,8 +72,8 @@ namespace MeterView_XL
             }
             if (handle_numeric_entry(this.txtBypass) == 0) {
                 // The filter is stored in tenths of a percent, so 2.5 becomes 25. Any finer
-                // fraction is dropped by the cast.
-                ScrnSup.CF_FilterTenthPercent = (ushort)(float.Parse(this.txtBypass.Text) * 10d);
+                // fraction is rounded to the nearest tenth.
+                ScrnSup.CF_FilterTenthPercent = (ushort)Math.Round(float.Parse(this.txtBypass.Text) * 10d);
             }
             if (handle_text_entry(this.txtTopCustTag) == 0) {
                 ScrnSup.CF_Tag = pad_text_to_meter(this.txtTopCustTag);

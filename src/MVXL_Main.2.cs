@@ -217,7 +217,7 @@ namespace MeterView_XL
             // default config over the last-used settings.
             cboMeterType.SelectedIndexChanged -= new System.EventHandler(cboMeterType_SelectedIndexChanged);
             
-            cboMeterType.SelectedText = LastUseData.LastData.MeterType;
+            cboMeterType.Text = LastUseData.LastData.MeterType;
             
             cboMeterType.SelectedIndexChanged += new System.EventHandler(cboMeterType_SelectedIndexChanged);
 

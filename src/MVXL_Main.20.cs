@@ -784,13 +784,18 @@ namespace MeterView_XL
 
             // Text is drawn 100 units in from the top-left corner (printer graphics default to
             // hundredths of an inch), in a rectangle the size of the printable area. fmt carries
-            // the tab stops set in print_config. Font and brush are created anew for each page.
-            ev.Graphics.DrawString(printLetter, new Font("Times New Roman", 12),
-                new SolidBrush(Color.Black),
-                new RectangleF(100, 100,
-                    pDoc.DefaultPageSettings.PrintableArea.Width,
-                    pDoc.DefaultPageSettings.PrintableArea.Height),
-                    fmt);
+            // the tab stops set in print_config. Font and brush are created anew for each page and
+            // released once it is drawn.
+            using (Font printFont = new Font("Times New Roman", 12))
+            using (SolidBrush printBrush = new SolidBrush(Color.Black))
+            {
+                ev.Graphics.DrawString(printLetter, printFont,
+                    printBrush,
+                    new RectangleF(100, 100,
+                        pDoc.DefaultPageSettings.PrintableArea.Width,
+                        pDoc.DefaultPageSettings.PrintableArea.Height),
+                        fmt);
+            }
 
             if (StartLine != LineCount - 1)
             {

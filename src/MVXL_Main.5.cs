@@ -173,7 +173,7 @@ namespace MeterView_XL
                     // The counter is compared before it is decremented, so a value of 30 fires on
                     // the 31st tick, about 3.1 s. Replies to GET_ID and GET_POLL set it back to
                     // 30, so a heartbeat goes out only when no other traffic has reset it.
-                    if (SerialHB-- == 0)
+                    if (SerialHB-- <= 0)
                     {
                         if (CommServ.HIDTimeState == CommService.HIDProcState.HPS_IDLE)
                         {

@@ -41,6 +41,7 @@ namespace MeterView_XL
                 cmd_queue(HID_CMD_LIST.HCL_PRECHK_PW);
                 
             }
+            EraseLogClickFlag = false;
             picLogErase.Image = new Bitmap(Assembly.GetEntryAssembly().GetManifestResourceStream("MeterView_XL.images.EraseLogNorm.png"));
         }
         private void picLogErase_MouseEnter(object sender, EventArgs e)
@@ -226,9 +227,9 @@ namespace MeterView_XL
             int errval = handle_numeric_entry(txtBypass, e.KeyChar);
             if (errval == 0)  //Changes flagged OK
             {
-                // Stored in tenths of a percent, and the cast drops any fraction. Example: "12.5"
+                // Stored in tenths of a percent, rounded to the nearest tenth. Example: "12.5"
                 // gives 125.
-                ScrnSup.CF_FilterTenthPercent = (ushort)(float.Parse(txtBypass.Text) * 10.0);
+                ScrnSup.CF_FilterTenthPercent = (ushort)Math.Round(float.Parse(txtBypass.Text) * 10.0);
                 e.Handled = true;
             }
             else if (errval < 0)
@@ -243,7 +244,7 @@ namespace MeterView_XL
             {
                     // Same tenths-of-a-percent scaling as the KeyPress path, so both routes store
                     // the same number for the same text.
-                    ScrnSup.CF_FilterTenthPercent = (ushort)(float.Parse(txtBypass.Text) * 10.0);
+                    ScrnSup.CF_FilterTenthPercent = (ushort)Math.Round(float.Parse(txtBypass.Text) * 10.0);
             }
         }
 

@@ -575,9 +575,9 @@ namespace MeterView_XL
 
         private void butSaveModel_Click(object sender, EventArgs e)
         {
-            // 0x3F clears bits 6 and 7 so they can be rebuilt from the PL and HART boxes. Example:
-            // low bits 0x05 with both boxes checked gives 0xC5.
-            ModelSel &= 0x3F;
+            // 0x1F clears bits 5, 6 and 7 so they can be rebuilt from the PL, HART and model option
+            // boxes. Example: low bits 0x05 with the PL and HART boxes checked gives 0xC5.
+            ModelSel &= 0x1F;
             if (chkMPL.Checked == true)
             {
                 ModelSel |= (1 << 7);

@@ -174,6 +174,8 @@ namespace MeterView_XL
 
             MainReadingListSize = 6;
             LabelEditField[6].Visible = false;
+            reading_labels[6].Visible = false;
+            reading_values[6].Visible = false;
             lblKFactLabel.Visible = false;
             // Only SFT133 uses the seventh reading. Every other ID shows six.
             if (ScrnSup.ID_SFT == 133)                         // 7 readings

@@ -153,8 +153,9 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 feetInch = true;
             }
         }
-        // '.' and backspace pass before the length check, so a full field can still be edited.
-        if (locChar == '.') {
+        // A first '.' and backspace pass before the length check, so a full field can still be
+        // edited. A second '.' goes on to the checks below, which refuse it.
+        if ((locChar == '.') && (!check_DP_already_in(locControl.Text))) {
             return 1;
         }
         if (locChar == '\b') {

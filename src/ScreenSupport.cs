@@ -489,7 +489,7 @@ namespace MeterView_XL
         "49|acknowledge alarm", "50|alarm setpoint", "51|alarm setpoint OC1", "52|alarm setpoint OC2", "53|alarm setpoint RLY1", "54|alarm setpoint RLY2",
         "55|stopwatch start", "56|stopwatch stop", "57|stopwatch start stop", "58|tare", "59|tare PV1", "60|tare PV2", "61|tare reset",
         "62|hold all outputs", "63|hold unhold all outputs", "64|hold OC outputs", "65|hold unhold OC outputs", "66|hold relay outputs", "67|hold unhold relay outputs",
-        "68|hold mA output", "69|hold unhold mA output", "70|demo all in one", "771|demo start stop"};
+        "68|hold mA output", "69|hold unhold mA output", "70|demo all in one", "71|demo start stop"};
 
     public string[] UserFuncKeysRate = {"0|disabled", "1|reset", "2|reset min max", "3|reset total", "4|reset gtotal", "5|reset total gtotal",
         "6|display", "10|display rate", "11|display total", "12|display gtotal", "16|display percent rate", "17|display units", "18|display tag",
@@ -1592,12 +1592,13 @@ namespace MeterView_XL
     	topLine = "";
 
     	// The order of these tests matters because the labels overlap. "PV2" is tested before
-    	// "PV". "GTOT" and "GT+" come before "TOT" and "T+", since "GT+U+RU" also contains "T+".
+    	// "PV", and neither takes a "PCT" label, which the percent tests below show. "GTOT" and
+    	// "GT+" come before "TOT" and "T+", since "GT+U+RU" also contains "T+".
     	// "T UNIT" comes before "UNIT", and "YMD" and "MDY" come before "DATE". Moving a test
     	// changes which value a label shows.
-    	if (strIn.Contains("PV2"))
+    	if (strIn.Contains("PV2") && !strIn.Contains("PCT"))
         	retStr = (PL_PV2).ToString(get_DP_format(CF_PV2DP));
-    	else if (strIn.Contains("RATE") || strIn.Contains("PV"))
+    	else if (strIn.Contains("RATE") || (strIn.Contains("PV") && !strIn.Contains("PCT")))
         	retStr = (PL_PV1).ToString(get_DP_format(CF_PV1DP));
     	else if (strIn.Contains("GTOT") || strIn.Contains("GT+"))
     	{
@@ -1767,7 +1768,7 @@ namespace MeterView_XL
         	retStr = (PL_Min).ToString(get_DP_format(CF_PV1DP));
     	else if (strIn.Contains("MAX"))
         	retStr = (PL_Max).ToString(get_DP_format(CF_PV1DP));
-    	else if (strIn.Contains("R PCT") || strIn.Contains("PV PCT"))
+    	else if (strIn.Contains("R PCT") || strIn.Contains("PV PCT") || strIn.Contains("PV1 PCT"))
         	retStr = (PL_PV1_Percent).ToString(get_DP_format(CF_PV1DP));
     	else if (strIn.Contains("PV2 PCT"))
         	retStr = (PL_PV2_Percent).ToString(get_DP_format(CF_PV2DP));

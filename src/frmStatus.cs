@@ -58,13 +58,14 @@ namespace MeterView_XL
 			if (FreezeStatus == true)
 				return -1;
 
+			// The four-argument overload stops the timer, so the timeout is started after it.
+			show_status(whichSel, locStatus, locTitle, locButtons);
 			if (TimeOut != 0)
 			{
 				tmrStatus.Stop();
 				tmrStatus.Interval = TimeOut*1000;
 				tmrStatus.Start();
 			}
-			show_status(whichSel, locStatus, locTitle, locButtons);
 			return 0;
 		}
 
@@ -238,6 +239,7 @@ namespace MeterView_XL
 			lblCurrentPW.Visible = false;
 			txtNewPW.Visible = false;
 			lblNewPW.Visible = false;
+			pbProgressStat.Visible = false;
 
 			if (locStatus.Length > 45)
 				lblStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -110,6 +111,41 @@ namespace MeterView_XL.Tests
         }
 
         [Fact]
+        public void A_framed_panel_repainted_in_part_keeps_its_frame_at_its_edges()
+        {
+            // As when a window is dragged over part of it: the frame is drawn at the panel's edges,
+            // not around the part repainted.
+            Assert.Equal(new[] { true, false }, host.Run(f =>
+            {
+                f.Ctl("picKFactOn").RaiseClick();
+                CustPanel2 frame = (CustPanel2)f.Ctl("panInputBdr");
+                using (Bitmap b = new Bitmap(frame.Width, frame.Height))
+                using (Graphics g = Graphics.FromImage(b))
+                {
+                    g.Clear(Color.White);
+                    raise(frame, "OnPaint", new PaintEventArgs(g, new Rectangle(20, 20, 30, 30)));
+                    return new[] { b.GetPixel(1, 1).ToArgb() == frame.BorderColor.ToArgb(), b.GetPixel(21, 21).ToArgb() == frame.BorderColor.ToArgb() };
+                }
+            }));
+        }
+
+        [Fact]
+        public void A_seventh_reading_named_on_a_family_133_model_is_hidden_on_another_family()
+        {
+            host.Run((f, m) => choose_model(f, m), "PD6X34");
+            Assert.True(host.Run(f =>
+            {
+                f.Ctl("picMSOn").RaiseClick();
+                f.LabelEditField[6].Text = "K-factor";
+                f.Call("butSaveEdit_Click", f.Ctl("butSaveEdit"), EventArgs.Empty);
+                return f.reading_labels[6].Visible && f.reading_values[6].Visible;
+            }));
+            host.Run((f, m) => choose_model(f, m), "PD6604");
+            Assert.Equal(new[] { true, false, false }, host.Run(f => { f.Ctl("picMSOn").RaiseClick(); return new[] { f.reading_labels[1].Visible, f.reading_labels[6].Visible, f.reading_values[6].Visible }; }));
+            Assert.Empty(host.Errors());
+        }
+
+        [Fact]
         public void Typed_values_land_in_the_configuration_on_Enter_on_leaving_and_when_sent()
         {
             host.Run((f, m) => choose_model(f, m), "PD6X34");
@@ -119,6 +155,20 @@ namespace MeterView_XL.Tests
             Assert.Equal(12u, host.Run(f => { f.Ctl("txtPOutOnDelay1").Text = "12"; raise(f.Ctl("txtPOutOnDelay1"), "OnLeave", EventArgs.Empty); return f.ScrnSup.CF_OC1DelayOnSec; }));
             // A field left as typed is gathered when the configuration is sent.
             Assert.Equal("HIGH", host.Run(f => { f.Ctl("txtROutMessage1").Text = "HIGH"; f.Call("update_data_togo"); return f.ScrnSup.CF_Rly1AlarmMessage; }));
+            // The fourth clock and interval duration boxes are relay 2's, on Enter and on leaving.
+            Assert.Equal(new uint[] { 7, 45, 46 }, host.Run(f =>
+            {
+                f.ScrnSup.CF_Rly1DelayOffSec = 7;
+                f.Ctl("txtAlarmDuration4").Text = "45";
+                key(f, "txtAlarmDuration4", '\r');
+                uint clock = f.ScrnSup.CF_Rly2DelayOffSec;
+                f.Ctl("txtIntervalDuration4").Text = "46";
+                raise(f.Ctl("txtIntervalDuration4"), "OnLeave", EventArgs.Empty);
+                return new[] { f.ScrnSup.CF_Rly1DelayOffSec, clock, f.ScrnSup.CF_Rly2DelayOffSec };
+            }));
+            // A bypass (process models) of 0.7 percent is 7 tenths, not 6.
+            host.Run((f, m) => choose_model(f, m), "PD6604");
+            Assert.Equal(7, host.Run(f => { f.Ctl("txtBypass").Text = "0.7"; key(f, "txtBypass", '\r'); return (int)f.ScrnSup.CF_FilterTenthPercent; }));
             Assert.Empty(host.Errors());
         }
 
@@ -165,6 +215,18 @@ namespace MeterView_XL.Tests
             // An output mode shows its sub-panel.
             host.Run(f => { commit(f, "cboPOutType1", "alarm"); return true; });
             Assert.True(host.Run(f => shown(f, "picPulseOutOn", "panOC1Alarm")));
+
+            // Relay 1 made a timer leaves relay 2's alarm as it was.
+            host.Run((f, m) => choose_model(f, m), "PD6X34");
+            Assert.Equal(new[] { 0, 0 }, host.Run(f =>
+            {
+                f.Ctl("picRelayOn").RaiseClick();
+                commit(f, "cboROutType2", "alarm");
+                commit(f, "cboROutAlarm2", "rate");
+                int before = f.ScrnSup.CF_Rly2AlarmMode;
+                commit(f, "cboROutType1", "timer");
+                return new[] { before, (int)f.ScrnSup.CF_Rly2AlarmMode };
+            }));
             Assert.Empty(host.Errors());
         }
     }

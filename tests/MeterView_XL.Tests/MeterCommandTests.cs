@@ -370,14 +370,19 @@ namespace MeterView_XL.Tests
                         }
                     }
                     ((CheckBox)f.Ctl("chkLoopPwr")).Checked = true;
+                    ((CheckBox)f.Ctl("chkMMod")).Checked = true;
                     return true;
                 });
                 click(host, "butSaveModel");
                 answer(host, "Read_Meter", true);
                 host.WaitFor(f => f.Ctl("cboMeterType").Text == "PD6X38" && !f.ShowStatus.Visible, 20);
                 Dictionary<string, string> state = meter.State();
-                Assert.Equal("02", state["id"].Substring(4, 2));
+                Assert.Equal("22", state["id"].Substring(4, 2));
                 Assert.Equal("2", state["power"]);
+                // The model option unchecked and saved again is taken off the model.
+                host.Run(f => { f.finish_fact_use_only(true); ((CheckBox)f.Ctl("chkMMod")).Checked = false; return true; });
+                click(host, "butSaveModel");
+                wait_state(meter, "id", id => id.Substring(4, 2) == "02");
                 Assert.Empty(host.Errors());
             }
         }

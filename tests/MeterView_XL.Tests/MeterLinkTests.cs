@@ -52,6 +52,9 @@ namespace MeterView_XL.Tests
             {
                 host.WaitFor(f => f.reading_values[1].Text.StartsWith("125.0"), 30);
                 Assert.True(host.Run(f => f.Ctl("panMainScreen").Visible));
+                // The lower display set to the PV percent shows the percent, not the PV.
+                host.Run(f => { ComboBox c = (ComboBox)f.Ctl("cboLowerDisp"); c.SelectedIndex = c.Items.IndexOf("PV PCT"); return true; });
+                host.WaitFor(f => f.Ctl("txtBottomDisplay").Text.StartsWith("50.0"), 30);
                 meter.SetInput(20);
                 host.WaitFor(f => f.reading_values[1].Text.StartsWith("250.0"), 30);
                 Assert.Empty(host.Errors());

@@ -20,9 +20,10 @@ namespace MeterView_XL.Tests
 
         /// <summary>
         /// meterAddr names where the USB library stand-in looks for a meter; null starts the
-        /// program with no meter present.
+        /// program with no meter present. workDir is the folder it is started from, its own by
+        /// default.
         /// </summary>
-        public static ProgramHost Start(string meterAddr = null)
+        public static ProgramHost Start(string meterAddr = null, string workDir = null)
         {
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             Environment.SetEnvironmentVariable("MVXL_METER_ADDR", meterAddr ?? MeterProcess.FreeAddress());
@@ -31,7 +32,7 @@ namespace MeterView_XL.Tests
             ProgramHost host = new ProgramHost();
             host.domain = AppDomain.CreateDomain("MeterView_XL", null, setup);
             host.inner = (ProgramHost)host.domain.CreateInstanceAndUnwrap(typeof(ProgramHost).Assembly.FullName, typeof(ProgramHost).FullName);
-            host.inner.run_main(Path.Combine(baseDir, "MeterView_XL.exe"), baseDir);
+            host.inner.run_main(Path.Combine(baseDir, "MeterView_XL.exe"), workDir ?? baseDir);
             host.WaitFor(f => f.Visible && f.ScrnSup != null && f.cboMeterTypeItems().Length > 0, 30);
             return host;
         }

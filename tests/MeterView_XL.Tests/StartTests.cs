@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 namespace MeterView_XL.Tests
@@ -22,6 +23,19 @@ namespace MeterView_XL.Tests
             Assert.True(host.Run(f => { f.Ctl("picKFactOn").RaiseClick(); return f.Ctl("panKFactScreen").Visible && !f.Ctl("panMainScreen").Visible; }));
             Assert.True(host.Run(f => { f.Ctl("picMSOn").RaiseClick(); return f.Ctl("panMainScreen").Visible && !f.Ctl("panKFactScreen").Visible; }));
             Assert.Empty(host.Errors());
+        }
+    }
+
+    public class StartElsewhereTests
+    {
+        [Fact]
+        public void Started_from_another_folder_the_program_finds_its_display_font()
+        {
+            using (ProgramHost host = ProgramHost.Start(null, Path.GetTempPath()))
+            {
+                Assert.True(host.Run(f => f.Ctl("txtTopDisplay").Font.Size == 46));
+                Assert.Empty(host.Errors());
+            }
         }
     }
 }

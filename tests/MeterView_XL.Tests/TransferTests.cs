@@ -177,11 +177,14 @@ namespace MeterView_XL.Tests
                         return i + "|" + d;
                     }));
 
-                    // A point count the rows don't match, a totalizer's scale, and a PV1 scale for
-                    // PV2 are refused, and the grid keeps its points.
-                    string[] bad = { text.Replace("Points count,3", "Points count,4"), text.Replace("Process", "Totalizer"), text };
-                    string[] buttons = { "picImport", "picImport", "picImport2" };
-                    string[] messages = { "Bad scale file format", "Wrong meter type, this scale is for a totalizer", "Wrong meter type, this scale is NOT for a dual scale meter" };
+                    // A point count the rows don't match, a totalizer's scale, a PV1 scale for PV2,
+                    // and a file that ends before its count or its points are refused, and the
+                    // grid keeps its points.
+                    string[] bad = { text.Replace("Points count,3", "Points count,4"), text.Replace("Process", "Totalizer"), text,
+                                     "MeterView XL,Process Scale Data\r\n", text.Replace("Points count,3", "Points count,4").TrimEnd() };
+                    string[] buttons = { "picImport", "picImport", "picImport2", "picImport", "picImport" };
+                    string[] messages = { "Bad scale file format", "Wrong meter type, this scale is for a totalizer", "Wrong meter type, this scale is NOT for a dual scale meter",
+                                          "Bad scale file format", "Bad scale file format" };
                     for (int k = 0; k < bad.Length; k++)
                     {
                         File.WriteAllText(csv, bad[k]);
@@ -222,6 +225,14 @@ namespace MeterView_XL.Tests
                     f.ScrnSup.CF_PV1ScaleCount = 3;
                     f.ScrnSup.CF_PV2ScaleCount = 2;
                     f.update_config_info();
+                    // Open collector 1 alarms on PV1 and 2 on PV2, whose units differ.
+                    foreach (string[] c in new[] { new[] { "cboPV2UnitsFamily", "volume" }, new[] { "cboPOutType1", "alarm" }, new[] { "cboPOutAlarm1", "PV1" },
+                                                   new[] { "cboPOutType2", "alarm" }, new[] { "cboPOutAlarm2", "PV2" } })
+                    {
+                        ComboBox cbo = (ComboBox)f.Ctl(c[0]);
+                        cbo.SelectedIndex = cbo.Items.IndexOf(c[1]);
+                        typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cbo, new object[] { EventArgs.Empty });
+                    }
                     preview = new PreviewPrintController();
                     ((PrintDocument)field(f, "pDoc")).PrintController = preview;
                     return true;
@@ -235,6 +246,8 @@ namespace MeterView_XL.Tests
                 Assert.Contains("custom tag\tPRINT5", all);
                 Assert.Contains("PV1 scale\tinput\tdisplay\r\n\t4.000\t0\r\n\t20.000\t100\r\n\t0.000\t0\r", all);
                 Assert.Contains("PV2 scale\tinput\tdisplay\r\n\t4.000\t0\r\n\t20.000\t100\r\n", all);
+                Assert.Contains("OC1 set point\t0.0\tPSI\r\nOC1 reset point\t0.0\tPSI\r", all);
+                Assert.Contains("OC2 set point\t0.0\tGAL\r\nOC2 reset point\t0.0\tGAL\r", all);
                 // 45 lines a page, each page drawn.
                 int[] inked = host.Run(f =>
                 {
