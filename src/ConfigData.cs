@@ -82,9 +82,9 @@ namespace MeterView_XL
                         MainForm.LastUseData.LastData.ReadingLabels[index] = br.ReadString();
                     // ReadBytes returns a shorter array at the end of the stream without throwing,
                     // so a truncated file still returns true.
-                    MainForm.ScrnSup.MeterViewHeader = br.ReadBytes(256);
-                    MainForm.ScrnSup.MeterID = br.ReadBytes(20);
-                    MainForm.ScrnSup.MeterConfig = br.ReadBytes(970);
+                    MainForm.ScrnSup.MeterViewHeader = br.ReadBytes(ScreenSupport.MVXL_HDR_SIZE);
+                    MainForm.ScrnSup.MeterID = br.ReadBytes(ScreenSupport.IDDATA_BLOCK_SIZE);
+                    MainForm.ScrnSup.MeterConfig = br.ReadBytes(ScreenSupport.CONFIG_SIZE);
                     br.Close();
                     rtnVal = true;
                 }
@@ -113,7 +113,7 @@ namespace MeterView_XL
             int index;
             bool rtnVal = false;
             string fileName = Application.StartupPath + "\\Meter Data\\" + MainForm.LastUseData.LastData.LastUsedConfig;
-            byte[] flags = new byte[256];
+            byte[] idBlock = new byte[ScreenSupport.MVXL_HDR_SIZE];
 
             if (File.Exists(fileName))
             {
@@ -126,13 +126,13 @@ namespace MeterView_XL
                     // block. fileName is reused and no longer holds the path.
                     for (index = 0; index < LastUsedDataDef.READING_COUNT; index++)
                         fileName = br.ReadString();
-                    flags = br.ReadBytes(256);
-                    flags = br.ReadBytes(20);
+                    idBlock = br.ReadBytes(ScreenSupport.MVXL_HDR_SIZE);
+                    idBlock = br.ReadBytes(ScreenSupport.IDDATA_BLOCK_SIZE);
 
                     br.Close();
                     // A file too short to give 4 ID bytes makes the index throw. The catch then
                     // turns that into false.
-                    if (flags[2] == locModel && flags[3] == locSFT)
+                    if (idBlock[2] == locModel && idBlock[3] == locSFT)
                         rtnVal = true;
                 }
                 catch
