@@ -133,10 +133,10 @@ namespace MeterView_XL
             XmlSerializer serializer = new XmlSerializer(typeof(LastUsedDataDef));
             // FileMode.Create truncates any existing file. The content is XML despite the .dat
             // extension.
-            FileStream inStream = new FileStream(Application.StartupPath + "\\MVXLLastUsedData.dat", FileMode.Create);
+            FileStream outStream = new FileStream(Application.StartupPath + "\\MVXLLastUsedData.dat", FileMode.Create);
 
-            serializer.Serialize(inStream, LastData);
-            inStream.Close();
+            serializer.Serialize(outStream, LastData);
+            outStream.Close();
         }
 
         public void read_LastUsed_data()
@@ -151,10 +151,10 @@ namespace MeterView_XL
                 // written back right away, so the bad file is replaced.
                 try
                 {
-                    using (FileStream outStream = new FileStream(Application.StartupPath + "\\MVXLLastUsedData.dat", FileMode.Open))
+                    using (FileStream inStream = new FileStream(Application.StartupPath + "\\MVXLLastUsedData.dat", FileMode.Open))
                     {
                         XmlSerializer serializer = new XmlSerializer(typeof(LastUsedDataDef));
-                        LastData = (LastUsedDataDef)serializer.Deserialize(outStream);
+                        LastData = (LastUsedDataDef)serializer.Deserialize(inStream);
                     }
                 }
                 catch
