@@ -4,17 +4,17 @@ namespace MeterView_XL
 {
     public class MeterUnits
     {
-        public const byte TypeVolume = (byte)0;
-        public const byte TypeHeight = (byte)1;
-        public const byte TypeTemperature = (byte)2;
-        public const byte TypePressure = (byte)3;
-        public const byte TypeWeight = (byte)4;
-        public const byte TypeVolumeRate = (byte)5;
-        public const byte TypeCustom = (byte)6;
+        public const byte TypeVolume = 0;
+        public const byte TypeHeight = 1;
+        public const byte TypeTemperature = 2;
+        public const byte TypePressure = 3;
+        public const byte TypeWeight = 4;
+        public const byte TypeVolumeRate = 5;
+        public const byte TypeCustom = 6;
         /// <summary>
         /// Used only as a UnitsString type, and kept outside the 0 to 6 range of the family types.
         /// </summary>
-        public const byte RateTime = (byte)21;
+        public const byte RateTime = 21;
 
         /// <summary>
         /// factor is how many of this unit make one base unit. Converting from base multiplies by

@@ -40,7 +40,7 @@ namespace MeterStandIn
         const int LOGF_GTOTAL_RESET = 1 << 7;
         const int LOGF_SET_RTC = 1 << 15;
 
-        // Output state codes (MVXL_Main.2.cs Outputstate); bit 0 is on/off.
+        // Output state codes (MVXL_Main.StartupAndTabs.cs Outputstate); bit 0 is on/off.
         const byte ST_OFF = 0;
         const byte ST_ON = 1;
         const byte ST_MAN_OFF = 8;
