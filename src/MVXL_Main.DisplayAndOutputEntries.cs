@@ -16,8 +16,8 @@ namespace MeterView_XL
         /// </summary>
         private void txtPV2DispRateName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_text_entry(txtDispPV2Name, e.KeyChar);
-            if (num == 0)
+            int ret = handle_text_entry(txtDispPV2Name, e.KeyChar);
+            if (ret == 0)
             {
                 // The value returned by pad_text_to_meter is stored first, so the scale-source
                 // rebuild and unit refresh that follow run with the new name already in place.
@@ -35,7 +35,7 @@ namespace MeterView_XL
             }
             // A positive result leaves e.Handled false, so the character is typed into the box
             // normally.
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -61,8 +61,8 @@ namespace MeterView_XL
 
         private void txtDispTotalName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_text_entry(txtDispTotalName, e.KeyChar);
-            if (num == 0)
+            int ret = handle_text_entry(txtDispTotalName, e.KeyChar);
+            if (ret == 0)
             {
                 ScrnSup.CF_TotalCustomUnits = this.pad_text_to_meter(txtDispTotalName);
                 ScrnSup.init_scale_source();
@@ -70,7 +70,7 @@ namespace MeterView_XL
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -89,8 +89,8 @@ namespace MeterView_XL
 
         private void txtDispGTotalName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_text_entry(txtDispGTotalName, e.KeyChar);
-            if (num == 0)
+            int ret = handle_text_entry(txtDispGTotalName, e.KeyChar);
+            if (ret == 0)
             {
                 ScrnSup.CF_GTotalCustomUnits = this.pad_text_to_meter(txtDispGTotalName);
                 ScrnSup.init_scale_source();
@@ -98,7 +98,7 @@ namespace MeterView_XL
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -117,8 +117,8 @@ namespace MeterView_XL
 
         private void txtDispRateConvFactor_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtDispRateConvFactor, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtDispRateConvFactor, e.KeyChar);
+            if (ret == 0)
             {
                 // The typed factor goes through ConvertFromBase for the current PV1 unit type and
                 // scale units and is then narrowed to float. The stored factor therefore keeps
@@ -127,7 +127,7 @@ namespace MeterView_XL
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -144,14 +144,14 @@ namespace MeterView_XL
 
         private void txtPV2DispRateConvFactor_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtPV2DispRateConvFactor, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtPV2DispRateConvFactor, e.KeyChar);
+            if (ret == 0)
             {
                 ScrnSup.CF_PV2FactorCustomUnits = (float)MeterUnits.ConvertFromBase(double.Parse(txtPV2DispRateConvFactor.Text), ScrnSup.CF_PV2UnitsType, ScrnSup.CF_PV2ScaleUnits, 0, 1.0);
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -168,8 +168,8 @@ namespace MeterView_XL
 
         private void txtDispTotalConvFactor_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtDispTotalConvFactor, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtDispTotalConvFactor, e.KeyChar);
+            if (ret == 0)
             {
                 // Total and grand-total factors are stored as typed, with no unit conversion,
                 // unlike the rate factors.
@@ -177,7 +177,7 @@ namespace MeterView_XL
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -194,14 +194,14 @@ namespace MeterView_XL
 
         private void txtDispGTotalConvFactor_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtDispGTotalConvFactor, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtDispGTotalConvFactor, e.KeyChar);
+            if (ret == 0)
             {
                 ScrnSup.CF_GTotalFactorCustomUnits = float.Parse(txtDispGTotalConvFactor.Text);
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -301,8 +301,8 @@ namespace MeterView_XL
 
         private void txtPOutCount1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtPOutCount1, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtPOutCount1, e.KeyChar);
+            if (ret == 0)
             {
                 // The count box for the first pulse output passes true, and the one for the second
                 // passes false.
@@ -310,7 +310,7 @@ namespace MeterView_XL
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -327,14 +327,14 @@ namespace MeterView_XL
 
         private void txtPOutCount2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtPOutCount2, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtPOutCount2, e.KeyChar);
+            if (ret == 0)
             {
                 set_OC_factor(float.Parse(txtPOutCount2.Text), false);
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -351,8 +351,8 @@ namespace MeterView_XL
 
         private void txtPOutSet1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtPOutSet1, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtPOutSet1, e.KeyChar);
+            if (ret == 0)
             {
                 // Setpoints and resetpoints are kept as double, while the analog-output and cutoff
                 // values are parsed as float.
@@ -360,7 +360,7 @@ namespace MeterView_XL
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -377,14 +377,14 @@ namespace MeterView_XL
 
         private void txtPOutSet2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtPOutSet2, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtPOutSet2, e.KeyChar);
+            if (ret == 0)
             {
                 ScrnSup.CF_OC2Setpoint = double.Parse(txtPOutSet2.Text);
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -401,14 +401,14 @@ namespace MeterView_XL
 
         private void txtPOutReset1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtPOutReset1, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtPOutReset1, e.KeyChar);
+            if (ret == 0)
             {
                 ScrnSup.CF_OC1Resetpoint = double.Parse(txtPOutReset1.Text);
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -425,14 +425,14 @@ namespace MeterView_XL
 
         private void txtPOutReset2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtPOutReset2, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtPOutReset2, e.KeyChar);
+            if (ret == 0)
             {
                 ScrnSup.CF_OC2Resetpoint = double.Parse(txtPOutReset2.Text);
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -474,14 +474,14 @@ namespace MeterView_XL
 
         private void txtmAOutDisp1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtmAOutDisp1, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtmAOutDisp1, e.KeyChar);
+            if (ret == 0)
             {
                 ScrnSup.CF_DACDisp1 = float.Parse(txtmAOutDisp1.Text);
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -498,14 +498,14 @@ namespace MeterView_XL
 
         private void txtmAOutOutput1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtmAOutOutput1, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtmAOutOutput1, e.KeyChar);
+            if (ret == 0)
             {
                 ScrnSup.CF_DACOut1 = float.Parse(txtmAOutOutput1.Text);
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -522,14 +522,14 @@ namespace MeterView_XL
 
         private void txtmAOutDisp2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtmAOutDisp2, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtmAOutDisp2, e.KeyChar);
+            if (ret == 0)
             {
                 ScrnSup.CF_DACDisp2 = float.Parse(txtmAOutDisp2.Text);
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -550,14 +550,14 @@ namespace MeterView_XL
 
         private void txtmAOutOutput2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtmAOutOutput2, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtmAOutOutput2, e.KeyChar);
+            if (ret == 0)
             {
                 ScrnSup.CF_DACOut2 = float.Parse(txtmAOutOutput2.Text);
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
@@ -662,14 +662,14 @@ namespace MeterView_XL
 
         private void txtCutoff_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int num = handle_numeric_entry(txtCutoff, e.KeyChar);
-            if (num == 0)
+            int ret = handle_numeric_entry(txtCutoff, e.KeyChar);
+            if (ret == 0)
             {
                 ScrnSup.CF_Cutoff = float.Parse(txtCutoff.Text);
                 e.Handled = true;
                 return;
             }
-            if (num >= 0)
+            if (ret >= 0)
             {
                 return;
             }
