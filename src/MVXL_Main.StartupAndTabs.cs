@@ -928,7 +928,7 @@ namespace MeterView_XL
         {
             // The combo index is translated through ScaleUnitsMap, because list position and
             // stored unit code differ.
-            ScrnSup.CF_PV1ScaleUnits = (byte)ScrnSup.ScaleUnitsMap[cboScaleUnits.SelectedIndex];
+            ScrnSup.CF_PV1ScaleUnits = ScrnSup.ScaleUnitsMap[cboScaleUnits.SelectedIndex];
             
             // Choosing CUSTOM scale units ties the display units to the same code.
             if (cboScaleUnits.Text == "CUSTOM")
@@ -964,7 +964,7 @@ namespace MeterView_XL
 
         private void cboPV2ScaleUnits_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            ScrnSup.CF_PV2ScaleUnits = (byte)ScrnSup.ScaleUnitsMap2[cboPV2ScaleUnits.SelectedIndex];
+            ScrnSup.CF_PV2ScaleUnits = ScrnSup.ScaleUnitsMap2[cboPV2ScaleUnits.SelectedIndex];
 
             // Whenever a PV2 function is active, the Rht units follow the PV2 scale units.
             if (ScrnSup.CF_PV2Function != 0)
@@ -1003,7 +1003,7 @@ namespace MeterView_XL
             // the PV1 display units.
             if (!UseFtInMeter)
             {
-                ScrnSup.CF_PV1DispUnits = (byte)ScrnSup.DispUnitsMap[cboDispRateUnits.SelectedIndex];
+                ScrnSup.CF_PV1DispUnits = ScrnSup.DispUnitsMap[cboDispRateUnits.SelectedIndex];
             }
             else
             {
