@@ -595,7 +595,7 @@ namespace MeterView_XL
 
         private void dtpLogInterval_ValueChanged(object sender, EventArgs e)
         {
-            ScrnSup.CF_SetTime(dtpLogInterval.Text, 768);
+            ScrnSup.CF_SetTime(dtpLogInterval.Text, ScreenSupport.LOG_INTERVAL);
         }
 
         private void picLogDownload_Click(object sender, EventArgs e)
@@ -688,7 +688,7 @@ namespace MeterView_XL
         {
             // When ID_SFT is 133, index 7 turns the backlight off and every other index is stored
             // as the option. For any other ID_SFT, only index 1 turns it off.
-            if (ScrnSup.ID_SFT != 133)
+            if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara)
             {
                 if (cboBackLight.SelectedIndex == 1)
                 {
@@ -941,7 +941,7 @@ namespace MeterView_XL
                 {
                     PW_queue(HID_CMD_LIST.HCL_WRITE_CONFIG);
                     PW_queue(HID_CMD_LIST.HCL_SAVE_CONFIG);
-                    if (ScrnSup.ID_SFT == 133)
+                    if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
                     {
                         // ManualMode must be filled before the manual-control command is queued.
                         set_manual_ctrl();
@@ -956,7 +956,7 @@ namespace MeterView_XL
                 }
                 cmd_queue(HID_CMD_LIST.HCL_WRITE_CONFIG);
                 cmd_queue(HID_CMD_LIST.HCL_SAVE_CONFIG);
-                if (ScrnSup.ID_SFT == 133)
+                if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
                 {
                     set_manual_ctrl();
                     cmd_queue(HID_CMD_LIST.HCL_MANUAL_CTRL);
@@ -980,7 +980,7 @@ namespace MeterView_XL
             // The time base is stored before init_scale(112) runs, and the custom-factor label is
             // refreshed last.
             ScrnSup.CF_PV1ScaleRateTimeUnits = (byte)cboScaleTimeBase.SelectedIndex;
-            init_scale(112);
+            init_scale(ScreenSupport.PV1_SCALE);
             fix_custom_fact_label();
         }
 

@@ -34,7 +34,7 @@ namespace MeterView_XL {
 			if (zcol == 1) {	// input
 				// The name is set again on every key, not once when editing starts, because the
 				// same TextBox can serve both the input and the display column.
-				if (ScrnSup.ID_SFT != 133) {
+				if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara) {
 					currentTextBox.Name = "currentTextBox";
 				}
 				else {
@@ -91,7 +91,7 @@ namespace MeterView_XL {
 
 			// to re-use the same numeric entry functions, rename the textbox handle
 			if (zcol == 1) {	// input
-				if (ScrnSup.ID_SFT != 133) {
+				if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara) {
 					currentTextBox.Name = "currentTextBox";
 				}
 				else {
@@ -132,7 +132,7 @@ namespace MeterView_XL {
 
 					// to re-use the same numeric entry functions, rename the textbox handle
 					if (zcol == 1) {	// input
-						if (ScrnSup.ID_SFT != 133) {
+						if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara) {
 							currentTextBox.Name = "currentTextBox";
 						}
 						else {

@@ -14,11 +14,11 @@ namespace MeterView_XL
 
         public byte[] CmdData = new byte[16];
 
-        private HID_CMD_LIST[] CommQueue = new HID_CMD_LIST[20];
+        private HID_CMD_LIST[] CommQueue = new HID_CMD_LIST[CMD_QUEUE_SIZE];
 
-        private HID_CMD_LIST[] PWQueue = new HID_CMD_LIST[20];
+        private HID_CMD_LIST[] PWQueue = new HID_CMD_LIST[CMD_QUEUE_SIZE];
 
-        public byte[] LogBuffer = new byte[76392];
+        public byte[] LogBuffer = new byte[LOG_BLOC_SIZE * LOG_MAX_BLOCKS];
 
         /// <summary>
         /// Indexed by the time base code 0 to 3.
@@ -866,14 +866,14 @@ namespace MeterView_XL
             // Same index-to-count mapping as get_number_of_points, held as a byte.
             ScrnSup.CF_PV1ScaleCount = (byte)(cboNumPoints.SelectedIndex + 2);
             
-            init_scale(112);
+            init_scale(ScreenSupport.PV1_SCALE);
         }
 
         private void cboPV2NumPoints_SelectionChangeCommitted(object sender, EventArgs e)
         {
             ScrnSup.CF_PV2ScaleCount = (byte)(cboPV2NumPoints.SelectedIndex + 2);
             
-            init_scale(368);
+            init_scale(ScreenSupport.PV2_SCALE);
         }
 
         private void cboInputType_SelectionChangeCommitted(object sender, EventArgs e)
@@ -953,7 +953,7 @@ namespace MeterView_XL
             
             fix_custom_fact_label();
             
-            init_scale(112);
+            init_scale(ScreenSupport.PV1_SCALE);
 
             // The PV2 panel depends on the PV1 scale only when PV2 source is 1.
             if (ScrnSup.CF_PV2Source == 1)
