@@ -341,9 +341,7 @@ namespace MeterView_XL
 
             WidthFactor = ((float)panMainScreen.Width) / 1200f;
             
-            Icon icon = Icon.ExtractAssociatedIcon(Application.StartupPath + "\\MVXLPrivateLabel\\" + MVXL_APP_ID.IconFile);
-
-            Icon = icon;
+            Icon = Icon.ExtractAssociatedIcon(Application.StartupPath + "\\MVXLPrivateLabel\\" + MVXL_APP_ID.IconFile);
 
             app_init();
         }
