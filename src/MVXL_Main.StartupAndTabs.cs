@@ -14,11 +14,11 @@ namespace MeterView_XL
 
         public byte[] CmdData = new byte[16];
 
-        private HID_CMD_LIST[] CommQueue = new HID_CMD_LIST[20];
+        private HID_CMD_LIST[] CommQueue = new HID_CMD_LIST[CMD_QUEUE_SIZE];
 
-        private HID_CMD_LIST[] PWQueue = new HID_CMD_LIST[20];
+        private HID_CMD_LIST[] PWQueue = new HID_CMD_LIST[CMD_QUEUE_SIZE];
 
-        public byte[] LogBuffer = new byte[76392];
+        public byte[] LogBuffer = new byte[LOG_BLOC_SIZE * LOG_MAX_BLOCKS];
 
         /// <summary>
         /// Indexed by the time base code 0 to 3.
@@ -341,9 +341,7 @@ namespace MeterView_XL
 
             WidthFactor = ((float)panMainScreen.Width) / 1200f;
             
-            Icon icon = Icon.ExtractAssociatedIcon(Application.StartupPath + "\\MVXLPrivateLabel\\" + MVXL_APP_ID.IconFile);
-
-            Icon = icon;
+            Icon = Icon.ExtractAssociatedIcon(Application.StartupPath + "\\MVXLPrivateLabel\\" + MVXL_APP_ID.IconFile);
 
             app_init();
         }
@@ -866,14 +864,14 @@ namespace MeterView_XL
             // Same index-to-count mapping as get_number_of_points, held as a byte.
             ScrnSup.CF_PV1ScaleCount = (byte)(cboNumPoints.SelectedIndex + 2);
             
-            init_scale(112);
+            init_scale(ScreenSupport.PV1_SCALE);
         }
 
         private void cboPV2NumPoints_SelectionChangeCommitted(object sender, EventArgs e)
         {
             ScrnSup.CF_PV2ScaleCount = (byte)(cboPV2NumPoints.SelectedIndex + 2);
             
-            init_scale(368);
+            init_scale(ScreenSupport.PV2_SCALE);
         }
 
         private void cboInputType_SelectionChangeCommitted(object sender, EventArgs e)
@@ -928,7 +926,7 @@ namespace MeterView_XL
         {
             // The combo index is translated through ScaleUnitsMap, because list position and
             // stored unit code differ.
-            ScrnSup.CF_PV1ScaleUnits = (byte)ScrnSup.ScaleUnitsMap[cboScaleUnits.SelectedIndex];
+            ScrnSup.CF_PV1ScaleUnits = ScrnSup.ScaleUnitsMap[cboScaleUnits.SelectedIndex];
             
             // Choosing CUSTOM scale units ties the display units to the same code.
             if (cboScaleUnits.Text == "CUSTOM")
@@ -953,7 +951,7 @@ namespace MeterView_XL
             
             fix_custom_fact_label();
             
-            init_scale(112);
+            init_scale(ScreenSupport.PV1_SCALE);
 
             // The PV2 panel depends on the PV1 scale only when PV2 source is 1.
             if (ScrnSup.CF_PV2Source == 1)
@@ -964,7 +962,7 @@ namespace MeterView_XL
 
         private void cboPV2ScaleUnits_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            ScrnSup.CF_PV2ScaleUnits = (byte)ScrnSup.ScaleUnitsMap2[cboPV2ScaleUnits.SelectedIndex];
+            ScrnSup.CF_PV2ScaleUnits = ScrnSup.ScaleUnitsMap2[cboPV2ScaleUnits.SelectedIndex];
 
             // Whenever a PV2 function is active, the Rht units follow the PV2 scale units.
             if (ScrnSup.CF_PV2Function != 0)
@@ -1003,7 +1001,7 @@ namespace MeterView_XL
             // the PV1 display units.
             if (!UseFtInMeter)
             {
-                ScrnSup.CF_PV1DispUnits = (byte)ScrnSup.DispUnitsMap[cboDispRateUnits.SelectedIndex];
+                ScrnSup.CF_PV1DispUnits = ScrnSup.DispUnitsMap[cboDispRateUnits.SelectedIndex];
             }
             else
             {
