@@ -12,8 +12,8 @@ namespace MeterView_XL
 			// The result of handle_numeric_entry picks one of three outcomes. 0 commits the text
 			// to the setting and swallows the key. A positive value lets the key reach the box. A
 			// negative value drops the key.
-			int num = this.handle_numeric_entry(this.txtROutSet2, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtROutSet2, e.KeyChar);
+			if (errval == 0)
 			{
 				// double.Parse follows the current culture's decimal separator and throws on text
 				// it cannot read, so it runs only after a 0 result.
@@ -21,7 +21,7 @@ namespace MeterView_XL
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -40,14 +40,14 @@ namespace MeterView_XL
 
 		private void txtROutReset2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtROutReset2, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtROutReset2, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly2Resetpoint = double.Parse(this.txtROutReset2.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -64,8 +64,8 @@ namespace MeterView_XL
 
 		private void txtROutOnDelay1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtROutOnDelay1, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtROutOnDelay1, e.KeyChar);
+			if (errval == 0)
 			{
 				// uint.Parse throws on a sign, a fraction or anything past 4294967295, so the text
 				// must be a whole non-negative number of seconds when this runs.
@@ -73,7 +73,7 @@ namespace MeterView_XL
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -90,14 +90,14 @@ namespace MeterView_XL
 
 		private void txtROutOffDelay1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtROutOffDelay1, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtROutOffDelay1, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly1DelayOffSec = uint.Parse(this.txtROutOffDelay1.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -114,14 +114,14 @@ namespace MeterView_XL
 
 		private void txtROutOnDelay2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtROutOnDelay2, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtROutOnDelay2, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly2DelayOnSec = uint.Parse(this.txtROutOnDelay2.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -138,14 +138,14 @@ namespace MeterView_XL
 
 		private void txtROutOffDelay2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtROutOffDelay2, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtROutOffDelay2, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly2DelayOffSec = uint.Parse(this.txtROutOffDelay2.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -203,8 +203,8 @@ namespace MeterView_XL
 
 		private void txtRly1SampleCount_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtRly1SampleCount, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtRly1SampleCount, e.KeyChar);
+			if (errval == 0)
 			{
 				// The sample count is kept as a float, unlike the whole-second delay, timer and
 				// sample-time settings.
@@ -212,7 +212,7 @@ namespace MeterView_XL
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -229,14 +229,14 @@ namespace MeterView_XL
 
 		private void txtRly2SampleCount_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtRly2SampleCount, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtRly2SampleCount, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly2SampCount = float.Parse(this.txtRly2SampleCount.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -253,14 +253,14 @@ namespace MeterView_XL
 
 		private void txtRly1SampleTime_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtRly1SampleTime, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtRly1SampleTime, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly1SampleTimeSec = uint.Parse(this.txtRly1SampleTime.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -277,14 +277,14 @@ namespace MeterView_XL
 
 		private void txtRly2SampleTime_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtRly2SampleTime, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtRly2SampleTime, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly2SampleTimeSec = uint.Parse(this.txtRly2SampleTime.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -301,14 +301,14 @@ namespace MeterView_XL
 
 		private void txtROutTimerOn1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtROutTimerOn1, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtROutTimerOn1, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly1TimerOnSec = uint.Parse(this.txtROutTimerOn1.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -325,14 +325,14 @@ namespace MeterView_XL
 
 		private void txtROutTimerOn2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtROutTimerOn2, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtROutTimerOn2, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly2TimerOnSec = uint.Parse(this.txtROutTimerOn2.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -349,14 +349,14 @@ namespace MeterView_XL
 
 		private void txtROutTimerOff1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtROutTimerOff1, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtROutTimerOff1, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly1TimerOffSec = uint.Parse(this.txtROutTimerOff1.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -373,14 +373,14 @@ namespace MeterView_XL
 
 		private void txtROutTimerOff2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtROutTimerOff2, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtROutTimerOff2, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly2TimerOffSec = uint.Parse(this.txtROutTimerOff2.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -441,14 +441,14 @@ namespace MeterView_XL
 
 		private void txtRlyPreset1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtRlyPreset1, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtRlyPreset1, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly1BatchPreset = double.Parse(this.txtRlyPreset1.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -465,8 +465,8 @@ namespace MeterView_XL
 
 		private void txtRlyMaxPreset1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtRlyMaxPreset1, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtRlyMaxPreset1, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_BatchPresetMax = double.Parse(this.txtRlyMaxPreset1.Text);
 				e.Handled = true;
@@ -487,7 +487,7 @@ namespace MeterView_XL
 					return;
 				}
 			}
-			else if (num < 0)
+			else if (errval < 0)
 			{
 				e.Handled = true;
 			}
@@ -515,14 +515,14 @@ namespace MeterView_XL
 
 		private void txtRlyPreclose2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtRlyPreclose2, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtRlyPreclose2, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_Rly2BatchPreset = double.Parse(this.txtRlyPreclose2.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -539,14 +539,14 @@ namespace MeterView_XL
 
 		private void txtBatchDelay1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtBatchDelay1, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtBatchDelay1, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_BatchAutoDelaySec = uint.Parse(this.txtBatchDelay1.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -563,11 +563,11 @@ namespace MeterView_XL
 
 		private void cboPV2Source_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-			byte b = (byte)this.cboPV2Source.SelectedIndex;
+			byte locPV2Source = (byte)this.cboPV2Source.SelectedIndex;
 			// Source index 1 is refused while PV2Function is non-zero, unless the PV1 units type
 			// is 1, 3 or 6. On refusal the combo is put back to the stored CF_PV2Source, so the
 			// screen and the setting agree and nothing else changes.
-			if (ScrnSup.CF_PV2Function != 0 && b == 1 && ScrnSup.CF_PV1UnitsType != 1 && ScrnSup.CF_PV1UnitsType != 3 && ScrnSup.CF_PV1UnitsType != 6)
+			if (ScrnSup.CF_PV2Function != 0 && locPV2Source == 1 && ScrnSup.CF_PV1UnitsType != 1 && ScrnSup.CF_PV1UnitsType != 3 && ScrnSup.CF_PV1UnitsType != 6)
 			{
 				MessageBox.Show("Invalid entry - Selection conflicts with PV1 settings.", "Error", MessageBoxButtons.OK);
 				this.cboPV2Source.SelectedIndex = (int)ScrnSup.CF_PV2Source;
@@ -575,7 +575,7 @@ namespace MeterView_XL
 			}
 			// The source is stored before set_PV2_panel runs, so the panel is built for the new
 			// source.
-			ScrnSup.CF_PV2Source = b;
+			ScrnSup.CF_PV2Source = locPV2Source;
 			this.set_PV2_panel();
 			if (ScrnSup.CF_PV2Source != 0)
 			{
@@ -626,14 +626,14 @@ namespace MeterView_XL
 
 		private void txtScaleExpo_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtScaleExpo, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtScaleExpo, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_PV1Exponent = float.Parse(this.txtScaleExpo.Text);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -650,8 +650,8 @@ namespace MeterView_XL
 
 		private void txtRHTDiameter_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtRHTDiameter, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtRHTDiameter, e.KeyChar);
+			if (errval == 0)
 			{
 				// The panel is refreshed at once so it shows the new diameter.
 				ScrnSup.CF_RhtDiam = float.Parse(this.txtRHTDiameter.Text);
@@ -659,7 +659,7 @@ namespace MeterView_XL
 				this.set_PV2_panel();
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -679,15 +679,15 @@ namespace MeterView_XL
 
 		private void txtRHTLength_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtRHTLength, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtRHTLength, e.KeyChar);
+			if (errval == 0)
 			{
 				ScrnSup.CF_RhtLen = float.Parse(this.txtRHTLength.Text);
 				this.set_PV2_panel();
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -855,8 +855,8 @@ namespace MeterView_XL
 
 		private void txtInitialTotal_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtInitialTotal, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtInitialTotal, e.KeyChar);
+			if (errval == 0)
 			{
 				// The typed total is converted to base units before it is held in InitTotal. 2 is
 				// passed here for the total, and 3 for the grand total below.
@@ -864,7 +864,7 @@ namespace MeterView_XL
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
@@ -883,14 +883,14 @@ namespace MeterView_XL
 
 		private void txtInitialGTotal_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			int num = this.handle_numeric_entry(this.txtInitialGTotal, e.KeyChar);
-			if (num == 0)
+			int errval = this.handle_numeric_entry(this.txtInitialGTotal, e.KeyChar);
+			if (errval == 0)
 			{
 				this.InitGTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), 3);
 				e.Handled = true;
 				return;
 			}
-			if (num >= 0)
+			if (errval >= 0)
 			{
 				return;
 			}
