@@ -772,14 +772,14 @@ namespace MeterView_XL
 			// action on top. For example, flags 0xE5 keep 0x05, and a map value of 0x40 then gives
 			// 0x45. The merge uses addition, not OR, so map entries must have the low five bits
 			// clear or they carry into the kept bits. The byte cast drops anything past 255.
-			ScrnSup.CF_OC1AlarmFlags = (byte)((int)(ScrnSup.CF_OC1AlarmFlags & 31) + ScrnSup.ResetActionMap[this.cboPOutResetAction1.SelectedIndex]);
+			ScrnSup.CF_OC1AlarmFlags = (byte)((ScrnSup.CF_OC1AlarmFlags & 31) + ScrnSup.ResetActionMap[this.cboPOutResetAction1.SelectedIndex]);
 		}
 
 		private void cboPOutResetAction2_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
 			// Same flag merge as output 1: the low five bits are kept and the reset action from
 			// ResetActionMap is added above them.
-			ScrnSup.CF_OC2AlarmFlags = (byte)((int)(ScrnSup.CF_OC2AlarmFlags & 31) + ScrnSup.ResetActionMap[this.cboPOutResetAction2.SelectedIndex]);
+			ScrnSup.CF_OC2AlarmFlags = (byte)((ScrnSup.CF_OC2AlarmFlags & 31) + ScrnSup.ResetActionMap[this.cboPOutResetAction2.SelectedIndex]);
 		}
 
 		private void chkROutADRed1_Click(object sender, System.EventArgs e)
