@@ -412,7 +412,7 @@ namespace MeterView_XL
                                     ScrnSup.CF_ScaleSetInputPV1(GPFileIO.Input[loadCount], (byte)loadCount);
                                     ScrnSup.CF_ScaleSetDisplayPV1(GPFileIO.Display[loadCount], (byte)loadCount);
                                 }
-                                init_scale(40+72);
+                                init_scale(ScreenSupport.PV1_SCALE);
                             }
                         else
                             {
@@ -423,7 +423,7 @@ namespace MeterView_XL
                                     ScrnSup.CF_ScaleSetInputPV2(GPFileIO.Input[loadCount], (byte)loadCount);
                                     ScrnSup.CF_ScaleSetDisplayPV2(GPFileIO.Display[loadCount], (byte)loadCount);
                                 }
-                                init_scale(368);
+                                init_scale(ScreenSupport.PV2_SCALE);
                             }
 
                     }

@@ -620,7 +620,7 @@ namespace MeterView_XL
 					ScrnSup.CF_ScaleSetInputPV2(23f, 1);
 				}
 				// Runs after the clamping, so the rebuilt scale only sees inputs within 0..23.
-				this.init_scale(368);
+				this.init_scale(ScreenSupport.PV2_SCALE);
 			}
 		}
 
