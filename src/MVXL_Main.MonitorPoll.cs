@@ -565,7 +565,7 @@ namespace MeterView_XL
                                         // The delay applies only after this entry is removed from
                                         // the queue, so the re-read queued below waits QueueDelay
                                         // ticks of 100 ms.
-                                        QueueDelay = CMD_QUEUE_SIZE; // add a ~2 second delay to let the meter settle down
+                                        QueueDelay = 20; // add a ~2 second delay to let the meter settle down
                                         // A FirstReadFlag of 2 makes the GET_ID reply handler
                                         // offer to read the meter once the new ID arrives.
                                         FirstReadFlag = 2;
@@ -642,7 +642,7 @@ namespace MeterView_XL
                                     {
                                         blank_meter_readings();
                                         ShowStatus.show_status("Model change successful", "Status", 2);
-                                        QueueDelay = CMD_QUEUE_SIZE; // add a ~2 second delay to let the meter settle down
+                                        QueueDelay = 20; // add a ~2 second delay to let the meter settle down
                                         FirstReadFlag = 2;
                                         cmd_queue(HID_CMD_LIST.HCL_GET_ID);
                                         cmd_queue(HID_CMD_LIST.HCL_TEST_PW);
