@@ -269,7 +269,7 @@ namespace MeterView_XL
             // Adjust pv1 scale source
             ScrnSup.init_scale_source();
             // set the scale choice(s)
-            init_scale(16 | 32 | 64);
+            init_scale((int)ScreenSupport.REG.SCALE);
             // re-config the display panel
             set_PV1_panel();
             // set time base
@@ -277,7 +277,7 @@ namespace MeterView_XL
             // re-config the display panel
             set_PV2_panel();
             // Set Unit Name entry based on source of unit family
-            if (ScrnSup.CF_PV1UnitsType == 6)
+            if (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.NO_UNITS)
             {
                 // Force custom on PV1
                 force_custom(true, true, true);
@@ -294,13 +294,13 @@ namespace MeterView_XL
         private void cboUnitsFamily_SelectionChangeCommitted(object sender, EventArgs e)
         {
             // Get the selected unit family
-            byte t = ScrnSup.UFMap[cboUnitsFamily.SelectedIndex];
+            byte unitFamily = ScrnSup.UFMap[cboUnitsFamily.SelectedIndex];
             // With a PV2 function set and PV2 source 1, only unit families 1, 3 and 6 are
             // accepted. Any other choice restores the combo to the current PV1 family and returns
             // before any config value changes.
             if ((ScrnSup.CF_PV2Function != 0) && (ScrnSup.CF_PV2Source == 1))
             {
-                if ((t != 1) && (t != 3) && (t != 6))
+                if ((unitFamily != (byte)MeterIO.Units.HEIGHT) && (unitFamily != (byte)MeterIO.Units.PRESSURE) && (unitFamily != (byte)MeterIO.Units.NO_UNITS))
                 {
                     // No can do - throw error and replace selection
                     MessageBox.Show("Invalid entry - Unit family selection conflicts with PV2 settings.", "Error", MessageBoxButtons.OK);
@@ -309,7 +309,7 @@ namespace MeterView_XL
                 }
             }
             // Set PV1 UT type to selection
-            ScrnSup.CF_PV1UnitsType = t;
+            ScrnSup.CF_PV1UnitsType = unitFamily;
             fix_unit_family();
             // The custom display name box is shown when only the display rate is CUSTOM; with both
             // CUSTOM the name comes from the scale side.
@@ -328,7 +328,7 @@ namespace MeterView_XL
             ScrnSup.init_scale_source();
             set_PV2_panel();
             set_time_base(false);
-            if (ScrnSup.CF_PV2UnitsType == 6)
+            if (ScrnSup.CF_PV2UnitsType == (byte)MeterIO.Units.NO_UNITS)
             {
                 // Force custom on PV2
                 force_custom(false, true, true);
@@ -663,12 +663,12 @@ namespace MeterView_XL
             int j = i;
 
             // get the correct indexes for the mux and offsets
-            int constAddr = 784;
+            int constAddr = ScreenSupport.OUT_CLOCK_INDEX;
 
             if (i > 15)
             {
                 j = i - 16;
-                constAddr = 672;
+                constAddr = ScreenSupport.TOTAL_RESET_INDEX;
             }
 
             // The handler flips Checked itself, so the branch tests the state from before the
@@ -698,11 +698,11 @@ namespace MeterView_XL
             int j = i;
 
             // get the correct indexes for the mux and offsets
-            int constAddr = 784;
+            int constAddr = ScreenSupport.OUT_CLOCK_INDEX;
             if (i > 15)
             {
                 j = i - 16;
-                constAddr = 672;
+                constAddr = ScreenSupport.TOTAL_RESET_INDEX;
             }
 
 
@@ -719,11 +719,11 @@ namespace MeterView_XL
                 int j = i;
 
                 // get the correct indexes for the mux and offsets
-                int constAddr = 784;
+                int constAddr = ScreenSupport.OUT_CLOCK_INDEX;
                 if (i > 15)
                 {
                     j = i - 16;
-                    constAddr = 672;
+                    constAddr = ScreenSupport.TOTAL_RESET_INDEX;
                 }
 
                 ScrnSup.CF_SetDayTime((byte)cboOutputClock[i].SelectedIndex, dtpOutputClock[i].Text, constAddr + (j * 3));
@@ -750,7 +750,7 @@ namespace MeterView_XL
 
             // Log times sit at 771 with 3 bytes per entry: tag 4 writes at 771 + 12 = 783. The
             // write happens for both check and uncheck, so an unchecked entry is stored as None.
-            ScrnSup.CF_SetDayTime((byte)cboLogSetTime[i].SelectedIndex, dtpLogSetTime[i].Text, 771 + (i * 3));
+            ScrnSup.CF_SetDayTime((byte)cboLogSetTime[i].SelectedIndex, dtpLogSetTime[i].Text, ScreenSupport.LOG_DAYTIME + (i * 3));
         }
 
         private void cboLogSetTime_SelectionChangeCommitted(object sender, EventArgs e)
@@ -758,7 +758,7 @@ namespace MeterView_XL
             ComboBox cb = sender as ComboBox;
             int i = (int)cb.Tag;
 
-            ScrnSup.CF_SetDayTime((byte)cboLogSetTime[i].SelectedIndex, dtpLogSetTime[i].Text, 771 + (i * 3));
+            ScrnSup.CF_SetDayTime((byte)cboLogSetTime[i].SelectedIndex, dtpLogSetTime[i].Text, ScreenSupport.LOG_DAYTIME + (i * 3));
         }
 
         private void dtpLogSetTime_ValueChanged(object sender, EventArgs e)
@@ -768,7 +768,7 @@ namespace MeterView_XL
                 DateTimePicker dtp = sender as DateTimePicker;
                 int i = (int)dtp.Tag;
 
-                ScrnSup.CF_SetDayTime((byte)cboLogSetTime[i].SelectedIndex, dtpLogSetTime[i].Text, 771 + (i * 3));
+                ScrnSup.CF_SetDayTime((byte)cboLogSetTime[i].SelectedIndex, dtpLogSetTime[i].Text, ScreenSupport.LOG_DAYTIME + (i * 3));
             }
         }
 
@@ -898,7 +898,7 @@ namespace MeterView_XL
             ScrnSup.CF_BatRS485Option = 2;
             dtpRS485Interval.Enabled = true;
             //set the reference voltage time
-            ScrnSup.CF_SetTime(dtpRS485Interval.Text, 756);
+            ScrnSup.CF_SetTime(dtpRS485Interval.Text, ScreenSupport.RS485_BATTERY_INTERVAL_INDEX);
         }
 
         private void dtpRS485Interval_ValueChanged(object sender, EventArgs e)
@@ -906,7 +906,7 @@ namespace MeterView_XL
             if (!NoClockUpdate)
             {
                 //set the reference voltage time
-                ScrnSup.CF_SetTime(dtpRS485Interval.Text, 756);
+                ScrnSup.CF_SetTime(dtpRS485Interval.Text, ScreenSupport.RS485_BATTERY_INTERVAL_INDEX);
             }
         }
 
