@@ -18,7 +18,7 @@ namespace MeterView_XL
             PCLogInterval = (dtp_string_to_seconds(dtpPCLogInterval.Text) * 10);
             // The old mask is saved before PCLogFlags is rebuilt so the comparison below can
             // detect a change in the logged fields.
-            int flags = PCLogFlags;
+            int oldFlags = PCLogFlags;
             // The bit layout is 1 rate, 2 total, 4 grand total, 8 max/min, 0x10 output/relay state
             // and 0x20 relay run time. For example, rate plus total gives 3.
             PCLogFlags = 0;
@@ -37,7 +37,7 @@ namespace MeterView_XL
             LastUseData.LastData.PCLogFlags = PCLogFlags;
             // A new header is requested only when the set of logged columns changes. Changing only
             // the file or the interval keeps the current header.
-            if (flags != PCLogFlags)
+            if (oldFlags != PCLogFlags)
                 NewPCLogHeader = true;
             panPCLogSetup.Visible = false;
         }
@@ -464,7 +464,7 @@ namespace MeterView_XL
                 int index = (int)(((DateTimePicker)sender).Tag);
                 // Tag holds the picker's index in dtpOutputInterval. Entries are 3 apart starting
                 // at 832, so index 0 maps to 832, 1 to 835 and 2 to 838.
-                ScrnSup.CF_SetTime(dtpOutputInterval[index].Text,(832+(3*index)));
+                ScrnSup.CF_SetTime(dtpOutputInterval[index].Text,(ScreenSupport.OUT_INTERVAL_INDEX+(3*index)));
             }
         }
 
@@ -867,7 +867,7 @@ namespace MeterView_XL
             // The labels change, but the bits do not. Bits 1, 2 and 4 read Rate, Total and grand
             // total when ID_SFT is 133 or totals are enabled, and PV1, PV2 and PV1 percent
             // otherwise.
-            if(ScrnSup.ID_SFT == 133)
+            if(ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
             {
                 chkLogRate.Text = "Rate";
                 chkLogTotal.Text = "Total";
