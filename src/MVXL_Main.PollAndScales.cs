@@ -25,7 +25,7 @@ namespace MeterView_XL
 
             // Top display, vertical alignment
             //
-            if ((ScrnSup.CF_PV1UnitsType == 1) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
+            if ((ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
                 // Feet-and-inches mode is PV1 units type 1 with scale units 2, the same test
                 // init_scale uses.
                 txtTopDisplay.Visible = false;
@@ -343,7 +343,7 @@ namespace MeterView_XL
             // Percent becomes a fraction of the full height, e.g. 50% of a 200 px panel gives 100
             // px with Top at 100, so the bar grows up from the bottom.
             bg_value /= 100.0F;
-            cur_value = ((float)bg_value * ((float)panBGMax.Height));
+            cur_value = (bg_value * ((float)panBGMax.Height));
 
             panBGValue.Height = (int)Math.Round(cur_value, 0);
             panBGValue.Top = panBGMax.Height - panBGValue.Height;
@@ -484,7 +484,7 @@ namespace MeterView_XL
                     ScrnSup.CF_ScaleGetPV1(locIndex, out tempInpx, out tempDispx);
                     // In feet-and-inches mode, the display cell is text from ftin_double_to_text
                     // on CF_ScalePV1Disp, not tempDispx.
-                    if ((ScrnSup.CF_PV1UnitsType == 1) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
+                    if ((ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
                         tempx = ftin_double_to_text(ScrnSup.CF_ScalePV1Disp(locIndex));
                     }
                     else {
@@ -518,7 +518,7 @@ namespace MeterView_XL
                         inValue = tempInpx.ToString(ScrnSup.get_DP_format(3));
                     }
                     else {
-                        if ((ScrnSup.CF_PV1UnitsType == 1) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
+                        if ((ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
                             inValue = ftin_double_to_text(ScrnSup.CF_ScalePV2In(locIndex));
                         }
                         else {
@@ -526,7 +526,7 @@ namespace MeterView_XL
                         }
                     }
 
-                    if ((ScrnSup.CF_PV2UnitsType == 1) && (ScrnSup.CF_PV2ScaleUnits == 2)) {
+                    if ((ScrnSup.CF_PV2UnitsType == (byte)MeterIO.Units.HEIGHT) && (ScrnSup.CF_PV2ScaleUnits == 2)) {
                         tempx = ftin_double_to_text(ScrnSup.CF_ScalePV2Disp(locIndex));
                     }
                     else {
