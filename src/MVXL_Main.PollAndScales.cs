@@ -19,7 +19,7 @@ namespace MeterView_XL
             int numChannels;
             double numreal;
             byte pos;
-            string bargraph_text;
+            string topLineText;
 
             numChannels = ScrnSup.MeterConfig.Length;
 
@@ -42,14 +42,14 @@ namespace MeterView_XL
                     // Input in inches
                     //
                     tempInch = ScrnSup.BASE_PV1;
-                    // bargraph_text holds only the sign here. It is reused as the out text of
+                    // topLineText holds only the sign here. It is reused as the out text of
                     // get_disp_value below, after the sign has been written.
-                    bargraph_text = "";
+                    topLineText = "";
                     // The split below works on the magnitude, so a negative level shows its minus
                     // only on the feet, e.g. -30 in gives "-2" ft 6 in.
                     if (tempInch < 0) {
                         tempInch = Math.Abs(tempInch);
-                        bargraph_text = '-'.ToString();
+                        topLineText = '-'.ToString();
                     }
 
                     // For example, 150.4375 in gives 12 ft and leaves 6.4375 in, which is 6 whole
@@ -58,10 +58,10 @@ namespace MeterView_XL
                     // Feet are capped at 999 to fit the field, but inches and fraction still come
                     // from the full value.
                     if (tempTruncated > 999) {
-                        txtFeet.Text = bargraph_text + "999";
+                        txtFeet.Text = topLineText + "999";
                     }
                     else {
-                        txtFeet.Text = bargraph_text + tempTruncated.ToString("#0");
+                        txtFeet.Text = topLineText + tempTruncated.ToString("#0");
                     }
 
                     tempInch = tempInch - (tempTruncated * 12);
@@ -104,12 +104,12 @@ namespace MeterView_XL
                         lblDenominator.Text = FtInFract.ToString("#0");
                     }
 
-                    // This overwrites bargraph_text; the sign is already in txtFeet.
+                    // This overwrites topLineText; the sign is already in txtFeet.
                     txtBottomDisplay.Text = ScrnSup.get_disp_value(
-                        cboLowerDisp.Text, 8, false, out bargraph_text);
+                        cboLowerDisp.Text, 8, false, out topLineText);
 
                 } catch (Exception e1) {
-                    bargraph_text = e1.Message;
+                    topLineText = e1.Message;
                 }
             }
             else {
@@ -119,22 +119,22 @@ namespace MeterView_XL
                 // When both displays show the same total, the bottom takes the returned value at
                 // width 8 and the top shows the call's out text, trimmed to its last 7 characters.
                 if ((cboUpperDisp.Text == "TOTAL") && (cboLowerDisp.Text == "TOTAL")) {
-                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 8, true, out bargraph_text);
+                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 8, true, out topLineText);
                     // For example, a 9-character out text drops its first 2 characters.
-                    if (bargraph_text.Length > 7) {
-                        txtTopDisplay.Text = bargraph_text.Substring(bargraph_text.Length - 7);
+                    if (topLineText.Length > 7) {
+                        txtTopDisplay.Text = topLineText.Substring(topLineText.Length - 7);
                     }
                     else {
-                        txtTopDisplay.Text = bargraph_text;
+                        txtTopDisplay.Text = topLineText;
                     }
                 }
                 else if ((cboUpperDisp.Text == "GTOTAL") && (cboLowerDisp.Text == "GTOTAL")) {
-                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 8, true, out bargraph_text);
-                    if (bargraph_text.Length > 7) {
-                        txtTopDisplay.Text = bargraph_text.Substring(bargraph_text.Length - 7);
+                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 8, true, out topLineText);
+                    if (topLineText.Length > 7) {
+                        txtTopDisplay.Text = topLineText.Substring(topLineText.Length - 7);
                     }
                     else {
-                        txtTopDisplay.Text = bargraph_text;
+                        txtTopDisplay.Text = topLineText;
                     }
                 }
                 else if (cboUpperDisp.Text == "UNITS") {
@@ -150,7 +150,7 @@ namespace MeterView_XL
                     else {
                         txtTopDisplay.Text = ScrnSup.PV1Units;
                     }
-                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboLowerDisp.Text, 8, false, out bargraph_text);
+                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboLowerDisp.Text, 8, false, out topLineText);
                 }
                 else if (cboLowerDisp.Text == "UNITS") {
                     if (cboUpperDisp.Text == "TOTAL") {
@@ -162,11 +162,11 @@ namespace MeterView_XL
                     else {
                         txtBottomDisplay.Text = ScrnSup.PV1Units;
                     }
-                    txtTopDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 5, false, out bargraph_text);
+                    txtTopDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 5, false, out topLineText);
                 }
                 else {
-                    txtTopDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 5, false, out bargraph_text);
-                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboLowerDisp.Text, 8, false, out bargraph_text);
+                    txtTopDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 5, false, out topLineText);
+                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboLowerDisp.Text, 8, false, out topLineText);
                 }
             }
 
@@ -444,15 +444,15 @@ namespace MeterView_XL
             float rhtRadius;
             float A, B;
             // This holds the diameter; the radius is half of it.
-            float tRadius = ScrnSup.CF_RhtDiamBase;
+            float rhtDiameter = ScrnSup.CF_RhtDiamBase;
 
-            rhtRadius = tRadius / 2;
-            A = (rhtRadius - tRadius) / rhtRadius;
+            rhtRadius = rhtDiameter / 2;
+            A = (rhtRadius - rhtDiameter) / rhtRadius;
             A = (float)Math.Acos(A);
             A *= (rhtRadius * rhtRadius);
-            B = (2 * rhtRadius * tRadius) - (tRadius * tRadius);
+            B = (2 * rhtRadius * rhtDiameter) - (rhtDiameter * rhtDiameter);
             B = (float)Math.Sqrt(B);
-            B *= (rhtRadius - tRadius);
+            B *= (rhtRadius - rhtDiameter);
             TankCapacity = ScrnSup.CF_RhtLenBase * (A - B);
             return TankCapacity;
         }
@@ -645,7 +645,7 @@ namespace MeterView_XL
         {
             int ii;
             byte locResult;
-            byte localValue = 0;
+            byte locCode = 0;
             byte savedValue = locValue;
 
             locControl.Items.Clear();
@@ -657,12 +657,12 @@ namespace MeterView_XL
                 if (locList[ii].Length == 0) {
                     break;
                 }
-                localValue = Byte.Parse(locList[ii].Substring(0, locList[ii].IndexOf("|")));
-                locMap[ii] = localValue;
+                locCode = Byte.Parse(locList[ii].Substring(0, locList[ii].IndexOf("|")));
+                locMap[ii] = locCode;
                 locMap[ii + 1] = 255;
 
                 locControl.Items.Add(locList[ii].Substring(locList[ii].IndexOf("|") + 1));
-                if (locValue == localValue) {
+                if (locValue == locCode) {
                     set_cbo_index(locControl, ii);
                 }
             }
