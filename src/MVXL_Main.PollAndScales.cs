@@ -463,7 +463,7 @@ namespace MeterView_XL
         /// </summary>
         public bool init_scale(int whichScale)
         {
-            string tempx;
+            string dispText;
             String inValue;
             byte locIndex;
             float tempInpx, tempDispx;
@@ -485,18 +485,18 @@ namespace MeterView_XL
                     // In feet-and-inches mode, the display cell is text from ftin_double_to_text
                     // on CF_ScalePV1Disp, not tempDispx.
                     if ((ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
-                        tempx = ftin_double_to_text(ScrnSup.CF_ScalePV1Disp(locIndex));
+                        dispText = ftin_double_to_text(ScrnSup.CF_ScalePV1Disp(locIndex));
                     }
                     else {
-                        tempx = tempDispx.ToString();
+                        dispText = tempDispx.ToString();
                     }
 
                     if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara) {
                         // mA inputs get a fixed 3-decimal format; Hz inputs are shown as stored.
-                        dgvScaleData.Rows.Add((locIndex + 1), tempInpx.ToString(ScrnSup.get_DP_format(3)), tempx);
+                        dgvScaleData.Rows.Add((locIndex + 1), tempInpx.ToString(ScrnSup.get_DP_format(3)), dispText);
                     }
                     else {
-                        dgvScaleData.Rows.Add((locIndex + 1), tempInpx.ToString(), tempx);
+                        dgvScaleData.Rows.Add((locIndex + 1), tempInpx.ToString(), dispText);
                     }
                 }
             }
@@ -527,13 +527,13 @@ namespace MeterView_XL
                     }
 
                     if ((ScrnSup.CF_PV2UnitsType == (byte)MeterIO.Units.HEIGHT) && (ScrnSup.CF_PV2ScaleUnits == 2)) {
-                        tempx = ftin_double_to_text(ScrnSup.CF_ScalePV2Disp(locIndex));
+                        dispText = ftin_double_to_text(ScrnSup.CF_ScalePV2Disp(locIndex));
                     }
                     else {
-                        tempx = tempDispx.ToString();
+                        dispText = tempDispx.ToString();
                     }
 
-                    dgvPV2Scale.Rows.Add(locIndex + 1, inValue, tempx);
+                    dgvPV2Scale.Rows.Add(locIndex + 1, inValue, dispText);
                 }
             }
 
@@ -549,25 +549,25 @@ namespace MeterView_XL
         public string get_scale_data(int locIndex, bool whichScale)
         {
             string reportText = "";
-            string tempx;
+            string dispHeader;
 
             if (locIndex < 0) {
                 reportText = "Pt,";
                 if (whichScale) {
                     reportText = reportText + dgvScaleData.Columns[1].HeaderText + ",";
-                    tempx = dgvScaleData.Columns[2].HeaderText;
+                    dispHeader = dgvScaleData.Columns[2].HeaderText;
                 }
                 else {
                     reportText = reportText + dgvPV2Scale.Columns[1].HeaderText + ",";
-                    tempx = dgvPV2Scale.Columns[2].HeaderText;
+                    dispHeader = dgvPV2Scale.Columns[2].HeaderText;
                 }
 
                 // A line break before the bracket is replaced by a space so the header stays on
                 // one CSV line.
-                if (tempx.Contains("Display\n(")) {
-                    tempx = tempx.Replace("Display\n(", "Display (");
+                if (dispHeader.Contains("Display\n(")) {
+                    dispHeader = dispHeader.Replace("Display\n(", "Display (");
                 }
-                reportText = reportText + tempx + "\r\n";
+                reportText = reportText + dispHeader + "\r\n";
             }
             else {
                 reportText = (locIndex + 1).ToString() + ',';
