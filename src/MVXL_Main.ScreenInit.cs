@@ -119,7 +119,7 @@ namespace MeterView_XL
             cboSlaveID.Items.Clear();
             // Lists slave IDs 1 to 247, so a combo index is always the ID minus one. For example,
             // index 0 holds "1" and index 246 holds "247".
-            for (int i = 1; i <= 247; i++)
+            for (int i = 1; i <= SerialSupport.MAX_SLAVE_ID; i++)
             {
                 cboSlaveID.Items.Add(i.ToString());
             }
