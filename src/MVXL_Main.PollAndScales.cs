@@ -19,13 +19,13 @@ namespace MeterView_XL
             int numChannels;
             double numreal;
             byte pos;
-            string bargraph_text;
+            string topLineText;
 
             numChannels = ScrnSup.MeterConfig.Length;
 
             // Top display, vertical alignment
             //
-            if ((ScrnSup.CF_PV1UnitsType == 1) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
+            if ((ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
                 // Feet-and-inches mode is PV1 units type 1 with scale units 2, the same test
                 // init_scale uses.
                 txtTopDisplay.Visible = false;
@@ -42,14 +42,14 @@ namespace MeterView_XL
                     // Input in inches
                     //
                     tempInch = ScrnSup.BASE_PV1;
-                    // bargraph_text holds only the sign here. It is reused as the out text of
+                    // topLineText holds only the sign here. It is reused as the out text of
                     // get_disp_value below, after the sign has been written.
-                    bargraph_text = "";
+                    topLineText = "";
                     // The split below works on the magnitude, so a negative level shows its minus
                     // only on the feet, e.g. -30 in gives "-2" ft 6 in.
                     if (tempInch < 0) {
                         tempInch = Math.Abs(tempInch);
-                        bargraph_text = '-'.ToString();
+                        topLineText = '-'.ToString();
                     }
 
                     // For example, 150.4375 in gives 12 ft and leaves 6.4375 in, which is 6 whole
@@ -58,10 +58,10 @@ namespace MeterView_XL
                     // Feet are capped at 999 to fit the field, but inches and fraction still come
                     // from the full value.
                     if (tempTruncated > 999) {
-                        txtFeet.Text = bargraph_text + "999";
+                        txtFeet.Text = topLineText + "999";
                     }
                     else {
-                        txtFeet.Text = bargraph_text + tempTruncated.ToString("#0");
+                        txtFeet.Text = topLineText + tempTruncated.ToString("#0");
                     }
 
                     tempInch = tempInch - (tempTruncated * 12);
@@ -104,12 +104,12 @@ namespace MeterView_XL
                         lblDenominator.Text = FtInFract.ToString("#0");
                     }
 
-                    // This overwrites bargraph_text; the sign is already in txtFeet.
+                    // This overwrites topLineText; the sign is already in txtFeet.
                     txtBottomDisplay.Text = ScrnSup.get_disp_value(
-                        cboLowerDisp.Text, 8, false, out bargraph_text);
+                        cboLowerDisp.Text, 8, false, out topLineText);
 
                 } catch (Exception e1) {
-                    bargraph_text = e1.Message;
+                    topLineText = e1.Message;
                 }
             }
             else {
@@ -119,22 +119,22 @@ namespace MeterView_XL
                 // When both displays show the same total, the bottom takes the returned value at
                 // width 8 and the top shows the call's out text, trimmed to its last 7 characters.
                 if ((cboUpperDisp.Text == "TOTAL") && (cboLowerDisp.Text == "TOTAL")) {
-                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 8, true, out bargraph_text);
+                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 8, true, out topLineText);
                     // For example, a 9-character out text drops its first 2 characters.
-                    if (bargraph_text.Length > 7) {
-                        txtTopDisplay.Text = bargraph_text.Substring(bargraph_text.Length - 7);
+                    if (topLineText.Length > 7) {
+                        txtTopDisplay.Text = topLineText.Substring(topLineText.Length - 7);
                     }
                     else {
-                        txtTopDisplay.Text = bargraph_text;
+                        txtTopDisplay.Text = topLineText;
                     }
                 }
                 else if ((cboUpperDisp.Text == "GTOTAL") && (cboLowerDisp.Text == "GTOTAL")) {
-                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 8, true, out bargraph_text);
-                    if (bargraph_text.Length > 7) {
-                        txtTopDisplay.Text = bargraph_text.Substring(bargraph_text.Length - 7);
+                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 8, true, out topLineText);
+                    if (topLineText.Length > 7) {
+                        txtTopDisplay.Text = topLineText.Substring(topLineText.Length - 7);
                     }
                     else {
-                        txtTopDisplay.Text = bargraph_text;
+                        txtTopDisplay.Text = topLineText;
                     }
                 }
                 else if (cboUpperDisp.Text == "UNITS") {
@@ -150,7 +150,7 @@ namespace MeterView_XL
                     else {
                         txtTopDisplay.Text = ScrnSup.PV1Units;
                     }
-                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboLowerDisp.Text, 8, false, out bargraph_text);
+                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboLowerDisp.Text, 8, false, out topLineText);
                 }
                 else if (cboLowerDisp.Text == "UNITS") {
                     if (cboUpperDisp.Text == "TOTAL") {
@@ -162,11 +162,11 @@ namespace MeterView_XL
                     else {
                         txtBottomDisplay.Text = ScrnSup.PV1Units;
                     }
-                    txtTopDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 5, false, out bargraph_text);
+                    txtTopDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 5, false, out topLineText);
                 }
                 else {
-                    txtTopDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 5, false, out bargraph_text);
-                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboLowerDisp.Text, 8, false, out bargraph_text);
+                    txtTopDisplay.Text = ScrnSup.get_disp_value(cboUpperDisp.Text, 5, false, out topLineText);
+                    txtBottomDisplay.Text = ScrnSup.get_disp_value(cboLowerDisp.Text, 8, false, out topLineText);
                 }
             }
 
@@ -343,7 +343,7 @@ namespace MeterView_XL
             // Percent becomes a fraction of the full height, e.g. 50% of a 200 px panel gives 100
             // px with Top at 100, so the bar grows up from the bottom.
             bg_value /= 100.0F;
-            cur_value = ((float)bg_value * ((float)panBGMax.Height));
+            cur_value = (bg_value * ((float)panBGMax.Height));
 
             panBGValue.Height = (int)Math.Round(cur_value, 0);
             panBGValue.Top = panBGMax.Height - panBGValue.Height;
@@ -444,15 +444,15 @@ namespace MeterView_XL
             float rhtRadius;
             float A, B;
             // This holds the diameter; the radius is half of it.
-            float tRadius = ScrnSup.CF_RhtDiamBase;
+            float rhtDiameter = ScrnSup.CF_RhtDiamBase;
 
-            rhtRadius = tRadius / 2;
-            A = (rhtRadius - tRadius) / rhtRadius;
+            rhtRadius = rhtDiameter / 2;
+            A = (rhtRadius - rhtDiameter) / rhtRadius;
             A = (float)Math.Acos(A);
             A *= (rhtRadius * rhtRadius);
-            B = (2 * rhtRadius * tRadius) - (tRadius * tRadius);
+            B = (2 * rhtRadius * rhtDiameter) - (rhtDiameter * rhtDiameter);
             B = (float)Math.Sqrt(B);
-            B *= (rhtRadius - tRadius);
+            B *= (rhtRadius - rhtDiameter);
             TankCapacity = ScrnSup.CF_RhtLenBase * (A - B);
             return TankCapacity;
         }
@@ -463,7 +463,7 @@ namespace MeterView_XL
         /// </summary>
         public bool init_scale(int whichScale)
         {
-            string tempx;
+            string dispText;
             String inValue;
             byte locIndex;
             float tempInpx, tempDispx;
@@ -484,19 +484,19 @@ namespace MeterView_XL
                     ScrnSup.CF_ScaleGetPV1(locIndex, out tempInpx, out tempDispx);
                     // In feet-and-inches mode, the display cell is text from ftin_double_to_text
                     // on CF_ScalePV1Disp, not tempDispx.
-                    if ((ScrnSup.CF_PV1UnitsType == 1) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
-                        tempx = ftin_double_to_text(ScrnSup.CF_ScalePV1Disp(locIndex));
+                    if ((ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
+                        dispText = ftin_double_to_text(ScrnSup.CF_ScalePV1Disp(locIndex));
                     }
                     else {
-                        tempx = tempDispx.ToString();
+                        dispText = tempDispx.ToString();
                     }
 
                     if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara) {
                         // mA inputs get a fixed 3-decimal format; Hz inputs are shown as stored.
-                        dgvScaleData.Rows.Add((locIndex + 1), tempInpx.ToString(ScrnSup.get_DP_format(3)), tempx);
+                        dgvScaleData.Rows.Add((locIndex + 1), tempInpx.ToString(ScrnSup.get_DP_format(3)), dispText);
                     }
                     else {
-                        dgvScaleData.Rows.Add((locIndex + 1), tempInpx.ToString(), tempx);
+                        dgvScaleData.Rows.Add((locIndex + 1), tempInpx.ToString(), dispText);
                     }
                 }
             }
@@ -518,7 +518,7 @@ namespace MeterView_XL
                         inValue = tempInpx.ToString(ScrnSup.get_DP_format(3));
                     }
                     else {
-                        if ((ScrnSup.CF_PV1UnitsType == 1) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
+                        if ((ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT) && (ScrnSup.CF_PV1ScaleUnits == 2)) {
                             inValue = ftin_double_to_text(ScrnSup.CF_ScalePV2In(locIndex));
                         }
                         else {
@@ -526,14 +526,14 @@ namespace MeterView_XL
                         }
                     }
 
-                    if ((ScrnSup.CF_PV2UnitsType == 1) && (ScrnSup.CF_PV2ScaleUnits == 2)) {
-                        tempx = ftin_double_to_text(ScrnSup.CF_ScalePV2Disp(locIndex));
+                    if ((ScrnSup.CF_PV2UnitsType == (byte)MeterIO.Units.HEIGHT) && (ScrnSup.CF_PV2ScaleUnits == 2)) {
+                        dispText = ftin_double_to_text(ScrnSup.CF_ScalePV2Disp(locIndex));
                     }
                     else {
-                        tempx = tempDispx.ToString();
+                        dispText = tempDispx.ToString();
                     }
 
-                    dgvPV2Scale.Rows.Add(locIndex + 1, inValue, tempx);
+                    dgvPV2Scale.Rows.Add(locIndex + 1, inValue, dispText);
                 }
             }
 
@@ -549,25 +549,25 @@ namespace MeterView_XL
         public string get_scale_data(int locIndex, bool whichScale)
         {
             string reportText = "";
-            string tempx;
+            string dispHeader;
 
             if (locIndex < 0) {
                 reportText = "Pt,";
                 if (whichScale) {
                     reportText = reportText + dgvScaleData.Columns[1].HeaderText + ",";
-                    tempx = dgvScaleData.Columns[2].HeaderText;
+                    dispHeader = dgvScaleData.Columns[2].HeaderText;
                 }
                 else {
                     reportText = reportText + dgvPV2Scale.Columns[1].HeaderText + ",";
-                    tempx = dgvPV2Scale.Columns[2].HeaderText;
+                    dispHeader = dgvPV2Scale.Columns[2].HeaderText;
                 }
 
                 // A line break before the bracket is replaced by a space so the header stays on
                 // one CSV line.
-                if (tempx.Contains("Display\n(")) {
-                    tempx = tempx.Replace("Display\n(", "Display (");
+                if (dispHeader.Contains("Display\n(")) {
+                    dispHeader = dispHeader.Replace("Display\n(", "Display (");
                 }
-                reportText = reportText + tempx + "\r\n";
+                reportText = reportText + dispHeader + "\r\n";
             }
             else {
                 reportText = (locIndex + 1).ToString() + ',';
@@ -645,7 +645,7 @@ namespace MeterView_XL
         {
             int ii;
             byte locResult;
-            byte localValue = 0;
+            byte locCode = 0;
             byte savedValue = locValue;
 
             locControl.Items.Clear();
@@ -657,12 +657,12 @@ namespace MeterView_XL
                 if (locList[ii].Length == 0) {
                     break;
                 }
-                localValue = Byte.Parse(locList[ii].Substring(0, locList[ii].IndexOf("|")));
-                locMap[ii] = localValue;
+                locCode = Byte.Parse(locList[ii].Substring(0, locList[ii].IndexOf("|")));
+                locMap[ii] = locCode;
                 locMap[ii + 1] = 255;
 
                 locControl.Items.Add(locList[ii].Substring(locList[ii].IndexOf("|") + 1));
-                if (locValue == localValue) {
+                if (locValue == locCode) {
                     set_cbo_index(locControl, ii);
                 }
             }
