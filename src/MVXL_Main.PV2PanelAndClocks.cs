@@ -228,26 +228,26 @@ namespace MeterView_XL
         /// </summary>
         private void set_log_time()
         {
-            string str;
-            byte num;
-            byte num3;
+            string locTime;
+            byte locIndex;
+            byte locDay;
             int index = 0x303;
-            for (num = 0; num < 4; num = (byte)(num + 1))
+            for (locIndex = 0; locIndex < 4; locIndex = (byte)(locIndex + 1))
             {
-                ScrnSup.CF_GetDayTime(index, out num3, out str);
-                cboLogSetTime[num].SelectedIndex = num3;
-                dtpLogSetTime[num].Text = str;
+                ScrnSup.CF_GetDayTime(index, out locDay, out locTime);
+                cboLogSetTime[locIndex].SelectedIndex = locDay;
+                dtpLogSetTime[locIndex].Text = locTime;
                 // Day index 9 marks an unused time. Its check box is cleared and its controls are
                 // disabled.
-                if (num3 == 9)
+                if (locDay == 9)
                 {
-                    enable_one_log_time(false, num);
-                    chkLogSetTime[num].Checked = false;
+                    enable_one_log_time(false, locIndex);
+                    chkLogSetTime[locIndex].Checked = false;
                 }
                 else
                 {
-                    enable_one_log_time(true, num);
-                    chkLogSetTime[num].Checked = true;
+                    enable_one_log_time(true, locIndex);
+                    chkLogSetTime[locIndex].Checked = true;
                 }
                 index += 3;
             }
@@ -281,54 +281,54 @@ namespace MeterView_XL
         /// </summary>
         private void set_output_clocks()
         {
-            int num2;
-            byte num;
-            string str;
-            byte num3;
+            int locClock;
+            byte locIndex;
+            string locTime;
+            byte locDay;
             int index = 0x310;
-            for (num = 0; num < 0x10; num = (byte)(num + 1))
+            for (locIndex = 0; locIndex < 0x10; locIndex = (byte)(locIndex + 1))
             {
-                ScrnSup.CF_GetDayTime(index, out num3, out str);
-                set_cbo_index(cboOutputClock[num], num3);
-                dtpOutputClock[num].Text = str;
+                ScrnSup.CF_GetDayTime(index, out locDay, out locTime);
+                set_cbo_index(cboOutputClock[locIndex], locDay);
+                dtpOutputClock[locIndex].Text = locTime;
                 // Day index 9 means this clock is off.
-                if (num3 == 9)
+                if (locDay == 9)
                 {
-                    chkOutputClock[num].Checked = false;
-                    cboOutputClock[num].Enabled = false;
-                    dtpOutputClock[num].Enabled = false;
+                    chkOutputClock[locIndex].Checked = false;
+                    cboOutputClock[locIndex].Enabled = false;
+                    dtpOutputClock[locIndex].Enabled = false;
                 }
                 else
                 {
-                    chkOutputClock[num].Checked = true;
-                    cboOutputClock[num].Enabled = true;
-                    dtpOutputClock[num].Enabled = true;
+                    chkOutputClock[locIndex].Checked = true;
+                    cboOutputClock[locIndex].Enabled = true;
+                    dtpOutputClock[locIndex].Enabled = true;
                 }
                 index += 3;
             }
             index = 0x340;
-            for (num = 0; num < 4; num = (byte)(num + 1))
+            for (locIndex = 0; locIndex < 4; locIndex = (byte)(locIndex + 1))
             {
-                dtpOutputInterval[num].Text = ScrnSup.CF_GetTime(index);
+                dtpOutputInterval[locIndex].Text = ScrnSup.CF_GetTime(index);
                 index += 3;
             }
             index = 0x2a0;
-            for (num2 = 0x10; num2 < 0x18; num2++)
+            for (locClock = 0x10; locClock < 0x18; locClock++)
             {
-                ScrnSup.CF_GetDayTime(index, out num3, out str);
-                cboOutputClock[num2].SelectedIndex = num3;
-                dtpOutputClock[num2].Text = str;
-                if (num3 == 9)
+                ScrnSup.CF_GetDayTime(index, out locDay, out locTime);
+                cboOutputClock[locClock].SelectedIndex = locDay;
+                dtpOutputClock[locClock].Text = locTime;
+                if (locDay == 9)
                 {
-                    chkOutputClock[num2].Checked = false;
-                    cboOutputClock[num2].Enabled = false;
-                    dtpOutputClock[num2].Enabled = false;
+                    chkOutputClock[locClock].Checked = false;
+                    cboOutputClock[locClock].Enabled = false;
+                    dtpOutputClock[locClock].Enabled = false;
                 }
                 else
                 {
-                    chkOutputClock[num2].Checked = true;
-                    cboOutputClock[num2].Enabled = true;
-                    dtpOutputClock[num2].Enabled = true;
+                    chkOutputClock[locClock].Checked = true;
+                    cboOutputClock[locClock].Enabled = true;
+                    dtpOutputClock[locClock].Enabled = true;
                 }
                 index += 3;
             }
