@@ -52,8 +52,8 @@ namespace MeterView_XL
             txtPOutCount1.Text = "0";
             txtPOutCount2.Text = "0";
 
-            init_scale(112);
-            init_scale(368);
+            init_scale(ScreenSupport.PV1_SCALE);
+            init_scale(ScreenSupport.PV2_SCALE);
             rate_PV_select();
             set_cbo_index(cboScaleTimeBase, ScrnSup.CF_PV1ScaleRateTimeUnits);
             // Combo indexes are offset from the stored counts: CF_PV1ScaleCount 2 selects index 0
@@ -500,32 +500,32 @@ namespace MeterView_XL
             {
                 case "02":
                 case "06":
-                    set_control_state(0, 26);
-                    set_control_state(105, 1);
-                    set_control_state(96, 8);
+                    set_control_state(DispSets.MT_PROC, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_OFF, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_OFF, DispSets.RATE_OPTIONS_SIZE);
                     break;
                 case "03":
-                    set_control_state(0, 26);
-                    set_control_state(104, 1);
-                    set_control_state(96, 8);
+                    set_control_state(DispSets.MT_PROC, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_ON, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_OFF, DispSets.RATE_OPTIONS_SIZE);
                     cboRateDP.Enabled = false;
                     break;
                 case "07":
-                    set_control_state(0, 26);
-                    set_control_state(104, 1);
-                    set_control_state(96, 8);
+                    set_control_state(DispSets.MT_PROC, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_ON, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_OFF, DispSets.RATE_OPTIONS_SIZE);
                     break;
                 case "04":
                 case "08":
-                    set_control_state(0, 26);
-                    set_control_state(104, 1);
-                    set_control_state(96, 8);
+                    set_control_state(DispSets.MT_PROC, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_ON, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_OFF, DispSets.RATE_OPTIONS_SIZE);
                     break;
                 case "22":
                 case "26":
-                    set_control_state(26, 26);
-                    set_control_state(105, 1);
-                    set_control_state(88, 8);
+                    set_control_state(DispSets.MT_RATE, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_OFF, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_ON, DispSets.RATE_OPTIONS_SIZE);
                     panInputTotal.Visible = true;
                     panDualScale.Top = (int)(168 * HeightFactor);
                     lblLabel2.Text = "reading label";
@@ -534,9 +534,9 @@ namespace MeterView_XL
                     break;
                 case "24":
                 case "28":
-                    set_control_state(26, 26);
-                    set_control_state(104, 1);
-                    set_control_state(88, 8);
+                    set_control_state(DispSets.MT_RATE, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_ON, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_ON, DispSets.RATE_OPTIONS_SIZE);
                     panInputTotal.Visible = true;
                     panDualScale.Top = (int)(168 * HeightFactor);
                     lblLabel2.Text = "reading label";
@@ -545,9 +545,9 @@ namespace MeterView_XL
                     break;
                 case "34":
                 case "38":
-                    set_control_state(52, 26);
-                    set_control_state(104, 1);
-                    set_control_state(88, 8);
+                    set_control_state(DispSets.MT_PULSE, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_ON, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_ON, DispSets.RATE_OPTIONS_SIZE);
                     panDualScale.Visible = false;
                     cbo_selects(ScrnSup.InputPulse, ScrnSup.InputMap, cboInputType, 0);
                     cboInputType.Enabled = true;
@@ -575,11 +575,11 @@ namespace MeterView_XL
         {
             if (radDualScaleEnable.Checked)
             {
-                set_control_state(83, 5);
+                set_control_state(DispSets.OP_PROC_PV1_PV2, DispSets.PROC_OPTIONS_SIZE);
             }
             else
             {
-                set_control_state(78, 5);
+                set_control_state(DispSets.OP_PROC_PV1, DispSets.PROC_OPTIONS_SIZE);
             }
         }
 
@@ -593,11 +593,11 @@ namespace MeterView_XL
             {
                 if (radTotalEnable.Checked)
                 {
-                    set_control_state(88, 8);
+                    set_control_state(DispSets.OP_TOTAL_ON, DispSets.RATE_OPTIONS_SIZE);
                 }
                 else
                 {
-                    set_control_state(96, 8);
+                    set_control_state(DispSets.OP_TOTAL_OFF, DispSets.RATE_OPTIONS_SIZE);
                 }
             }
         }

@@ -23,14 +23,14 @@ namespace MeterView_XL
                     cboPV2UnitsFamily.Visible = true;
                     cboPV2UnitsFamily.Enabled = true;
                     cboPV2ScaleUnits.Enabled = true;
-                    init_scale(0x170);
+                    init_scale(ScreenSupport.PV2_SCALE);
                 }
                 else
                 {
                     ScrnSup.CF_PV2ScaleUnits = cbo_units_select(ScrnSup.CF_PV2UnitsType, ScrnSup.ScaleUnitsMap2, cboPV2ScaleUnits, ScrnSup.CF_PV2ScaleUnits);
                     cboPV2UnitsFamily.Enabled = true;
                     cboPV2ScaleUnits.Enabled = true;
-                    init_scale(0x170);
+                    init_scale(ScreenSupport.PV2_SCALE);
                 }
                 panPV2Grid.Top = (int)(229.0 * HeightFactor);
                 panPV2Grid.Left = (int)(14.0 * WidthFactor);
@@ -231,7 +231,7 @@ namespace MeterView_XL
             string locTime;
             byte locIndex;
             byte locDay;
-            int index = 0x303;
+            int index = ScreenSupport.LOG_DAYTIME;
             for (locIndex = 0; locIndex < 4; locIndex = (byte)(locIndex + 1))
             {
                 ScrnSup.CF_GetDayTime(index, out locDay, out locTime);
@@ -252,7 +252,7 @@ namespace MeterView_XL
                 index += 3;
             }
             enable_interval_mode(ScrnSup.CF_LogInterval);
-            dtpLogInterval.Text = ScrnSup.CF_GetTime(0x300);
+            dtpLogInterval.Text = ScrnSup.CF_GetTime(ScreenSupport.LOG_INTERVAL);
             if (ScrnSup.CF_StopFull)
             {
                 radLogContinuous.Checked = false;
@@ -285,7 +285,7 @@ namespace MeterView_XL
             byte locIndex;
             string locTime;
             byte locDay;
-            int index = 0x310;
+            int index = ScreenSupport.OUT_CLOCK_INDEX;
             for (locIndex = 0; locIndex < 0x10; locIndex = (byte)(locIndex + 1))
             {
                 ScrnSup.CF_GetDayTime(index, out locDay, out locTime);
@@ -306,7 +306,7 @@ namespace MeterView_XL
                 }
                 index += 3;
             }
-            index = 0x340;
+            index = ScreenSupport.OUT_INTERVAL_INDEX;
             for (locIndex = 0; locIndex < 4; locIndex = (byte)(locIndex + 1))
             {
                 dtpOutputInterval[locIndex].Text = ScrnSup.CF_GetTime(index);

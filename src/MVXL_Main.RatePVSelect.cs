@@ -199,7 +199,7 @@ namespace MeterView_XL
 				
 				// Must follow the switch, since it reads the radio the switch just set.
 				dtpRS485Interval.Enabled = radRS485Interval.Checked;
-				dtpRS485Interval.Text = ScrnSup.CF_GetTime(756);   
+				dtpRS485Interval.Text = ScrnSup.CF_GetTime(ScreenSupport.RS485_BATTERY_INTERVAL_INDEX);   
 				
 				chkSensorPwr.Checked = ScrnSup.CF_SensorPowerEnable;
 				NoClockUpdate = false;

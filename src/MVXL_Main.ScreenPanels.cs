@@ -667,30 +667,30 @@ namespace MeterView_XL
             // PV1Src through GTotalSrc pass the fixed indices 0 to 3 to conv_from_base, so PV1Src
             // uses 0 and GTotalSrc uses 3. This mapping must stay in step with ScrnSup.
             case "PV1Src":
-               highLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].HighLimit, 0);
-               lowLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].LowLimit, 0);
+               highLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].HighLimit, ScreenSupport.PV1i);
+               lowLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].LowLimit, ScreenSupport.PV1i);
                break;
 
             case "PV2Src":
-                highLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].HighLimit, 1);
-                lowLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].LowLimit, 1);
+                highLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].HighLimit, ScreenSupport.PV2i);
+                lowLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].LowLimit, ScreenSupport.PV2i);
                 break;
 
             case "TotalSrc":
-                highLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].HighLimit, 2);
-                lowLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].LowLimit, 2);
+                highLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].HighLimit, ScreenSupport.Toti);
+                lowLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].LowLimit, ScreenSupport.Toti);
                 break;
 
             case "GTotalSrc":
-                highLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].HighLimit, 3);
-                lowLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].LowLimit, 3);
+                highLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].HighLimit, ScreenSupport.GToti);
+                lowLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].LowLimit, ScreenSupport.GToti);
                 break;
 
             // The high limit comes from ScrnSup.CF_BatchPresetMax rather than from this entry.
             // Both limits use index 2, the same conversion as TotalSrc.
             case "BatchLimit":
-                highLimit = ScrnSup.conv_from_base(ScrnSup.CF_BatchPresetMax, 2);
-                lowLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].LowLimit, 2);
+                highLimit = ScrnSup.conv_from_base(ScrnSup.CF_BatchPresetMax, ScreenSupport.Toti);
+                lowLimit = ScrnSup.conv_from_base(ValueLimits.Limits[limitIndex].LowLimit, ScreenSupport.Toti);
                 break;
 
             // No conversion here: the stored limits are returned as they are.
