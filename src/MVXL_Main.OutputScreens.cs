@@ -115,7 +115,7 @@ namespace MeterView_XL
             byte relayType = 0;
             // This value is always overwritten by the alarm list selection below, before any use.
             byte altOutType = 5; //safety
-            byte outState = 0;
+            byte relaySrc = 0;
             bool sharedRelay = false;
 
             if (whichRly == true)
@@ -284,10 +284,10 @@ namespace MeterView_XL
             }
 
 
-            byte tmp_asiab;
+            byte relayFunc;
             // This is a first selection only. Each case of the switch selects again from its own
             // function list.
-            tmp_asiab = cbo_selects_wrapper(ScrnSup.ROutFuncOff, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
+            relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncOff, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
 
 
             // Alarm mode 5 (6 on 133) has no entry in the alarm type list, so the off list is used
@@ -354,7 +354,7 @@ namespace MeterView_XL
             {
                 case 0: // off
 
-                    tmp_asiab = cbo_selects_wrapper(ScrnSup.ROutFuncOff, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
+                    relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncOff, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     altOutType = cbo_selects_wrapper(ScrnSup.ROutAlarmOff, ScrnSup.ROut1AlarmMap, ScrnSup.ROut2AlarmMap, rlyAlarm, 0, whichRly);
                     // On 133 the off entries come from the pulse off list.
                     if (ScrnSup.ID_SFT != 133)
@@ -365,7 +365,7 @@ namespace MeterView_XL
 
                 case 1: // alarm path
 
-                    tmp_asiab = cbo_selects_wrapper(ScrnSup.ROutFuncAlarm, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
+                    relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncAlarm, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     altOutType = cbo_selects_wrapper(ScrnSup.ROutAlarmType, ScrnSup.ROut1AlarmMap, ScrnSup.ROut2AlarmMap, rlyAlarm, alarmMode, whichRly);
                     rlyLabel.Text = "alarm function";
                     rlyLabel.Visible = true;
@@ -409,17 +409,17 @@ namespace MeterView_XL
                         // The source is derived from the alarm combo's text, so the entry names
                         // must match what get_source_from_name recognises. The same source sets
                         // both unit labels.
-                        outState = get_source_from_name(rlyAlarm.Text);
+                        relaySrc = get_source_from_name(rlyAlarm.Text);
                         if (whichRly == true)
                         {
-                            this.ScrnSup.Rly1Src = outState;
+                            this.ScrnSup.Rly1Src = relaySrc;
 
                             rlySetpoint.Text = ScrnSup.CF_Rly1Setpoint.ToString(formatDP(rlySetpoint));
                             rlyResetpoint.Text = ScrnSup.CF_Rly1Resetpoint.ToString(formatDP(rlyResetpoint));
                             // When relay 1's function is 3 and relay 2's mode is 2 (non-133 only),
                             // relay 2 takes relay 1's alarm. The index is copied, so both alarm
                             // lists must hold the same entries in the same order.
-                            if (ScrnSup.ID_SFT != 133 && tmp_asiab == 3 // Shared rly
+                            if (ScrnSup.ID_SFT != 133 && relayFunc == 3 // Shared rly
                                 && ScrnSup.CF_Rly2Mode == 2) //and undisabled OC2
                             {
                                 cboROutAlarm2.SelectedIndex = cboROutAlarm1.SelectedIndex;
@@ -431,14 +431,14 @@ namespace MeterView_XL
                         }
                         else
                         {
-                            this.ScrnSup.Rly2Src = outState;
+                            this.ScrnSup.Rly2Src = relaySrc;
 
                             rlySetpoint.Text = ScrnSup.CF_Rly2Setpoint.ToString(formatDP(rlySetpoint));
                             rlyResetpoint.Text = ScrnSup.CF_Rly2Resetpoint.ToString(formatDP(rlyResetpoint));
                         }
 
-                        rlySetpointPumpLabel.Text = ScrnSup.get_units(outState);
-                        rlyFuncCodeLabel.Text = ScrnSup.get_units(outState);
+                        rlySetpointPumpLabel.Text = ScrnSup.get_units(relaySrc);
+                        rlyFuncCodeLabel.Text = ScrnSup.get_units(relaySrc);
                     }
 
                     else if (ScrnSup.ID_SFT != 133 && altOutType == 4 || ScrnSup.ID_SFT == 133 && altOutType == 3)
@@ -490,10 +490,10 @@ namespace MeterView_XL
                         //setup mode
 
                     if (whichRly == true)
-                    { tmp_asiab = cbo_selects(ScrnSup.ROutFuncPump1, ScrnSup.ROut1FuncMap, rlyFunc, relayMode); }
+                    { relayFunc = cbo_selects(ScrnSup.ROutFuncPump1, ScrnSup.ROut1FuncMap, rlyFunc, relayMode); }
                     else
                     {
-                        tmp_asiab = cbo_selects(ScrnSup.ROutFuncPump2, ScrnSup.ROut2FuncMap, rlyFunc, relayMode);
+                        relayFunc = cbo_selects(ScrnSup.ROutFuncPump2, ScrnSup.ROut2FuncMap, rlyFunc, relayMode);
                         // While relay 1 is in mode 3, relay 2 is tied to it. Its source is locked
                         // and its function is forced to the first entry of its list.
                         if (ScrnSup.CF_Rly1Mode == 3)
@@ -508,7 +508,7 @@ namespace MeterView_XL
 
                     // A function value of 0 is treated as pump setup (2), so the setup branch
                     // below still runs.
-                    if (tmp_asiab == 0) { tmp_asiab = 2; } //OffPump
+                    if (relayFunc == 0) { relayFunc = 2; } //OffPump
 
                     rlyLabel.Text = "source";
                     rlyLabel.Visible = true;
@@ -529,20 +529,20 @@ namespace MeterView_XL
                     rlyResetMPLabel.Text = "pump on";
                     rlyAltMPLabel.Text = "pump off";
 
-                    if (tmp_asiab == 2) //setup
+                    if (relayFunc == 2) //setup
                     {
                         altOutType = cbo_selects_wrapper(ScrnSup.ROutPumpType, ScrnSup.ROut1AlarmMap, ScrnSup.ROut2AlarmMap, rlyAlarm, alarmMode, whichRly);
                         // Relay 2 follows relay 1's source while relay 1 is in mode 3. altOutType
                         // takes the copied mode, so the set point check below uses relay 1's
                         // choice.
-                        if (whichRly == false && ScrnSup.CF_Rly1Mode == 3 && tmp_asiab == 2)
+                        if (whichRly == false && ScrnSup.CF_Rly1Mode == 3 && relayFunc == 2)
                         {
                             cboROutAlarm2.SelectedIndex = cboROutAlarm1.SelectedIndex;
                             this.ScrnSup.CF_Rly2AlarmMode = ScrnSup.ROut2AlarmMap[cboROutAlarm2.SelectedIndex];
                             altOutType = ScrnSup.CF_Rly2AlarmMode;
                         }
                     }
-                    else if (tmp_asiab == 3) //alternating pump
+                    else if (relayFunc == 3) //alternating pump
                     {
                         // Alternating pump adds the start time panel.
                         altOutType = cbo_selects_wrapper(ScrnSup.ROutAltPumpType, ScrnSup.ROut1AlarmMap, ScrnSup.ROut2AlarmMap, rlyAlarm, alarmMode, whichRly);
@@ -577,17 +577,17 @@ namespace MeterView_XL
                         rlyResetpoint.Visible = true;
                         rlyFuncCodeLabel.Visible = true;
 
-                        outState = get_source_from_name(rlyAlarm.Text);
+                        relaySrc = get_source_from_name(rlyAlarm.Text);
                         if (whichRly == true)
                         {
-                            this.ScrnSup.Rly1Src = outState;
+                            this.ScrnSup.Rly1Src = relaySrc;
 
                             rlySetpoint.Text = ScrnSup.CF_Rly1Setpoint.ToString(formatDP(rlySetpoint));
                             rlyResetpoint.Text = ScrnSup.CF_Rly1Resetpoint.ToString(formatDP(rlyResetpoint));
                         }
                         else
                         {
-                            this.ScrnSup.Rly2Src = outState;
+                            this.ScrnSup.Rly2Src = relaySrc;
 
                             rlySetpoint.Text = ScrnSup.CF_Rly2Setpoint.ToString(formatDP(rlySetpoint));
                             rlyResetpoint.Text = ScrnSup.CF_Rly2Resetpoint.ToString(formatDP(rlyResetpoint));
@@ -606,11 +606,11 @@ namespace MeterView_XL
                         //change by screen
                     if (this.ScrnSup.ID_SFT != 133)
                     {
-                        tmp_asiab = cbo_selects_wrapper(ScrnSup.ROutFuncSample, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
+                        relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncSample, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     }
                     else
                     {
-                        tmp_asiab = cbo_selects_wrapper(ScrnSup.ROutFuncPulseSample, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
+                        relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncPulseSample, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     }
                     // Sample, timer, batch, stopwatch and manual all clear the alarm mode for this
                     // relay.
@@ -639,11 +639,11 @@ namespace MeterView_XL
                         // change by screen
                     if (this.ScrnSup.ID_SFT != 133)
                     {
-                        tmp_asiab = cbo_selects_wrapper(ScrnSup.ROutFuncTimer, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
+                        relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncTimer, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     }
                     else
                     {
-                        tmp_asiab = cbo_selects_wrapper(ScrnSup.ROutFuncPulseTimer, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
+                        relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncPulseTimer, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     }
 
                     set_alaram_mode_off(whichRly, false);
@@ -665,11 +665,11 @@ namespace MeterView_XL
 
                     if (this.ScrnSup.ID_SFT != 133)
                     {
-                        tmp_asiab = cbo_selects_wrapper(ScrnSup.ROutFuncBatch, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
+                        relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncBatch, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     }
                     else
                     {
-                        tmp_asiab = cbo_selects_wrapper(ScrnSup.ROutFuncPulseBatch, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
+                        relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncPulseBatch, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     }
 
                     // Batch always runs on source 2. Relay 1 shows preset and max preset, relay 2
@@ -711,18 +711,18 @@ namespace MeterView_XL
                         // change by screen
                     if (this.ScrnSup.ID_SFT != 133)
                     {
-                        tmp_asiab = cbo_selects_wrapper(ScrnSup.ROutFuncStopW, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
+                        relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncStopW, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     }
                     else
                     {
-                        tmp_asiab = cbo_selects_wrapper(ScrnSup.ROutFuncPulseStopW, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
+                        relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncPulseStopW, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     }
 
                     set_alaram_mode_off(whichRly, false);
                     break;
 
                 case 7: // user can select manual pulse relay output
-                    tmp_asiab = cbo_selects_wrapper(ScrnSup.ROutFuncPulseManual, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
+                    relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncPulseManual, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     set_alaram_mode_off(whichRly, false);
                     rlyTypeManual.Visible = true;
                     rlyTypeManual.Top = (int)(104d * HeightFactor);
@@ -752,12 +752,12 @@ namespace MeterView_XL
             {
                 if (whichRly == true)
                 {
-                    rlyFunc.SelectedIndex = (int)(find_cbo_value(ScrnSup.ROut1FuncMap, tmp_asiab));
+                    rlyFunc.SelectedIndex = (int)(find_cbo_value(ScrnSup.ROut1FuncMap, relayFunc));
                     rlyAlarm.SelectedIndex = (int)(find_cbo_value(ScrnSup.ROut1AlarmMap, altOutType));
                 }
                 else
                 {
-                    rlyFunc.SelectedIndex = (int)(find_cbo_value(ScrnSup.ROut2FuncMap, tmp_asiab));
+                    rlyFunc.SelectedIndex = (int)(find_cbo_value(ScrnSup.ROut2FuncMap, relayFunc));
                     rlyAlarm.SelectedIndex = (int)(find_cbo_value(ScrnSup.ROut2AlarmMap, altOutType));
                 }
             }

@@ -16,7 +16,7 @@ namespace MeterView_XL
 		{
 			System.Byte index;
 			// Holds the top-two-bit multiplier value returned for the total and grand total.
-			System.Byte X;
+			System.Byte locMultiplier;
 			
 			index = 0;
 			index = ScrnSup.MeterConfig[index];
@@ -98,16 +98,16 @@ namespace MeterView_XL
 				ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1, ScrnSup.PV1FuncMap, cboScaleFunc, ScrnSup.CF_PV1Function);
 				
 				// Keeps the low six unit bits and ORs in the chosen multiplier. For example, 0x47
-				// with X = 0x80 becomes 0x07 | 0x80 = 0x87.
-				X = cbo_selects(ScrnSup.TotalX, ScrnSup.TotalXMap, cboTotalX, (System.Byte) (ScrnSup.CF_TotalDispUnits & 0xC0));
+				// with multiplier 0x80 becomes 0x07 | 0x80 = 0x87.
+				locMultiplier = cbo_selects(ScrnSup.TotalX, ScrnSup.TotalXMap, cboTotalX, (System.Byte) (ScrnSup.CF_TotalDispUnits & 0xC0));
 				// Indexes LabelX with the selection left by the call above. A SelectedIndex of -1
 				// would throw.
 				ScrnSup.TotalLabelX = ScrnSup.LabelX[cboTotalX.SelectedIndex];
-				ScrnSup.CF_TotalDispUnits = (System.Byte) ((ScrnSup.CF_TotalDispUnits & 0x3F) | X);
+				ScrnSup.CF_TotalDispUnits = (System.Byte) ((ScrnSup.CF_TotalDispUnits & 0x3F) | locMultiplier);
 				
-				X = cbo_selects(ScrnSup.TotalX, ScrnSup.GTotalXMap, cboGTotalX, (System.Byte) (ScrnSup.CF_GTotalDispUnits & 0xC0));
+				locMultiplier = cbo_selects(ScrnSup.TotalX, ScrnSup.GTotalXMap, cboGTotalX, (System.Byte) (ScrnSup.CF_GTotalDispUnits & 0xC0));
 				ScrnSup.GTotalLabelX = ScrnSup.LabelX[cboGTotalX.SelectedIndex];
-				ScrnSup.CF_GTotalDispUnits = (System.Byte) ((ScrnSup.CF_GTotalDispUnits & 0x3F) | X);
+				ScrnSup.CF_GTotalDispUnits = (System.Byte) ((ScrnSup.CF_GTotalDispUnits & 0x3F) | locMultiplier);
 				
 				ScrnSup.CF_UserF1 = cbo_selects(ScrnSup.UserFuncKeysPulse, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);
 				ScrnSup.CF_UserF2 = cbo_selects(ScrnSup.UserFuncKeysPulse, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
@@ -255,12 +255,12 @@ namespace MeterView_XL
 				            (System.Byte) (ScrnSup.CF_GTotalDispUnits & 0x3F));
 				ScrnSup.CF_PV2Function = cbo_selects(ScrnSup.FunctionPV2H, ScrnSup.PV2FuncMap, cboPV2ScaleFunc, ScrnSup.CF_PV2Function);
 				ScrnSup.CF_PV1Function = cbo_selects(ScrnSup.FunctionPV1, ScrnSup.PV1FuncMap, cboScaleFunc, ScrnSup.CF_PV1Function);
-				X = cbo_selects(ScrnSup.TotalX, ScrnSup.TotalXMap, cboTotalX, (System.Byte) (ScrnSup.CF_TotalDispUnits & 0xC0));
+				locMultiplier = cbo_selects(ScrnSup.TotalX, ScrnSup.TotalXMap, cboTotalX, (System.Byte) (ScrnSup.CF_TotalDispUnits & 0xC0));
 				ScrnSup.TotalLabelX = ScrnSup.LabelX[cboTotalX.SelectedIndex];
-				ScrnSup.CF_TotalDispUnits = (System.Byte) ((ScrnSup.CF_TotalDispUnits & 0x3F) | X);
-				X = cbo_selects(ScrnSup.TotalX, ScrnSup.GTotalXMap, cboGTotalX, (System.Byte) (ScrnSup.CF_GTotalDispUnits & 0xC0));
+				ScrnSup.CF_TotalDispUnits = (System.Byte) ((ScrnSup.CF_TotalDispUnits & 0x3F) | locMultiplier);
+				locMultiplier = cbo_selects(ScrnSup.TotalX, ScrnSup.GTotalXMap, cboGTotalX, (System.Byte) (ScrnSup.CF_GTotalDispUnits & 0xC0));
 				ScrnSup.GTotalLabelX = ScrnSup.LabelX[cboGTotalX.SelectedIndex];
-				ScrnSup.CF_GTotalDispUnits = (System.Byte) ((ScrnSup.CF_GTotalDispUnits & 0x3F) | X);
+				ScrnSup.CF_GTotalDispUnits = (System.Byte) ((ScrnSup.CF_GTotalDispUnits & 0x3F) | locMultiplier);
 				ScrnSup.CF_UserF1 = cbo_selects(ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboFkey1, ScrnSup.CF_UserF1);
 				ScrnSup.CF_UserF2 = cbo_selects(ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
 				ScrnSup.CF_UserF3 = cbo_selects(ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);
