@@ -327,15 +327,15 @@ namespace MeterView_XL
                     {
                         // Stored positions are in unscaled units and are truncated after scaling:
                         // DDRelX 201 with WidthFactor 1.25 gives 251.25, so Left becomes 251.
-                        txtBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        txtBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        txtBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        txtBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        txtBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        txtBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
                 else if (load_type.StartsWith("lbl"))
@@ -345,15 +345,15 @@ namespace MeterView_XL
                     lblLabel.Visible = DispCtrlSets.ScreenControl[i].DDVisible;
                     if (DispCtrlSets.ScreenControl[i].DDRelX >= 0)
                     {
-                        lblLabel.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        lblLabel.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        lblLabel.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        lblLabel.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        lblLabel.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        lblLabel.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                     // An empty DDText keeps the label's current caption, so rows can move or hide
                     // a label without renaming it.
@@ -369,15 +369,15 @@ namespace MeterView_XL
                     cboBox.Visible = DispCtrlSets.ScreenControl[i].DDVisible;
                     if (DispCtrlSets.ScreenControl[i].DDRelX >= 0)
                     {
-                        cboBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        cboBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        cboBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        cboBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        cboBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        cboBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
                 else if (load_type.StartsWith("chk"))
@@ -387,15 +387,15 @@ namespace MeterView_XL
                     chkBox.Visible = DispCtrlSets.ScreenControl[i].DDVisible;
                     if (DispCtrlSets.ScreenControl[i].DDRelX >= 0)
                     {
-                        chkBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        chkBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        chkBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        chkBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        chkBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        chkBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
                 else if (load_type.StartsWith("rad"))
@@ -405,15 +405,15 @@ namespace MeterView_XL
                     radBtn.Visible = DispCtrlSets.ScreenControl[i].DDVisible;
                     if (DispCtrlSets.ScreenControl[i].DDRelX >= 0)
                     {
-                        radBtn.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        radBtn.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        radBtn.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        radBtn.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        radBtn.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        radBtn.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
                 else if (load_type.StartsWith("pan"))
@@ -423,15 +423,15 @@ namespace MeterView_XL
                     panBox.Visible = DispCtrlSets.ScreenControl[i].DDVisible;
                     if (DispCtrlSets.ScreenControl[i].DDRelX >= 0)
                     {
-                        panBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        panBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        panBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        panBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        panBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        panBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                     // A panel may have a sibling border panel named with a "Bdr" suffix. It
                     // follows the panel's visibility and is placed 3 pixels up and left of it. Its
@@ -453,15 +453,15 @@ namespace MeterView_XL
                     picBox.Visible = DispCtrlSets.ScreenControl[i].DDVisible;
                     if (DispCtrlSets.ScreenControl[i].DDRelX >= 0)
                     {
-                        picBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        picBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        picBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        picBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        picBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        picBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
             }
@@ -616,8 +616,8 @@ namespace MeterView_XL
                     picMeter.Left = (int)(550 * WidthFactor);
                     // panMeterValues is placed relative to picMeter, so picMeter's Top and Left
                     // must be set first.
-                    panMeterValues.Top = picMeter.Top + (int)(68 * (float)HeightFactor);
-                    panMeterValues.Left = picMeter.Left + (int)(112 * (float)WidthFactor);
+                    panMeterValues.Top = picMeter.Top + (int)(68 * HeightFactor);
+                    panMeterValues.Left = picMeter.Left + (int)(112 * WidthFactor);
                     panMeterValues.Height = (int)(153 * HeightFactor);
                     panMeterValues.Width = (int)(283 * WidthFactor);
                     panMeterValues.Visible = true;
@@ -628,8 +628,8 @@ namespace MeterView_XL
                 case 133:
                     picMeter.Top = (int)(100 * HeightFactor);
                     picMeter.Left = (int)(660 * WidthFactor);
-                    panMeterValues.Top = picMeter.Top + (int)(108 * (float)HeightFactor);
-                    panMeterValues.Left = picMeter.Left + (int)(62 * (float)WidthFactor);
+                    panMeterValues.Top = picMeter.Top + (int)(108 * HeightFactor);
+                    panMeterValues.Left = picMeter.Left + (int)(62 * WidthFactor);
                     panMeterValues.Height = (int)(145 * HeightFactor);
                     panMeterValues.Width = (int)(274 * WidthFactor);
                     panMeterValues.Visible = true;
