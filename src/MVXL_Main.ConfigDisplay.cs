@@ -52,8 +52,8 @@ namespace MeterView_XL
             txtPOutCount1.Text = "0";
             txtPOutCount2.Text = "0";
 
-            init_scale(112);
-            init_scale(368);
+            init_scale(ScreenSupport.PV1_SCALE);
+            init_scale(ScreenSupport.PV2_SCALE);
             rate_PV_select();
             set_cbo_index(cboScaleTimeBase, ScrnSup.CF_PV1ScaleRateTimeUnits);
             // Combo indexes are offset from the stored counts: CF_PV1ScaleCount 2 selects index 0
@@ -327,15 +327,15 @@ namespace MeterView_XL
                     {
                         // Stored positions are in unscaled units and are truncated after scaling:
                         // DDRelX 201 with WidthFactor 1.25 gives 251.25, so Left becomes 251.
-                        txtBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        txtBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        txtBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        txtBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        txtBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        txtBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
                 else if (load_type.StartsWith("lbl"))
@@ -345,15 +345,15 @@ namespace MeterView_XL
                     lblLabel.Visible = DispCtrlSets.ScreenControl[i].DDVisible;
                     if (DispCtrlSets.ScreenControl[i].DDRelX >= 0)
                     {
-                        lblLabel.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        lblLabel.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        lblLabel.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        lblLabel.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        lblLabel.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        lblLabel.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                     // An empty DDText keeps the label's current caption, so rows can move or hide
                     // a label without renaming it.
@@ -369,15 +369,15 @@ namespace MeterView_XL
                     cboBox.Visible = DispCtrlSets.ScreenControl[i].DDVisible;
                     if (DispCtrlSets.ScreenControl[i].DDRelX >= 0)
                     {
-                        cboBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        cboBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        cboBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        cboBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        cboBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        cboBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
                 else if (load_type.StartsWith("chk"))
@@ -387,15 +387,15 @@ namespace MeterView_XL
                     chkBox.Visible = DispCtrlSets.ScreenControl[i].DDVisible;
                     if (DispCtrlSets.ScreenControl[i].DDRelX >= 0)
                     {
-                        chkBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        chkBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        chkBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        chkBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        chkBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        chkBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
                 else if (load_type.StartsWith("rad"))
@@ -405,15 +405,15 @@ namespace MeterView_XL
                     radBtn.Visible = DispCtrlSets.ScreenControl[i].DDVisible;
                     if (DispCtrlSets.ScreenControl[i].DDRelX >= 0)
                     {
-                        radBtn.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        radBtn.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        radBtn.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        radBtn.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        radBtn.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        radBtn.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
                 else if (load_type.StartsWith("pan"))
@@ -423,15 +423,15 @@ namespace MeterView_XL
                     panBox.Visible = DispCtrlSets.ScreenControl[i].DDVisible;
                     if (DispCtrlSets.ScreenControl[i].DDRelX >= 0)
                     {
-                        panBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        panBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        panBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        panBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        panBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        panBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                     // A panel may have a sibling border panel named with a "Bdr" suffix. It
                     // follows the panel's visibility and is placed 3 pixels up and left of it. Its
@@ -453,15 +453,15 @@ namespace MeterView_XL
                     picBox.Visible = DispCtrlSets.ScreenControl[i].DDVisible;
                     if (DispCtrlSets.ScreenControl[i].DDRelX >= 0)
                     {
-                        picBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * (float)WidthFactor);
+                        picBox.Left = (int)(DispCtrlSets.ScreenControl[i].DDRelX * WidthFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDRelY >= 0)
                     {
-                        picBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * (float)HeightFactor);
+                        picBox.Top = (int)(DispCtrlSets.ScreenControl[i].DDRelY * HeightFactor);
                     }
                     if (DispCtrlSets.ScreenControl[i].DDHeight >= 0)
                     {
-                        picBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * (float)HeightFactor);
+                        picBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
             }
@@ -500,32 +500,32 @@ namespace MeterView_XL
             {
                 case "02":
                 case "06":
-                    set_control_state(0, 26);
-                    set_control_state(105, 1);
-                    set_control_state(96, 8);
+                    set_control_state(DispSets.MT_PROC, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_OFF, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_OFF, DispSets.RATE_OPTIONS_SIZE);
                     break;
                 case "03":
-                    set_control_state(0, 26);
-                    set_control_state(104, 1);
-                    set_control_state(96, 8);
+                    set_control_state(DispSets.MT_PROC, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_ON, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_OFF, DispSets.RATE_OPTIONS_SIZE);
                     cboRateDP.Enabled = false;
                     break;
                 case "07":
-                    set_control_state(0, 26);
-                    set_control_state(104, 1);
-                    set_control_state(96, 8);
+                    set_control_state(DispSets.MT_PROC, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_ON, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_OFF, DispSets.RATE_OPTIONS_SIZE);
                     break;
                 case "04":
                 case "08":
-                    set_control_state(0, 26);
-                    set_control_state(104, 1);
-                    set_control_state(96, 8);
+                    set_control_state(DispSets.MT_PROC, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_ON, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_OFF, DispSets.RATE_OPTIONS_SIZE);
                     break;
                 case "22":
                 case "26":
-                    set_control_state(26, 26);
-                    set_control_state(105, 1);
-                    set_control_state(88, 8);
+                    set_control_state(DispSets.MT_RATE, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_OFF, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_ON, DispSets.RATE_OPTIONS_SIZE);
                     panInputTotal.Visible = true;
                     panDualScale.Top = (int)(168 * HeightFactor);
                     lblLabel2.Text = "reading label";
@@ -534,9 +534,9 @@ namespace MeterView_XL
                     break;
                 case "24":
                 case "28":
-                    set_control_state(26, 26);
-                    set_control_state(104, 1);
-                    set_control_state(88, 8);
+                    set_control_state(DispSets.MT_RATE, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_ON, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_ON, DispSets.RATE_OPTIONS_SIZE);
                     panInputTotal.Visible = true;
                     panDualScale.Top = (int)(168 * HeightFactor);
                     lblLabel2.Text = "reading label";
@@ -545,9 +545,9 @@ namespace MeterView_XL
                     break;
                 case "34":
                 case "38":
-                    set_control_state(52, 26);
-                    set_control_state(104, 1);
-                    set_control_state(88, 8);
+                    set_control_state(DispSets.MT_PULSE, DispSets.BASE_SCRN_SIZE);
+                    set_control_state(DispSets.OP_BG_ON, DispSets.BG_OPTIONS_SIZE);
+                    set_control_state(DispSets.OP_TOTAL_ON, DispSets.RATE_OPTIONS_SIZE);
                     panDualScale.Visible = false;
                     cbo_selects(ScrnSup.InputPulse, ScrnSup.InputMap, cboInputType, 0);
                     cboInputType.Enabled = true;
@@ -575,11 +575,11 @@ namespace MeterView_XL
         {
             if (radDualScaleEnable.Checked)
             {
-                set_control_state(83, 5);
+                set_control_state(DispSets.OP_PROC_PV1_PV2, DispSets.PROC_OPTIONS_SIZE);
             }
             else
             {
-                set_control_state(78, 5);
+                set_control_state(DispSets.OP_PROC_PV1, DispSets.PROC_OPTIONS_SIZE);
             }
         }
 
@@ -593,11 +593,11 @@ namespace MeterView_XL
             {
                 if (radTotalEnable.Checked)
                 {
-                    set_control_state(88, 8);
+                    set_control_state(DispSets.OP_TOTAL_ON, DispSets.RATE_OPTIONS_SIZE);
                 }
                 else
                 {
-                    set_control_state(96, 8);
+                    set_control_state(DispSets.OP_TOTAL_OFF, DispSets.RATE_OPTIONS_SIZE);
                 }
             }
         }
@@ -616,8 +616,8 @@ namespace MeterView_XL
                     picMeter.Left = (int)(550 * WidthFactor);
                     // panMeterValues is placed relative to picMeter, so picMeter's Top and Left
                     // must be set first.
-                    panMeterValues.Top = picMeter.Top + (int)(68 * (float)HeightFactor);
-                    panMeterValues.Left = picMeter.Left + (int)(112 * (float)WidthFactor);
+                    panMeterValues.Top = picMeter.Top + (int)(68 * HeightFactor);
+                    panMeterValues.Left = picMeter.Left + (int)(112 * WidthFactor);
                     panMeterValues.Height = (int)(153 * HeightFactor);
                     panMeterValues.Width = (int)(283 * WidthFactor);
                     panMeterValues.Visible = true;
@@ -628,8 +628,8 @@ namespace MeterView_XL
                 case 133:
                     picMeter.Top = (int)(100 * HeightFactor);
                     picMeter.Left = (int)(660 * WidthFactor);
-                    panMeterValues.Top = picMeter.Top + (int)(108 * (float)HeightFactor);
-                    panMeterValues.Left = picMeter.Left + (int)(62 * (float)WidthFactor);
+                    panMeterValues.Top = picMeter.Top + (int)(108 * HeightFactor);
+                    panMeterValues.Left = picMeter.Left + (int)(62 * WidthFactor);
                     panMeterValues.Height = (int)(145 * HeightFactor);
                     panMeterValues.Width = (int)(274 * WidthFactor);
                     panMeterValues.Visible = true;
