@@ -36,7 +36,7 @@ namespace MeterView_XL
         /// </summary>
         public const int CF_EMPTY = 960;
     	/// <summary>
-    	/// Matches the literal length given to MeterConfig. Keep the two equal.
+    	/// Length of MeterConfig.
     	/// </summary>
     	public const int CONFIG_SIZE = 970;
     
@@ -88,13 +88,13 @@ namespace MeterView_XL
     	const int TBD = 0;
   
     	public byte[] MeterViewHeader = new byte[MVXL_HDR_SIZE];
-    	public byte[] MeterID = new byte[20];
-    	public byte[] MeterConfig = new byte[970];
+    	public byte[] MeterID = new byte[IDDATA_BLOCK_SIZE];
+    	public byte[] MeterConfig = new byte[CONFIG_SIZE];
     	/// <summary>
     	/// Polling and Manual Mode
     	/// </summary>
     	public byte[] MeterPoll = new byte[POLL_SIZE];
-    	public byte[] MeterLog = new byte[64];
+    	public byte[] MeterLog = new byte[LOG_SIZE];
     	public byte[] ManualMode = new byte[16];
     
     	/// <summary>
