@@ -99,7 +99,7 @@ namespace MeterView_XL
     
     	/// <summary>
     	/// PLD_ values index MeterPoll, and CFD_ values index MeterConfig. The initial values equal
-    	/// the 124/125 layout, except that rate offset and gain start at CF_EMPTY.
+    	/// the 124/125 layout, where rate offset and gain have no place and sit at CF_EMPTY.
     	/// </summary>
     	int PLD_PV1 = 4;
     	int PLD_PV2 = 8;
@@ -723,8 +723,8 @@ namespace MeterView_XL
 			CFD_PV1DP = 0x60;
 			CFD_TotDP = 0x62;
 			CFD_GTotDP = 0x63;
-  			CFD_RateOffset = 0x3c0;
-  			CFD_RateGain = 0x3c0;
+  			CFD_RateOffset = CF_EMPTY;
+  			CFD_RateGain = CF_EMPTY;
 			CFD_PV1Func = 0x66;
 			CFD_PV2Func = 0x67;
 			CFD_DACMode = 0x6f;
@@ -857,8 +857,8 @@ namespace MeterView_XL
 			CFD_GTotDP = 0x5e;
 			// CF_EMPTY (960) stands in for a field this layout lacks. It lies past the 60 blocks
 			// of 16 bytes but inside the 970-byte array, so accesses through it stay in bounds.
-			CFD_PV1Func = 960;
-			CFD_PV2Func = 960;
+			CFD_PV1Func = CF_EMPTY;
+			CFD_PV2Func = CF_EMPTY;
 			CFD_RateOffset = 0x64;
 			CFD_RateGain = 0x68;
 			CFD_DACMode = 0x6c;
