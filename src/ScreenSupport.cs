@@ -584,9 +584,9 @@ namespace MeterView_XL
     /// Indexes into SS. 2 is Toti, so sample counts and batch values convert as totals unless
     /// changed.
     /// </summary>
-    public byte Samp1Src = 2;
-    public byte Samp2Src = 2;
-    public byte BatchSrc = 2;
+    public byte Samp1Src = Toti;
+    public byte Samp2Src = Toti;
+    public byte BatchSrc = Toti;
     public byte RHTSrc = 1;
 
     // sources are PV1, PV2, Total, GTotal, no source
@@ -1173,12 +1173,12 @@ namespace MeterView_XL
 	/// </summary>
 	public float PL_PV1
 	{
-    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_PV1), 0); }
+    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_PV1), PV1i); }
 	}
 
 	public float PL_PV2
 	{
-    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_PV2), 1); }
+    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_PV2), PV2i); }
 	}
 
 	/// <summary>
@@ -1186,12 +1186,12 @@ namespace MeterView_XL
 	/// </summary>
 	public double PL_Total
 	{
-    	get { return conv_from_base(BitConverter.ToDouble(MeterPoll, PLD_Tot), 2); }
+    	get { return conv_from_base(BitConverter.ToDouble(MeterPoll, PLD_Tot), Toti); }
 	}
 
 	public double PL_GTotal
 	{
-    	get { return conv_from_base(BitConverter.ToDouble(MeterPoll, PLD_GTot), 3); }
+    	get { return conv_from_base(BitConverter.ToDouble(MeterPoll, PLD_GTot), GToti); }
 	}
 
 	/// <summary>
@@ -1199,12 +1199,12 @@ namespace MeterView_XL
 	/// </summary>
 	public float PL_Min
 	{
-    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_Min), 0); }
+    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_Min), PV1i); }
 	}
 
 	public float PL_Max
 	{
-    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_Max), 0); }
+    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_Max), PV1i); }
 	}
 
 	/// <summary>
@@ -1428,17 +1428,17 @@ namespace MeterView_XL
 	/// </summary>
 	public float LG_Rate
 	{
-    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterLog, 10), 0); }
+    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterLog, 10), PV1i); }
 	}
 
 	public double LG_Total
 	{
-    	get { return conv_from_base(BitConverter.ToDouble(MeterLog, 14), 2); }
+    	get { return conv_from_base(BitConverter.ToDouble(MeterLog, 14), Toti); }
 	}
 
 	public double LG_GTotal
 	{
-    	get { return conv_from_base(BitConverter.ToDouble(MeterLog, 22), 3); }
+    	get { return conv_from_base(BitConverter.ToDouble(MeterLog, 22), GToti); }
 	}
 
 	#region Alarm Status
@@ -1884,7 +1884,7 @@ namespace MeterView_XL
 	/// </summary>
 	public string get_units(byte source)
 	{
-    	if (MainForm.UseFtInMeter == true && source == 0)
+    	if (MainForm.UseFtInMeter == true && source == PV1i)
         	return "FT";
 
     	return MeterUnits.UnitsString(SS[source].CurrentUnits, SS[source].CurrentDisplayUnits,
@@ -2944,8 +2944,8 @@ namespace MeterView_XL
 	/// </summary>
 	public float CF_Cutoff
 	{
-    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterConfig, CFD_Cutoff), 0); }
-    	set { Buffer.BlockCopy(BitConverter.GetBytes((float)conv_to_base(value, 0)), 0, MeterConfig, CFD_Cutoff, 4); }
+    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterConfig, CFD_Cutoff), PV1i); }
+    	set { Buffer.BlockCopy(BitConverter.GetBytes((float)conv_to_base(value, PV1i)), 0, MeterConfig, CFD_Cutoff, 4); }
 	}
 
 	public byte CF_OC1AlarmMode
