@@ -146,7 +146,7 @@ namespace MeterView_XL
     	int CFD_UnitSecs = 0x11;
     	int CFD_TotPW = 0x18;
     	int CFD_GTotPW = 0x1c;
-    	int CFD_Cutoff = TOTAL_RESET_INDEX;
+    	int CFD_Cutoff = 0x2a0;
     	int CFD_UF1 = 0x2ac;
     	int CFD_UF2 = 0x2ad;
     	int CFD_UF3 = 0x2ae;
@@ -708,8 +708,8 @@ namespace MeterView_XL
 			CFD_UnitSecs = 0x11;
 			CFD_TotPW = 0x18;
 			CFD_GTotPW = 0x1c;
-			// In this layout the cutoff float sits at TOTAL_RESET_INDEX, byte 672 (0x2a0).
-			CFD_Cutoff = TOTAL_RESET_INDEX;
+			// In this layout the cutoff float sits at byte 672 (0x2a0).
+			CFD_Cutoff = 0x2a0;
 			CFD_UF1 = 0x2ac;
 			CFD_UF2 = 0x2ad;
 			CFD_UF3 = 0x2ae;
@@ -2568,12 +2568,12 @@ namespace MeterView_XL
 	}
 
 	/// <summary>
-	/// Reads config byte 18, using the value of Pages124 as the offset.
+	/// Config byte 18.
 	/// </summary>
 	public byte CF_RhtUnits
 	{
-    	get { return MeterConfig[Pages124]; }
-    	set { MeterConfig[Pages124] = value; }
+    	get { return MeterConfig[18]; }
+    	set { MeterConfig[18] = value; }
 	}
 
 	/// <summary>
