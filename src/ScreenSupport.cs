@@ -36,7 +36,7 @@ namespace MeterView_XL
         /// </summary>
         public const int CF_EMPTY = 960;
     	/// <summary>
-    	/// Matches the literal length given to MeterConfig. Keep the two equal.
+    	/// Length of MeterConfig.
     	/// </summary>
     	public const int CONFIG_SIZE = 970;
     
@@ -88,18 +88,18 @@ namespace MeterView_XL
     	const int TBD = 0;
   
     	public byte[] MeterViewHeader = new byte[MVXL_HDR_SIZE];
-    	public byte[] MeterID = new byte[20];
-    	public byte[] MeterConfig = new byte[970];
+    	public byte[] MeterID = new byte[IDDATA_BLOCK_SIZE];
+    	public byte[] MeterConfig = new byte[CONFIG_SIZE];
     	/// <summary>
     	/// Polling and Manual Mode
     	/// </summary>
     	public byte[] MeterPoll = new byte[POLL_SIZE];
-    	public byte[] MeterLog = new byte[64];
+    	public byte[] MeterLog = new byte[LOG_SIZE];
     	public byte[] ManualMode = new byte[16];
     
     	/// <summary>
     	/// PLD_ values index MeterPoll, and CFD_ values index MeterConfig. The initial values equal
-    	/// the 124/125 layout, except that rate offset and gain start at CF_EMPTY.
+    	/// the 124/125 layout, where rate offset and gain have no place and sit at CF_EMPTY.
     	/// </summary>
     	int PLD_PV1 = 4;
     	int PLD_PV2 = 8;
@@ -146,7 +146,7 @@ namespace MeterView_XL
     	int CFD_UnitSecs = 0x11;
     	int CFD_TotPW = 0x18;
     	int CFD_GTotPW = 0x1c;
-    	int CFD_Cutoff = TOTAL_RESET_INDEX;
+    	int CFD_Cutoff = 0x2a0;
     	int CFD_UF1 = 0x2ac;
     	int CFD_UF2 = 0x2ad;
     	int CFD_UF3 = 0x2ae;
@@ -584,9 +584,9 @@ namespace MeterView_XL
     /// Indexes into SS. 2 is Toti, so sample counts and batch values convert as totals unless
     /// changed.
     /// </summary>
-    public byte Samp1Src = 2;
-    public byte Samp2Src = 2;
-    public byte BatchSrc = 2;
+    public byte Samp1Src = Toti;
+    public byte Samp2Src = Toti;
+    public byte BatchSrc = Toti;
     public byte RHTSrc = 1;
 
     // sources are PV1, PV2, Total, GTotal, no source
@@ -708,8 +708,8 @@ namespace MeterView_XL
 			CFD_UnitSecs = 0x11;
 			CFD_TotPW = 0x18;
 			CFD_GTotPW = 0x1c;
-			// In this layout the cutoff float sits at TOTAL_RESET_INDEX, byte 672 (0x2a0).
-			CFD_Cutoff = TOTAL_RESET_INDEX;
+			// In this layout the cutoff float sits at byte 672 (0x2a0).
+			CFD_Cutoff = 0x2a0;
 			CFD_UF1 = 0x2ac;
 			CFD_UF2 = 0x2ad;
 			CFD_UF3 = 0x2ae;
@@ -723,8 +723,8 @@ namespace MeterView_XL
 			CFD_PV1DP = 0x60;
 			CFD_TotDP = 0x62;
 			CFD_GTotDP = 0x63;
-  			CFD_RateOffset = 0x3c0;
-  			CFD_RateGain = 0x3c0;
+  			CFD_RateOffset = CF_EMPTY;
+  			CFD_RateGain = CF_EMPTY;
 			CFD_PV1Func = 0x66;
 			CFD_PV2Func = 0x67;
 			CFD_DACMode = 0x6f;
@@ -857,8 +857,8 @@ namespace MeterView_XL
 			CFD_GTotDP = 0x5e;
 			// CF_EMPTY (960) stands in for a field this layout lacks. It lies past the 60 blocks
 			// of 16 bytes but inside the 970-byte array, so accesses through it stay in bounds.
-			CFD_PV1Func = 960;
-			CFD_PV2Func = 960;
+			CFD_PV1Func = CF_EMPTY;
+			CFD_PV2Func = CF_EMPTY;
 			CFD_RateOffset = 0x64;
 			CFD_RateGain = 0x68;
 			CFD_DACMode = 0x6c;
@@ -1173,12 +1173,12 @@ namespace MeterView_XL
 	/// </summary>
 	public float PL_PV1
 	{
-    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_PV1), 0); }
+    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_PV1), PV1i); }
 	}
 
 	public float PL_PV2
 	{
-    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_PV2), 1); }
+    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_PV2), PV2i); }
 	}
 
 	/// <summary>
@@ -1186,12 +1186,12 @@ namespace MeterView_XL
 	/// </summary>
 	public double PL_Total
 	{
-    	get { return conv_from_base(BitConverter.ToDouble(MeterPoll, PLD_Tot), 2); }
+    	get { return conv_from_base(BitConverter.ToDouble(MeterPoll, PLD_Tot), Toti); }
 	}
 
 	public double PL_GTotal
 	{
-    	get { return conv_from_base(BitConverter.ToDouble(MeterPoll, PLD_GTot), 3); }
+    	get { return conv_from_base(BitConverter.ToDouble(MeterPoll, PLD_GTot), GToti); }
 	}
 
 	/// <summary>
@@ -1199,12 +1199,12 @@ namespace MeterView_XL
 	/// </summary>
 	public float PL_Min
 	{
-    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_Min), 0); }
+    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_Min), PV1i); }
 	}
 
 	public float PL_Max
 	{
-    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_Max), 0); }
+    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterPoll, PLD_Max), PV1i); }
 	}
 
 	/// <summary>
@@ -1428,17 +1428,17 @@ namespace MeterView_XL
 	/// </summary>
 	public float LG_Rate
 	{
-    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterLog, 10), 0); }
+    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterLog, 10), PV1i); }
 	}
 
 	public double LG_Total
 	{
-    	get { return conv_from_base(BitConverter.ToDouble(MeterLog, 14), 2); }
+    	get { return conv_from_base(BitConverter.ToDouble(MeterLog, 14), Toti); }
 	}
 
 	public double LG_GTotal
 	{
-    	get { return conv_from_base(BitConverter.ToDouble(MeterLog, 22), 3); }
+    	get { return conv_from_base(BitConverter.ToDouble(MeterLog, 22), GToti); }
 	}
 
 	#region Alarm Status
@@ -1884,7 +1884,7 @@ namespace MeterView_XL
 	/// </summary>
 	public string get_units(byte source)
 	{
-    	if (MainForm.UseFtInMeter == true && source == 0)
+    	if (MainForm.UseFtInMeter == true && source == PV1i)
         	return "FT";
 
     	return MeterUnits.UnitsString(SS[source].CurrentUnits, SS[source].CurrentDisplayUnits,
@@ -2568,12 +2568,12 @@ namespace MeterView_XL
 	}
 
 	/// <summary>
-	/// Reads config byte 18, using the value of Pages124 as the offset.
+	/// Config byte 18.
 	/// </summary>
 	public byte CF_RhtUnits
 	{
-    	get { return MeterConfig[Pages124]; }
-    	set { MeterConfig[Pages124] = value; }
+    	get { return MeterConfig[18]; }
+    	set { MeterConfig[18] = value; }
 	}
 
 	/// <summary>
@@ -2944,8 +2944,8 @@ namespace MeterView_XL
 	/// </summary>
 	public float CF_Cutoff
 	{
-    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterConfig, CFD_Cutoff), 0); }
-    	set { Buffer.BlockCopy(BitConverter.GetBytes((float)conv_to_base(value, 0)), 0, MeterConfig, CFD_Cutoff, 4); }
+    	get { return (float)conv_from_base(BitConverter.ToSingle(MeterConfig, CFD_Cutoff), PV1i); }
+    	set { Buffer.BlockCopy(BitConverter.GetBytes((float)conv_to_base(value, PV1i)), 0, MeterConfig, CFD_Cutoff, 4); }
 	}
 
 	public byte CF_OC1AlarmMode
