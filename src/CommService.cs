@@ -797,7 +797,7 @@ namespace MeterView_XL
         {
             string retVal = "Ok";
             int i;
-            byte byteCount;
+            byte blockNum;
             int recOffsetTmp = recOffset;
 
             try
@@ -806,10 +806,10 @@ namespace MeterView_XL
                 // 3, 4 and 5. A start at block 57 (offset 912) is moved back to block 56 (offset
                 // 896), so that packet covers blocks 56 to 58 and ends at 58 instead of 59. Block
                 // 56 is then written twice.
-                byteCount = (byte)(recOffset / 16);
-                if (byteCount == 57)
+                blockNum = (byte)(recOffset / 16);
+                if (blockNum == 57)
                 {
-                    byteCount--;
+                    blockNum--;
                     recOffsetTmp -= 16;
                 }
                 // The packet is 63, 9, then three groups, each a block number, a zero byte and 16
@@ -819,15 +819,15 @@ namespace MeterView_XL
                 usbTx[0] = 63;
                 usbTx[1] = 9;
 
-                usbTx[2] = byteCount;
-                byteCount++;
+                usbTx[2] = blockNum;
+                blockNum++;
                 usbTx[3] = 0;
                 for (i = 4; i < 20; i++)
                 {
                     usbTx[i] = MainForm.ScrnSup.MeterConfig[recOffsetTmp++];
                 }
-                usbTx[i] = byteCount;
-                byteCount++;
+                usbTx[i] = blockNum;
+                blockNum++;
                 usbTx[i + 1] = 0;
 
                 for (i = 22; i < 38; i++)
@@ -835,8 +835,8 @@ namespace MeterView_XL
                     usbTx[i] = MainForm.ScrnSup.MeterConfig[recOffsetTmp++];
                 }
 
-                usbTx[i] = byteCount;
-                byteCount++;
+                usbTx[i] = blockNum;
+                blockNum++;
                 usbTx[i + 1] = 0;
                 for (i = 40; i < 56; i++)
                 {
