@@ -193,25 +193,25 @@ namespace MeterView_XL
 
             switch (locCommand)
             {
-                case 1:
-                case 2:
-                case 4:
-                case 5:
-                case 8:
-                case 10:
-                case 12:
-                case 16:
-                case 22:
-                case 23:
-                case 24:
-                case 25:
-                case 26:
-                case 31:
-                case 36:
-                case 38:
-                case 47:
+                case (byte)CMD_IDS.CMD_GET_ID:
+                case (byte)CMD_IDS.CMD_GET_POLL:
+                case (byte)CMD_IDS.CMD_PW_CHECK:
+                case (byte)CMD_IDS.CMD_PW_CHANGE:
+                case (byte)CMD_IDS.CMD_READ_CONFIG:
+                case (byte)CMD_IDS.CMD_COMMIT_CONFIG:
+                case (byte)CMD_IDS.CMD_FACTORY_DEFAULTS:
+                case (byte)CMD_IDS.CMD_RELAY_CTRL:
+                case (byte)CMD_IDS.CMD_SET_TOTAL:
+                case (byte)CMD_IDS.CMD_SET_GTOTAL:
+                case (byte)CMD_IDS.CMD_RESET_TOTALS:
+                case (byte)CMD_IDS.CMD_RESET_MINMAX:
+                case (byte)CMD_IDS.CMD_MANUAL_RELAY_CONTROL:
+                case (byte)CMD_IDS.CMD_SET_NRRESETGT:
+                case (byte)CMD_IDS.CMD_SET_POWERRESSET:
+                case (byte)CMD_IDS.CMD_SET_MTIME:
+                case (byte)CMD_IDS.CMD_SERIAL_HB:
                 case 48:
-                case 49:
+                case (byte)CMD_IDS.CMD_EEPROM_ERASE:
                     usbTx[0] = 63;
                     usbTx[1] = locCommand;
                     // data must hold count bytes, and count + 2 must fit in the 64-byte usbTx, so
@@ -227,12 +227,12 @@ namespace MeterView_XL
                     HIDTimer.Stop();
                     switch (locCommand)
                     {
-                        case 1:
+                        case (byte)CMD_IDS.CMD_GET_ID:
                             ExpRespType = HIDRespType.HRT_ID;
                             HIDTimeState = HIDProcState.HPS_WF_ID;
                             break;
                         case 48:
-                        case 49:
+                        case (byte)CMD_IDS.CMD_EEPROM_ERASE:
                             RecDataIndex = 0;
                             // MainForm.LogBlockCount counts every log packet received, including
                             // the final end marker. LogBlockCount counts only records with data,
@@ -245,13 +245,13 @@ namespace MeterView_XL
                             ExpRespType = HIDRespType.HRT_LOG;
                             HIDTimeState = HIDProcState.HPS_WF_LOG;
                             break;
-                        case 2:
+                        case (byte)CMD_IDS.CMD_GET_POLL:
                             RecDataIndex = 0;
                             ExpRespType = HIDRespType.HRT_POLL;
                             HIDTimeState = HIDProcState.HPS_WF_POLL;
 
                             break;
-                        case 8:
+                        case (byte)CMD_IDS.CMD_READ_CONFIG:
 
                             // This overrides data[0], so a full config read always starts at block
                             // 0.
@@ -261,7 +261,7 @@ namespace MeterView_XL
                             HIDTimeState = HIDProcState.HPS_WF_CONFIG;
 
                             break;
-                        case 26:
+                        case (byte)CMD_IDS.CMD_MANUAL_RELAY_CONTROL:
                             // Bytes 2 to 10 come from ManualMode, not from data. CmdCount is fixed
                             // at 11 whatever count was given.
                             for (j = 2; j < 11; j++)
@@ -304,7 +304,7 @@ namespace MeterView_XL
                     HIDTimer.Start();
                     break;
 
-                case 9:
+                case (byte)CMD_IDS.CMD_WRITE_CONFIG:
                     HIDTimer.Stop();
                     if (UseHIDPort)
                     {
@@ -332,12 +332,12 @@ namespace MeterView_XL
                     HIDTimer.Interval = 10;
                     HIDTimer.Start();
                     break;
-                case 128:
+                case (byte)CMD_IDS.CMD_READ_RAM_POINTER:
 
                     // This asks for config block data[0] with command 8 but waits as a plain
                     // command. The reply lands in CmdResponse, and MeterConfig is untouched.
                     usbTx[0] = 63;
-                    usbTx[1] = 8;
+                    usbTx[1] = (byte)CMD_IDS.CMD_READ_CONFIG;
                     usbTx[2] = data[0];
 
                     CmdCount = 3;
@@ -433,7 +433,7 @@ namespace MeterView_XL
                         MainForm.PortStatus = MainForm.SerialComm.COMPort + " is available";
 
                         usbTx[0] = 63;
-                        usbTx[1] = 1;
+                        usbTx[1] = (byte)CMD_IDS.CMD_GET_ID;
 
                         CmdCount = 2;
                         HIDTimer.Interval = 10;
@@ -571,9 +571,9 @@ namespace MeterView_XL
                         {
                             // get next data
 
-                            RecDataIndex += 36;
+                            RecDataIndex += MVXL_Main.LOG_BLOC_SIZE;
                             LogBlockCount++;
-                            if (LogBlockCount == 2122)
+                            if (LogBlockCount == MVXL_Main.LOG_MAX_BLOCKS)
                             {
                                 MainForm.GPFileIO.write_dbglog("Log full", "LogDebug");
                                 HIDTimeState = HIDProcState.HPS_IDLE;
@@ -817,7 +817,7 @@ namespace MeterView_XL
                 // recOffsetTmp + 48. An index past its end throws, is caught below and comes back
                 // as a non-"Ok" result, which callers treat as an error.
                 usbTx[0] = 63;
-                usbTx[1] = 9;
+                usbTx[1] = (byte)CMD_IDS.CMD_WRITE_CONFIG;
 
                 usbTx[2] = blockNum;
                 blockNum++;
@@ -1075,7 +1075,7 @@ namespace MeterView_XL
                     // Each record is 36 bytes, matching the 36-byte step in HIDTimer_Tick.
                     System.Buffer.BlockCopy(data, 0,
                                             MainForm.LogBuffer, RecDataIndex,
-                                            36);
+                                            MVXL_Main.LOG_BLOC_SIZE);
                     break;
             }
             // This is set for any packet. Only RespOK records whether byte 1 echoed the sent
