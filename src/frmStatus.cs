@@ -162,27 +162,27 @@ namespace MeterView_XL
 			// locButtons. Each extra button re-centres the whole row. With Width 495, 100-wide
 			// buttons and a gap of 30, two buttons start at 132 and 262, and three at 67, 197 and
 			// 327.
-			var s = locButtons.Split('/');
+			var locButTexts = locButtons.Split('/');
 
-			if (s.Length >= 1)
+			if (locButTexts.Length >= 1)
 			{
-				but1.Text = s[0];
+				but1.Text = locButTexts[0];
 				but1.Left = (Width - but1.Width)/2;
 				but1.Visible = true;
 			}
 
-			if (s.Length >= 2)
+			if (locButTexts.Length >= 2)
 			{
-				but2.Text = s[1];
+				but2.Text = locButTexts[1];
 				var locSpace = (Width - but1.Width - but2.Width - DistBetBut)/2;
 				but1.Left = locSpace;
 				but2.Left = locSpace + but1.Width + DistBetBut;
 				but2.Visible = true;
 			}
 
-			if (s.Length >= 3)
+			if (locButTexts.Length >= 3)
 			{
-				but3.Text = s[2];
+				but3.Text = locButTexts[2];
 				var locSpace = (Width - but1.Width - but2.Width - but3.Width - DistBetBut - DistBetBut)/2;
 				but1.Left = locSpace;
 				but2.Left = locSpace + but1.Width + DistBetBut;
