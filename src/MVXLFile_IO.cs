@@ -111,25 +111,25 @@ namespace MeterView_XL
         {
             bool badFormat = true;
             int index;
-            string textToOut;
+            string textIn;
             string[] fileStrings;
-            TextReader tw = null;
+            TextReader tr = null;
 
             try
             {
                 // Open the file
-                tw = new StreamReader(locFileName);
-                textToOut = tw.ReadLine() ?? "";            // "MeterView XL,Process Scale Data"
+                tr = new StreamReader(locFileName);
+                textIn = tr.ReadLine() ?? "";            // "MeterView XL,Process Scale Data"
                 if (whichPV)
                 {
                     // On the PV path a header containing "Totalizer" marks a totalizer scale. A
                     // header with neither "Totalizer" nor "Process" passes with no type check.
-                    if (textToOut.Contains("Totalizer"))
+                    if (textIn.Contains("Totalizer"))
                     {
                         if(!MainForm.UseTotalizer)
                             return "Wrong meter type, this scale is for a totalizer";
                     }
-                    else if (textToOut.Contains("Process"))
+                    else if (textIn.Contains("Process"))
                     {
                         if (MainForm.UseTotalizer)
                             return "Wrong meter type, this scale is for a process meter";
@@ -137,24 +137,24 @@ namespace MeterView_XL
                 }
                 else
                 {
-                    if(!textToOut.Contains("Dual"))
+                    if(!textIn.Contains("Dual"))
                         return "Wrong meter type, this scale is NOT for a dual scale meter";
                 }
 
                 // get_scale_line consumes lines as it searches, so the "Pt" search starts after
                 // the "Points" line. int.Parse throws on a non-numeric count and is not caught
                 // here.
-                textToOut = get_scale_line("Points", tw);       // "Points count,3"
-                if (textToOut != "")
+                textIn = get_scale_line("Points", tr);       // "Points count,3"
+                if (textIn != "")
                 {
-                    Points = int.Parse(textToOut);
-                    textToOut = get_scale_line("Pt", tw);
-                    if (textToOut != "")
+                    Points = int.Parse(textIn);
+                    textIn = get_scale_line("Pt", tr);
+                    if (textIn != "")
                     {
                         for (index = 0; index < Points; index++)
                         {
-                            textToOut = tw.ReadLine();          // "Pt:#,input,display"
-                            fileStrings = (textToOut ?? "").Split(',');
+                            textIn = tr.ReadLine();          // "Pt:#,input,display"
+                            fileStrings = (textIn ?? "").Split(',');
                             // A row without exactly three comma fields, or the end of the file, stops
                             // the loop early. Index then stays below Points, and the file is reported
                             // as bad format.
@@ -176,12 +176,12 @@ namespace MeterView_XL
             {
                 // An I/O failure leaves badFormat true, so the caller gets "Bad scale file format"
                 // rather than the I/O message.
-                textToOut = io.Message;
+                textIn = io.Message;
             }
             finally
             {
-                if(tw != null)
-                    tw.Close();
+                if(tr != null)
+                    tr.Close();
             }
 
             if (badFormat)
@@ -197,18 +197,18 @@ namespace MeterView_XL
         {
             bool retValue = false;
             bool PL_meter = false;
-            int index,index2;
+            int index,aboutIndex;
             string[] file_lines,file_strings;
-            TextReader tw = null;
+            TextReader tr = null;
             string appStartPath = Application.StartupPath;
 
             try
             {
                 // Open the file
-                tw = new StreamReader(appStartPath + "\\MVXLPrivateLabel\\MVXLDefinitions.txt");
+                tr = new StreamReader(appStartPath + "\\MVXLPrivateLabel\\MVXLDefinitions.txt");
                 // Splitting on CR and LF separately turns each CRLF into an extra empty entry. The
                 // empty-line check below skips those.
-                file_lines = tw.ReadToEnd().Split(new char[] { '\x0D', '\x0A' });     // 0x0D = CR, 0x0A = LF
+                file_lines = tr.ReadToEnd().Split(new char[] { '\x0D', '\x0A' });     // 0x0D = CR, 0x0A = LF
                 for (index = 0; index < file_lines.Length; index++)
                 {
                     if (file_lines[index] != "" && !file_lines[index].StartsWith("//"))
@@ -266,19 +266,19 @@ namespace MeterView_XL
                             // at the "EndAbout" line, and the loop increment steps past it.
                             case "About":
                                 MVXL_APP_ID.AboutText = "";
-                                index2 = index + 1;
-                                while (index2 < file_lines.Length)
+                                aboutIndex = index + 1;
+                                while (aboutIndex < file_lines.Length)
                                 {
-                                    if (file_lines[index2] != "")
+                                    if (file_lines[aboutIndex] != "")
                                     {
-                                        if (file_lines[index2].Contains("EndAbout"))
+                                        if (file_lines[aboutIndex].Contains("EndAbout"))
                                             break;
 
-                                        MVXL_APP_ID.AboutText += file_lines[index2] + Environment.NewLine;
+                                        MVXL_APP_ID.AboutText += file_lines[aboutIndex] + Environment.NewLine;
                                     }
-                                    index2++;
+                                    aboutIndex++;
                                 }
-                                index = index2;
+                                index = aboutIndex;
                                 break;
                         }
                     }
@@ -291,8 +291,8 @@ namespace MeterView_XL
             }
             finally
             {
-                if(tw != null)
-                    tw.Close();
+                if(tr != null)
+                    tr.Close();
             }
             return retValue;
         }
