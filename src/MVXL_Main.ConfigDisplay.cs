@@ -17,7 +17,7 @@ namespace MeterView_XL
 
             // When ID_SFT is 133, the totalizer is forced on and dual scale off, whatever flags
             // were read from the meter. PV2 settings are not loaded further down for this ID.
-            if (ScrnSup.ID_SFT == 133)
+            if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
             {
                 UseTotalizer = true;
                 radTotalEnable.Checked = true;
@@ -61,7 +61,7 @@ namespace MeterView_XL
             // tag and units display seconds.
             set_cbo_index(cboNumPoints, ScrnSup.CF_PV1ScaleCount - 2);
             set_cbo_index(cboScaleFunc, find_cbo_from_map(ScrnSup.PV1FuncMap, ScrnSup.CF_PV1Function));
-            if (ScrnSup.ID_SFT != 133)
+            if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara)
             {
                 set_cbo_index(cboPV2ScaleTimeBase, ScrnSup.CF_PV2ScaleRateTimeUnits);
                 set_cbo_index(cboPV2NumPoints, ScrnSup.CF_PV2ScaleCount - 2);
@@ -141,8 +141,8 @@ namespace MeterView_XL
             // scale fields can be edited. Entries below 3 lock them, or below 1 when ID_SFT is
             // 133. cboBGSource must already have a selection here, since its SelectedIndex indexes
             // BGMap.
-            if ((ScrnSup.ID_SFT != 133 && ScrnSup.BGMap[cboBGSource.SelectedIndex] < 3)
-                || (ScrnSup.ID_SFT == 133 && ScrnSup.BGMap[cboBGSource.SelectedIndex] < 1))
+            if ((ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara && ScrnSup.BGMap[cboBGSource.SelectedIndex] < 3)
+                || (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && ScrnSup.BGMap[cboBGSource.SelectedIndex] < 1))
             {
                 txtBGScale0.Enabled = false;
                 txtBGScale100.Enabled = false;
@@ -153,7 +153,7 @@ namespace MeterView_XL
                 txtBGScale100.Enabled = true;
             }
             fill_BG_settings();
-            if (ScrnSup.ID_SFT != 133)
+            if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara)
             {
                 // With the backlight disabled, index 1 is chosen, or index 7 when ID_SFT is 133.
                 // For 133, an enabled backlight takes its option from CF_BatBackLightOption.

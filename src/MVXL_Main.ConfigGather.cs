@@ -93,12 +93,12 @@ namespace MeterView_XL
             // duration box and mode 5 the interval duration box; other modes take the ordinary
             // off-delay box. Index 0 to 3 of those arrays serve OC1, OC2, Rly1 and Rly2 in that
             // order.
-            if (ScrnSup.CF_OC1AlarmMode == 4 & ScrnSup.ID_SFT == 133) {
+            if (ScrnSup.CF_OC1AlarmMode == 4 & ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara) {
                 if (handle_numeric_entry(this.txtClockDuration[0]) == 0) {
                     ScrnSup.CF_OC1DelayOffSec = uint.Parse(this.txtClockDuration[0].Text);
                 }
             }
-            else if (ScrnSup.CF_OC1AlarmMode == 5 & ScrnSup.ID_SFT == 133) {
+            else if (ScrnSup.CF_OC1AlarmMode == 5 & ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara) {
                 if (handle_numeric_entry(this.txtIntervalDuration[0]) == 0) {
                     ScrnSup.CF_OC1DelayOffSec = uint.Parse(this.txtIntervalDuration[0].Text);
                 }
@@ -111,12 +111,12 @@ namespace MeterView_XL
             if (handle_numeric_entry(this.txtPOutOnDelay2) == 0) {
                 ScrnSup.CF_OC2DelayOnSec = uint.Parse(this.txtPOutOnDelay2.Text);
             }
-            if (ScrnSup.CF_OC2AlarmMode == 4 & ScrnSup.ID_SFT == 133) {
+            if (ScrnSup.CF_OC2AlarmMode == 4 & ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara) {
                 if (handle_numeric_entry(this.txtClockDuration[1]) == 0) {
                     ScrnSup.CF_OC2DelayOffSec = uint.Parse(this.txtClockDuration[1].Text);
                 }
             }
-            else if (ScrnSup.CF_OC2AlarmMode == 5 & ScrnSup.ID_SFT == 133) {
+            else if (ScrnSup.CF_OC2AlarmMode == 5 & ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara) {
                 if (handle_numeric_entry(this.txtIntervalDuration[1]) == 0) {
                     ScrnSup.CF_OC2DelayOffSec = uint.Parse(this.txtIntervalDuration[1].Text);
                 }
@@ -168,12 +168,12 @@ namespace MeterView_XL
             if (handle_numeric_entry(this.txtROutOnDelay1) == 0) {
                 ScrnSup.CF_Rly1DelayOnSec = uint.Parse(this.txtROutOnDelay1.Text);
             }
-            if (ScrnSup.CF_Rly1AlarmMode == 4 & ScrnSup.ID_SFT == 133) {
+            if (ScrnSup.CF_Rly1AlarmMode == 4 & ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara) {
                 if (handle_numeric_entry(this.txtClockDuration[2]) == 0) {
                     ScrnSup.CF_Rly1DelayOffSec = uint.Parse(this.txtClockDuration[2].Text);
                 }
             }
-            else if (ScrnSup.CF_Rly1AlarmMode == 5 & ScrnSup.ID_SFT == 133) {
+            else if (ScrnSup.CF_Rly1AlarmMode == 5 & ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara) {
                 if (handle_numeric_entry(this.txtIntervalDuration[2]) == 0) {
                     ScrnSup.CF_Rly1DelayOffSec = uint.Parse(this.txtIntervalDuration[2].Text);
                 }
@@ -186,12 +186,12 @@ namespace MeterView_XL
             if (handle_numeric_entry(this.txtROutOnDelay2) == 0) {
                 ScrnSup.CF_Rly2DelayOnSec = uint.Parse(this.txtROutOnDelay2.Text);
             }
-            if (ScrnSup.CF_Rly2AlarmMode == 4 & ScrnSup.ID_SFT == 133) {
+            if (ScrnSup.CF_Rly2AlarmMode == 4 & ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara) {
                 if (handle_numeric_entry(this.txtClockDuration[3]) == 0) {
                     ScrnSup.CF_Rly2DelayOffSec = uint.Parse(this.txtClockDuration[3].Text);
                 }
             }
-            else if (ScrnSup.CF_Rly2AlarmMode == 5 & ScrnSup.ID_SFT == 133) {
+            else if (ScrnSup.CF_Rly2AlarmMode == 5 & ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara) {
                 if (handle_numeric_entry(this.txtIntervalDuration[3]) == 0) {
                     ScrnSup.CF_Rly2DelayOffSec = uint.Parse(this.txtIntervalDuration[3].Text);
                 }
@@ -250,7 +250,7 @@ namespace MeterView_XL
                 // The box is renamed before it is checked, so handle_numeric_entry gets a name
                 // that matches the column and ID_SFT.
                 if (lcol == 1) {
-                    if (ScrnSup.ID_SFT != 133) {
+                    if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara) {
                         this.currentTextBox.Name = "currentTextBox";
                     } else {
                         this.currentTextBox.Name = "currentTextBox133";
@@ -275,7 +275,7 @@ namespace MeterView_XL
             }
             // PV2 scaling, exponent and RHT dimensions apply only when ID_SFT is not 133. A 133
             // model instead takes pulse gates, K factor and Modbus settings.
-            if (ScrnSup.ID_SFT != 133) {
+            if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara) {
                 if (handle_text_entry(this.txtDispPV2Name) == 0) {
                     ScrnSup.CF_PV2CustomUnits = pad_text_to_meter(this.txtDispPV2Name);
                 }

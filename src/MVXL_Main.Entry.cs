@@ -444,7 +444,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
         // The alarm-off code is 5, or 6 on ID_SFT 133. fix_pulse_out_screen tests for the same two
         // values.
         byte loc_alarm_off = 5;
-        if (ScrnSup.ID_SFT == 133) {
+        if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara) {
             loc_alarm_off = 6;
         }
         // OCorRly true selects the open-collector outputs and false the relays; which picks output
@@ -551,7 +551,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
         // the type combo is filled and selected from it. Otherwise the type comes from the combo's
         // current selection.
         if (findType) {
-            if (ScrnSup.ID_SFT == 133) {
+            if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara) {
                 pulse_mode_index = PulseMode133[(int)pulseMode];
             } else {
                 pulse_mode_index = PulseMode124[(int)pulseMode];
@@ -567,10 +567,10 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                                            cboFunc, pulseMode, whichOC);
         // The alarm combo gets the off list when alarmMode is the device's off code, and the full
         // alarm list otherwise. Modes 0 and 2 below fill it again.
-        if (ScrnSup.ID_SFT != 133 && alarmMode == 5) {
+        if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara && alarmMode == 5) {
             locAlarmIndex = cbo_selects_wrapper(ScrnSup.POutAlarmOff, ScrnSup.POut1AlarmMap, ScrnSup.POut2AlarmMap,
                                             cboAlarm, 5, whichOC);
-        } else if (ScrnSup.ID_SFT == 133 && alarmMode == 6) {
+        } else if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && alarmMode == 6) {
             locAlarmIndex = cbo_selects_wrapper(ScrnSup.POutAlarmOffPulse, ScrnSup.POut1AlarmMap, ScrnSup.POut2AlarmMap,
                                             cboAlarm, 6, whichOC);
         } else {
@@ -608,7 +608,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
         case 0: // Off
             locFuncIndex = cbo_selects_wrapper(ScrnSup.POutFuncOff, ScrnSup.POut1FuncMap, ScrnSup.POut2FuncMap,
                                                cboFunc, pulseMode, whichOC);
-            if (ScrnSup.ID_SFT != 133) {
+            if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara) {
                 locAlarmIndex = cbo_selects_wrapper(ScrnSup.POutAlarmOff, ScrnSup.POut1AlarmMap, ScrnSup.POut2AlarmMap,
                                                 cboAlarm, 0, whichOC);
             } else {
@@ -693,7 +693,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
             // && binds tighter than ||, so each half of this test applies to one device only. On
             // ID_SFT 133 every alarm-index boundary sits one lower: indexes below 3 (below 4
             // elsewhere) get setpoint, delay and reset action.
-            if (ScrnSup.ID_SFT != 133 && locAlarmIndex < 4 || ScrnSup.ID_SFT == 133 && locAlarmIndex < 3) {
+            if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara && locAlarmIndex < 4 || ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && locAlarmIndex < 3) {
                 panAlarm.Top = (int)(155 * HeightFactor);
                 panAlarm.Left = (int)(290 * WidthFactor);
                 panAlarm.Visible = true;
@@ -705,7 +705,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 panResetAct.Visible = true;
                 // Only the lowest alarm indexes get a reset point: index 0 on ID_SFT 133, indexes
                 // 0 and 1 elsewhere.
-                if (ScrnSup.ID_SFT != 133 && locAlarmIndex < 2 || ScrnSup.ID_SFT == 133 && locAlarmIndex < 1) {
+                if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara && locAlarmIndex < 2 || ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && locAlarmIndex < 1) {
                     lblReset.Visible = true;
                     txtResetpoint.Visible = true;
                     lblResetU.Visible = true;
@@ -726,18 +726,18 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 }
                 lblSetU.Text = ScrnSup.get_units(locValue);
                 lblResetU.Text = ScrnSup.get_units(locValue);
-            } else if (ScrnSup.ID_SFT != 133 && locAlarmIndex == 4 || ScrnSup.ID_SFT == 133 && locAlarmIndex == 3) {
+            } else if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara && locAlarmIndex == 4 || ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && locAlarmIndex == 3) {
                 panDelay.Visible = true;
                 panDelay.Top = (int)(210 * HeightFactor);
                 panDelay.Left = (int)(290 * WidthFactor);
                 panResetAct.Top = (int)(99 * HeightFactor);
                 panResetAct.Left = (int)(290 * WidthFactor);
                 panResetAct.Visible = true;
-            } else if (ScrnSup.ID_SFT == 133 && locAlarmIndex == 4) {
+            } else if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && locAlarmIndex == 4) {
                 panClock.Top = (int)(100 * HeightFactor);
                 panClock.Left = (int)(93 * WidthFactor);
                 panClock.Visible = true;
-            } else if (ScrnSup.ID_SFT == 133 && locAlarmIndex == 5) {
+            } else if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && locAlarmIndex == 5) {
                 panInterval.Top = (int)(100 * HeightFactor);
                 panInterval.Left = (int)(290 * WidthFactor);
                 panInterval.Visible = true;

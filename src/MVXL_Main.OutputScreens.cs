@@ -18,7 +18,7 @@ namespace MeterView_XL
         {
             //if alarm is assigned, we must make digin off for S>123
 
-            if (ScrnSup.ID_SFT != 133)
+            if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara)
             {
                 // && binds tighter than ||, so each pair is one output's check. Open collectors
                 // count as alarms at pulse mode 7 and relays at relay mode 1.
@@ -193,7 +193,7 @@ namespace MeterView_XL
 
             if (findType == true)
             {
-                if (this.ScrnSup.ID_SFT == 133)
+                if (this.ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
                                                 {
                                                     // relayMode indexes the type table directly, so it
                                                     // must lie within RelayMode133 or RelayMode124.
@@ -232,7 +232,7 @@ namespace MeterView_XL
                 bufstr = cboROutType2.Text;
                 if (relayType == 5 && cboROutType2.FindStringExact("batch") == -1)
                 {
-                    if (ScrnSup.ID_SFT == 133)
+                    if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
                         cbo_selects(ScrnSup.ROutTypePulse, ScrnSup.ROut2TypeMap, cboROutType2, 0);
                     else
                         cbo_selects(ScrnSup.ROutTypeRate, ScrnSup.ROut2TypeMap, cboROutType2, 0);
@@ -250,7 +250,7 @@ namespace MeterView_XL
                         ScrnSup.CF_Rly2Mode = 0; // if user has chosen batch, OC2 becomes disabled.
                         sharedRelay = true;
                     }
-                    if (ScrnSup.ID_SFT == 133)
+                    if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
                         cbo_selects(ScrnSup.ROutTypePulse2NB, ScrnSup.ROut2TypeMap, cboROutType2, 0);
                     else
                         cbo_selects(ScrnSup.ROutTypeRate2NB, ScrnSup.ROut2TypeMap, cboROutType2, 0);
@@ -273,7 +273,7 @@ namespace MeterView_XL
                         ScrnSup.CF_Rly2Mode = 0; // if user has chosen batch, OC2 becomes disabled.
                     }
 
-                    if (ScrnSup.ID_SFT == 133)
+                    if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
                         cbo_selects(ScrnSup.ROutTypePulse2NB, ScrnSup.ROut2TypeMap,
                             rlyMod, relayType);
                     else
@@ -292,11 +292,11 @@ namespace MeterView_XL
 
             // Alarm mode 5 (6 on 133) has no entry in the alarm type list, so the off list is used
             // for it.
-            if (ScrnSup.ID_SFT != 133 && alarmMode == 5)
+            if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara && alarmMode == 5)
             {
                 altOutType = cbo_selects_wrapper(ScrnSup.ROutAlarmOff, ScrnSup.ROut1AlarmMap, ScrnSup.ROut2AlarmMap, rlyAlarm, 5, whichRly); //TotalPulse
             }
-            else if (ScrnSup.ID_SFT == 133 && alarmMode == 6)
+            else if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && alarmMode == 6)
             {
                 altOutType = cbo_selects_wrapper(ScrnSup.ROutAlarmOffPulse, ScrnSup.ROut1AlarmMap, ScrnSup.ROut2AlarmMap, rlyAlarm, 6, whichRly); //TotalPulse
             }
@@ -357,7 +357,7 @@ namespace MeterView_XL
                     relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncOff, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     altOutType = cbo_selects_wrapper(ScrnSup.ROutAlarmOff, ScrnSup.ROut1AlarmMap, ScrnSup.ROut2AlarmMap, rlyAlarm, 0, whichRly);
                     // On 133 the off entries come from the pulse off list.
-                    if (ScrnSup.ID_SFT != 133)
+                    if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara)
                     { altOutType = cbo_selects_wrapper(ScrnSup.ROutAlarmOff, ScrnSup.ROut1AlarmMap, ScrnSup.ROut2AlarmMap, rlyAlarm, 0, whichRly); }
                     else
                     { altOutType = cbo_selects_wrapper(ScrnSup.ROutAlarmOffPulse, ScrnSup.ROut1AlarmMap, ScrnSup.ROut2AlarmMap, rlyAlarm, 0, whichRly); }
@@ -377,7 +377,7 @@ namespace MeterView_XL
 
                     // Alarm types below 4 (below 3 on 133) are set point alarms. 4 (3 on 133) is
                     // pulsed output, and on 133 only, 4 is clock and 5 is interval.
-                    if (ScrnSup.ID_SFT != 133 && altOutType < 4 || ScrnSup.ID_SFT == 133 && altOutType < 3)
+                    if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara && altOutType < 4 || ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && altOutType < 3)
                     {
                         rlyDelayPan.Top = (int)(256d * HeightFactor);
                         rlyDelayPan.Left = (int)(290d * WidthFactor);
@@ -399,7 +399,7 @@ namespace MeterView_XL
                         rlyAltMPLabel.Text = "reset point";
 
                         // The reset point is shown only for types below 2, or only type 0 on 133.
-                        if (ScrnSup.ID_SFT != 133 && altOutType < 2 || ScrnSup.ID_SFT == 133 && altOutType < 1) //less than
+                        if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara && altOutType < 2 || ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && altOutType < 1) //less than
                         {
                             rlyAltMPLabel.Visible = true;
                             rlyResetpoint.Visible = true;
@@ -419,7 +419,7 @@ namespace MeterView_XL
                             // When relay 1's function is 3 and relay 2's mode is 2 (non-133 only),
                             // relay 2 takes relay 1's alarm. The index is copied, so both alarm
                             // lists must hold the same entries in the same order.
-                            if (ScrnSup.ID_SFT != 133 && relayFunc == 3 // Shared rly
+                            if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara && relayFunc == 3 // Shared rly
                                 && ScrnSup.CF_Rly2Mode == 2) //and undisabled OC2
                             {
                                 cboROutAlarm2.SelectedIndex = cboROutAlarm1.SelectedIndex;
@@ -441,7 +441,7 @@ namespace MeterView_XL
                         rlyFuncCodeLabel.Text = ScrnSup.get_units(relaySrc);
                     }
 
-                    else if (ScrnSup.ID_SFT != 133 && altOutType == 4 || ScrnSup.ID_SFT == 133 && altOutType == 3)
+                    else if (ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara && altOutType == 4 || ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && altOutType == 3)
                     {
                         // Pulsed Output
                         rlyResetActPreset.Top = (int)(099d * HeightFactor);
@@ -456,7 +456,7 @@ namespace MeterView_XL
                         rlyAlarmFlagsPan.Left = (int)(290d * WidthFactor);
                         rlyAlarmFlagsPan.Visible = true;
                     }
-                    else if (ScrnSup.ID_SFT == 133 && altOutType == 4)
+                    else if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && altOutType == 4)
                     {
                         // Clock Output
 
@@ -468,7 +468,7 @@ namespace MeterView_XL
                         rlyAlarmFlagsPan.Left = (int)(290d * WidthFactor);
                         rlyAlarmFlagsPan.Visible = true;
                     }
-                    else if (ScrnSup.ID_SFT == 133 && altOutType == 5)
+                    else if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara && altOutType == 5)
                     {
                         // Interval Output
 
@@ -604,7 +604,7 @@ namespace MeterView_XL
 
                 case 3: // sample
                         //change by screen
-                    if (this.ScrnSup.ID_SFT != 133)
+                    if (this.ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara)
                     {
                         relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncSample, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     }
@@ -637,7 +637,7 @@ namespace MeterView_XL
 
                 case 4: // timer
                         // change by screen
-                    if (this.ScrnSup.ID_SFT != 133)
+                    if (this.ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara)
                     {
                         relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncTimer, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     }
@@ -663,7 +663,7 @@ namespace MeterView_XL
 
                 case 5: // batch
 
-                    if (this.ScrnSup.ID_SFT != 133)
+                    if (this.ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara)
                     {
                         relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncBatch, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     }
@@ -709,7 +709,7 @@ namespace MeterView_XL
 
                 case 6:
                         // change by screen
-                    if (this.ScrnSup.ID_SFT != 133)
+                    if (this.ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara)
                     {
                         relayFunc = cbo_selects_wrapper(ScrnSup.ROutFuncStopW, ScrnSup.ROut1FuncMap, ScrnSup.ROut2FuncMap, rlyFunc, relayMode, whichRly);
                     }

@@ -11,7 +11,7 @@ namespace MeterView_XL
         /// </summary>
         private void set_PV2_panel()
         {
-            if (ScrnSup.ID_SFT == 0x85)
+            if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
             {
                 return;
             }

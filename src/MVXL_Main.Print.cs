@@ -125,7 +125,7 @@ namespace MeterView_XL
                     // SFT133 and SFT125 gate on the firmware ID alone. When they pass,
                     // setup_condition finds no "=" and returns the name unchanged, and the entry
                     // runs unless a control of that name exists.
-                    if (formatMacro == "SFT133" && ScrnSup.ID_SFT != 133 ||
+                    if (formatMacro == "SFT133" && ScrnSup.ID_SFT != (byte)MeterIO.Product.Beltara ||
                         formatMacro == "SFT125" && ScrnSup.ID_SFT != 125)
                     {
                         continue;
@@ -582,7 +582,7 @@ namespace MeterView_XL
                                     // delayed/normal for 125. Any other ID drops the line.
                                     if (chk.Name == "chkSafeTouch")
                                     {
-                                        if (ScrnSup.ID_SFT == 133)
+                                        if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
                                         {
                                             if (chk.Checked)
                                             {

@@ -22,7 +22,7 @@ namespace MeterView_XL
 			index = ScrnSup.MeterConfig[index];
 			// This branch also refreshes K-factor, gates, clocks, battery and RS485 fields, which
 			// the other branches leave untouched.
-			if (ScrnSup.ID_SFT == 0x85)
+			if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
 			{
 				panDualScale.Enabled = false;
 				// Exactly one of the K-factor and scale panels is enabled, and the radio pair is

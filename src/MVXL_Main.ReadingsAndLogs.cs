@@ -178,7 +178,7 @@ namespace MeterView_XL
             reading_values[6].Visible = false;
             lblKFactLabel.Visible = false;
             // Only SFT133 uses the seventh reading. Every other ID shows six.
-            if (ScrnSup.ID_SFT == 133)                         // 7 readings
+            if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)                         // 7 readings
             {
                 MainReadingListSize = 7;
                 LabelEditField[6].Visible = true;
@@ -339,7 +339,7 @@ namespace MeterView_XL
                     {
                         cboMeterType.Items.Add(ScrnSup.Model_SFT133[mod].PLModelString);
 
-                        if (ScrnSup.ID_SFT == 133)
+                        if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
                         {
                             if (ScrnSup.ID_Model == mod)
                                 cboMeterType.SelectedIndex = (cboMeterType.Items.Count - 1);
@@ -394,7 +394,7 @@ namespace MeterView_XL
                 // SFT133 and meters with the totalizer enabled get total columns. Other meters get
                 // PV2 and PV1 percent in the same positions, matching the condition used for the
                 // data rows.
-                if (ScrnSup.ID_SFT == 133)
+                if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
                 {
                     if ((PCLogFlags & 1) != 0)
                         msg += ",rate,units";
@@ -437,7 +437,7 @@ namespace MeterView_XL
             {
                 msg += "," + ScrnSup.PL_PV1.ToString(ScrnSup.get_DP_format(ScrnSup.CF_PV1DP)) + "," + ScrnSup.PV1Units;
             }
-            if (ScrnSup.CF_TotalEnable == true || ScrnSup.ID_SFT == 133)
+            if (ScrnSup.CF_TotalEnable == true || ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
             {
                 if ((PCLogFlags & 2) != 0)
                 {

@@ -269,7 +269,7 @@ namespace MeterView_XL
             // Adjust pv1 scale source
             ScrnSup.init_scale_source();
             // set the scale choice(s)
-            init_scale((int)ScreenSupport.REG.SCALE);
+            init_scale(ScreenSupport.PV1_SCALE);
             // re-config the display panel
             set_PV1_panel();
             // set time base

@@ -1808,7 +1808,7 @@ namespace MeterView_XL
 	{
     	// For SFT 133, PV1 is always treated as units family 5, the "vol rate" entry of
     	// UnitsFamilyPV, whatever config byte 2 holds.
-    	if (ID_SFT != 133)
+    	if (ID_SFT != (byte)MeterIO.Product.Beltara)
         	SS[0].CurrentUnits = CF_PV1UnitsType;
     	else
         	SS[0].CurrentUnits = 5;

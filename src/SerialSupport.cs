@@ -138,7 +138,7 @@ namespace MeterView_XL
 		/// </summary>
 		public bool change_port()
 		{
-			if (CommServ.MeterConnected && MainForm.ScrnSup.ID_SFT == 133)
+			if (CommServ.MeterConnected && MainForm.ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
 			{
 				copy_meter_settings();
 			}
@@ -511,7 +511,7 @@ namespace MeterView_XL
 
 			// The Modbus tag has no place in the last-used data; it is part of the SFT133
 			// configuration (in other families those bytes belong to the relay settings).
-			if (MainForm.ScrnSup != null && MainForm.ScrnSup.ID_SFT == 133)
+			if (MainForm.ScrnSup != null && MainForm.ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
 				txtSerModbusTag.Text = MainForm.ScrnSup.CF_ModbusTag.Replace("\0", "").TrimEnd(' ');
 			else
 				txtSerModbusTag.Text = "";
@@ -573,7 +573,7 @@ namespace MeterView_XL
 			MainForm.set_main_serial_controls();
 
 			// The meter keeps its own copy of the settings; only the SFT133 configuration has them.
-			if (CommServ.MeterConnected && scrnSup.ID_SFT == 133)
+			if (CommServ.MeterConnected && scrnSup.ID_SFT == (byte)MeterIO.Product.Beltara)
 			{
 				scrnSup.CF_ModbusSlaveID = (byte)lastData.SlaveID;
 				scrnSup.CF_ModbusBaud = (byte)lastData.PBaudRate;
