@@ -82,10 +82,10 @@ namespace MeterView_XL
             bool condbool = false;        // Boolean value of the conditional
             bool not = false;             // Boolean not condition
             int i, j;
-            int k = 0;                    // used to hold the subroutine add return point
+            int returnIndex = 0;          // used to hold the subroutine add return point
             Control[] matches = new Control[10];
             bool noPrint;
-            string formatMacro;
+            string strCondition;
 
             bool enable = false;
             string condstr;
@@ -117,37 +117,37 @@ namespace MeterView_XL
                 }
 
                 // evaluate any conditions here
-                formatMacro = PrintSup.printMacros[i].Condition;
+                strCondition = PrintSup.printMacros[i].Condition;
                 // An empty Condition means the entry always runs. A failed condition skips
                 // whatever the entry does, including a "$subr" call or an "$endsub" return.
-                if (formatMacro.Length > 0)
+                if (strCondition.Length > 0)
                 {
                     // SFT133 and SFT125 gate on the firmware ID alone. When they pass,
                     // setup_condition finds no "=" and returns the name unchanged, and the entry
                     // runs unless a control of that name exists.
-                    if (formatMacro == "SFT133" && ScrnSup.ID_SFT != 133 ||
-                        formatMacro == "SFT125" && ScrnSup.ID_SFT != 125)
+                    if (strCondition == "SFT133" && ScrnSup.ID_SFT != 133 ||
+                        strCondition == "SFT125" && ScrnSup.ID_SFT != 125)
                     {
                         continue;
                     }
                     // Splits e.g. "cboROutAlarm1=clock" into the control name "cboROutAlarm1" with
                     // condstr "clock", or "chkX!=true" into "chkX" with not set and condbool true.
-                    formatMacro = setup_condition(formatMacro, out condint, out condbool, out condstr, out not);
+                    strCondition = setup_condition(strCondition, out condint, out condbool, out condstr, out not);
                     // The search goes recursively through child containers and uses the first
                     // match. A condition naming no existing control is ignored and the entry
                     // prints.
-                    matches = this.Controls.Find(formatMacro, true);
+                    matches = this.Controls.Find(strCondition, true);
                     if (matches.Length > 0)
                     {
                         // Bar-graph panel entries are dropped whenever UseBarGraph is off,
                         // whatever the condition says.
-                        if (formatMacro == "panDispBG" && !UseBarGraph)
+                        if (strCondition == "panDispBG" && !UseBarGraph)
                         {
                             continue;
                         }
                         // The name prefix decides the cast, so a "pan", "cbo", "rad" or "chk" name
                         // must belong to a control of that type or the cast throws.
-                        if (formatMacro.StartsWith("pan"))
+                        if (strCondition.StartsWith("pan"))
                         {
                             Panel pnl = (Panel)matches[0];
                             // Panel visibility comes from Tag, not Visible, so Tag must hold a
@@ -167,7 +167,7 @@ namespace MeterView_XL
                                 }
                             }
                         }
-                        else if (formatMacro.StartsWith("cbo"))
+                        else if (strCondition.StartsWith("cbo"))
                         {
                             ComboBox cbo = (ComboBox)matches[0];
                             // For combo boxes, "_Visible" uses the real Visible property and
@@ -206,7 +206,7 @@ namespace MeterView_XL
                                 continue;
                             }
                         }
-                        else if (formatMacro.StartsWith("rad"))
+                        else if (strCondition.StartsWith("rad"))
                         {
                             RadioButton rad = (RadioButton)matches[0];
                             // Checked is compared with the true or false after the "=". Any other
@@ -226,7 +226,7 @@ namespace MeterView_XL
                                 }
                             }
                         }
-                        else if (formatMacro.StartsWith("chk"))
+                        else if (strCondition.StartsWith("chk"))
                         {
                             CheckBox chk = (CheckBox)matches[0];
                             if (!not)
@@ -248,7 +248,7 @@ namespace MeterView_XL
                 }
 
                 // Script call and return: "$subr Name" jumps to the entry whose SeqCtrl is Name,
-                // and "$endsub" comes back. Subroutines cannot nest, because k holds only one
+                // and "$endsub" comes back. Subroutines cannot nest, because returnIndex holds only one
                 // return point.
                 if (strControl.Contains("$subr"))
                 {
@@ -319,13 +319,13 @@ namespace MeterView_XL
                         // i is set to the subroutine's label entry, and the for loop's increment
                         // then moves past it, so the label line itself never prints. The same
                         // increment after "$endsub" resumes at the entry after the call.
-                        k = i;               // save the return address
+                        returnIndex = i;     // save the return address
                         i = j;               // jump to the subroutine
                     }
                 }
                 else if (strControl.Contains("$endsub"))
                 {
-                    i = k;                 // return to the calling routine
+                    i = returnIndex;       // return to the calling routine
                 }
                 else
                 {
@@ -818,21 +818,19 @@ namespace MeterView_XL
             // "true" and "false" set blnCond only. Any other value goes to txtCond and, if it
             // parses, to intCond: "cboX=3" gives intCond 3 and txtCond "3". All outs are reset
             // first, so a string without "=" comes back unchanged with 0, false, "" and not false.
-            string retStr;
-
-            string instr = inStr;
+            string nameStr = inStr;
             string evalstr;
             intCond = 0;
             blnCond = false;
             txtCond = "";
             not = false;
-            if (instr.Length > 0 && instr.Contains("="))
+            if (nameStr.Length > 0 && nameStr.Contains("="))
             {
                 // "!=" is tested first because it also contains "=". Tested second, it would leave
                 // "!" at the end of the name.
                 if (inStr.Contains("!="))
                 {
-                    instr = inStr.Substring(0, instr.IndexOf("!="));
+                    nameStr = inStr.Substring(0, nameStr.IndexOf("!="));
                     evalstr = inStr.Substring(inStr.IndexOf("!=") + 2);
                     not = true;
                 }
@@ -840,7 +838,7 @@ namespace MeterView_XL
                 {
                     // Only the first "=" splits, so "a=b=c" yields the name "a" and the value
                     // "b=c".
-                    instr = inStr.Substring(0, instr.IndexOf("="));
+                    nameStr = inStr.Substring(0, nameStr.IndexOf("="));
                     evalstr = inStr.Substring(inStr.IndexOf("=") + 1);
                 }
                 switch (evalstr)
@@ -863,8 +861,7 @@ namespace MeterView_XL
                         break;
                 }
             }
-            retStr = instr;
-            return retStr;
+            return nameStr;
         }
         #endregion
     }
