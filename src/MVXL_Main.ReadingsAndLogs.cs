@@ -17,13 +17,13 @@ namespace MeterView_XL
             //  Create dynamic controls for select log days and times
             //
             int i;
-            int j;
-            float l = 50;
-            float t = 77;
+            int group;
+            float xpos = 50;
+            float ypos = 77;
 
-            j = 0;
+            group = 0;
             // Four schedule rows, each 55 units below the last: 77, 132, 187 and 242 before
-            // scaling. Since j only changes after i = 3, all four rows are added to the panel.
+            // scaling. Since group only changes after i = 3, all four rows are added to the panel.
             for (i = 0; i < 4; i++)
             {
                 chkLogSetTime[i] = new CheckBox();
@@ -33,7 +33,7 @@ namespace MeterView_XL
                 // decides the checked state.
                 chkLogSetTime[i].AutoCheck = false;
                 chkLogSetTime[i].Font = new Font("Microsoft Sans Serif", 7.8f, FontStyle.Regular, GraphicsUnit.Point, 0);
-                chkLogSetTime[i].Location = new Point((int)(l * WidthFactor), (int)(t * HeightFactor));
+                chkLogSetTime[i].Location = new Point((int)(xpos * WidthFactor), (int)(ypos * HeightFactor));
                 chkLogSetTime[i].Size = new Size((int)(130 * WidthFactor), (int)(25 * HeightFactor));
                 chkLogSetTime[i].Tag = i;
                 chkLogSetTime[i].Visible = true;
@@ -47,7 +47,7 @@ namespace MeterView_XL
                 cboLogSetTime[i].ForeColor = Color.FromArgb(0, 82, 186);
                 cboLogSetTime[i].Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 cboLogSetTime[i].Size = new Size((int)(128 * WidthFactor), (int)(28 * HeightFactor));
-                cboLogSetTime[i].Location = new Point((int)(l * WidthFactor), (int)((t + 20) * HeightFactor));
+                cboLogSetTime[i].Location = new Point((int)(xpos * WidthFactor), (int)((ypos + 20) * HeightFactor));
                 cboLogSetTime[i].Items.AddRange(new object[] { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Every day", "Week day", "Disable" });
                 cboLogSetTime[i].SelectionChangeCommitted += cboLogSetTime_SelectionChangeCommitted;
 
@@ -60,7 +60,7 @@ namespace MeterView_XL
                 dtpLogSetTime[i].ShowUpDown = true;
                 dtpLogSetTime[i].Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 dtpLogSetTime[i].Size = new Size((int)(75 * WidthFactor), (int)(27 * HeightFactor));
-                dtpLogSetTime[i].Location = new Point((int)((l + 137) * WidthFactor), (int)((t + 20) * HeightFactor));
+                dtpLogSetTime[i].Location = new Point((int)((xpos + 137) * WidthFactor), (int)((ypos + 20) * HeightFactor));
                 dtpLogSetTime[i].ValueChanged += dtpLogSetTime_ValueChanged;
 
                 lblLogSetTime[i] = new Label();
@@ -71,20 +71,20 @@ namespace MeterView_XL
                 lblLogSetTime[i].Font = new Font("Microsoft Sans Serif", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 lblLogSetTime[i].ForeColor = Color.FromArgb(0, 82, 186);
                 lblLogSetTime[i].AutoSize = true;
-                lblLogSetTime[i].Location = new Point((int)((l + 217) * WidthFactor), (int)((t + 27) * HeightFactor));
+                lblLogSetTime[i].Location = new Point((int)((xpos + 217) * WidthFactor), (int)((ypos + 27) * HeightFactor));
 
-                if (j == 0)
+                if (group == 0)
                 {
                     panLogTimeSetup.Controls.Add(chkLogSetTime[i]);
                     panLogTimeSetup.Controls.Add(cboLogSetTime[i]);
                     panLogTimeSetup.Controls.Add(dtpLogSetTime[i]);
                     panLogTimeSetup.Controls.Add(lblLogSetTime[i]);
                 }
-                t += 55;
+                ypos += 55;
                 if ((i & 3) == 3)
                 {
-                    j += 1;
-                    t = 38;
+                    group += 1;
+                    ypos = 38;
                 }
             }
         }
@@ -93,14 +93,14 @@ namespace MeterView_XL
         {
             int i;
 
-            float pos1;
-            float pos2;
+            float xpos;
+            float ypos;
 
             //
             // edits to allow user input
             //
-            pos1 = 127f;
-            pos2 = 45f;
+            xpos = 127f;
+            ypos = 45f;
             // Seven label edit fields are stacked 25 units apart, from 45 down to 195 before
             // scaling.
             for (i = 0; i < 7; i++)
@@ -111,18 +111,18 @@ namespace MeterView_XL
                 LabelEditField[i].Tag = i;
                 LabelEditField[i].Height = (int)(22d * HeightFactor);
                 LabelEditField[i].Width = (int)(119d * WidthFactor);
-                LabelEditField[i].Location = new Point((int)(pos1 * WidthFactor), (int)(pos2 * HeightFactor));
+                LabelEditField[i].Location = new Point((int)(xpos * WidthFactor), (int)(ypos * HeightFactor));
                 LabelEditField[i].KeyPress += txtLabelEditField_KeyPress;
                 LabelEditField[i].Leave += txtLabelEditField_Leave;
                 panReadingLabelEdit.Controls.Add(LabelEditField[i]);
-                pos2 += 25;
+                ypos += 25;
             }
 
             //
             // labels with changeable text
             //
-            pos1 = 0;
-            pos2 = 4;
+            xpos = 0;
+            ypos = 4;
             for (i = 0; i < 7; i++)
             {
                 reading_labels[i] = new Label();
@@ -142,7 +142,7 @@ namespace MeterView_XL
                     reading_labels[i].ForeColor = Color.FromArgb(0, 0, 0);
                     reading_labels[i].Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 }
-                reading_labels[i].Location = new Point((int)(pos1 * WidthFactor), (int)(pos2 * HeightFactor));
+                reading_labels[i].Location = new Point((int)(xpos * WidthFactor), (int)(ypos * HeightFactor));
                 panReadings.Controls.Add(reading_labels[i]);
                 if (i > 0)
                 {
@@ -155,10 +155,10 @@ namespace MeterView_XL
                     reading_values[i].Width = (int)(230d * WidthFactor);
                     reading_values[i].ForeColor = Color.FromArgb(0, 82, 186);
                     reading_values[i].Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
-                    reading_values[i].Location = new Point((int)((pos1 + 150) * WidthFactor), (int)(pos2 * HeightFactor));
+                    reading_values[i].Location = new Point((int)((xpos + 150) * WidthFactor), (int)(ypos * HeightFactor));
                     panReadings.Controls.Add(reading_values[i]);
                 }
-                pos2 += 25;
+                ypos += 25;
             }
 
             //
