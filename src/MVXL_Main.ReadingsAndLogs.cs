@@ -103,7 +103,7 @@ namespace MeterView_XL
             ypos = 45f;
             // Seven label edit fields are stacked 25 units apart, from 45 down to 195 before
             // scaling.
-            for (i = 0; i < 7; i++)
+            for (i = 0; i < LastUsedDataDef.READING_COUNT; i++)
             {
                 LabelEditField[i] = new TextBox();
                 LabelEditField[i].Name = "LabelEditField";
@@ -123,7 +123,7 @@ namespace MeterView_XL
             //
             xpos = 0;
             ypos = 4;
-            for (i = 0; i < 7; i++)
+            for (i = 0; i < LastUsedDataDef.READING_COUNT; i++)
             {
                 reading_labels[i] = new Label();
                 reading_labels[i].Visible = true;
@@ -271,7 +271,7 @@ namespace MeterView_XL
                     txtFWVersion.Text = ScrnSup.ID_Version;
                     // These manual output modes are only set for SFT133. Other families keep
                     // whatever values they already had.
-                    ManualOCMode = (byte)12;
+                    ManualOCMode = MANUAL_MODE;
                     ManualRlyMode = (byte)7;
                     break;
                 default:
@@ -443,11 +443,11 @@ namespace MeterView_XL
                 {
                     // The bits of CF_TotalDispUnits above bit 5 select the TotalXDiv divisor. The
                     // scaled total is written with the label prefix ahead of the units.
-                    msg += "," + (ScrnSup.PL_Total / (double)ScrnSup.TotalXDiv[ScrnSup.CF_TotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_TotalDP)) + "," + ScrnSup.TotalLabelX + ScrnSup.TotalUnits;
+                    msg += "," + (ScrnSup.PL_Total / ScrnSup.TotalXDiv[ScrnSup.CF_TotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_TotalDP)) + "," + ScrnSup.TotalLabelX + ScrnSup.TotalUnits;
                 }
                 if ((PCLogFlags & 4) != 0)
                 {
-                    msg += "," + (ScrnSup.PL_GTotal / (double)ScrnSup.TotalXDiv[ScrnSup.CF_GTotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_GTotalDP)) + "," + ScrnSup.GTotalLabelX + ScrnSup.GTotalUnits;
+                    msg += "," + (ScrnSup.PL_GTotal / ScrnSup.TotalXDiv[ScrnSup.CF_GTotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_GTotalDP)) + "," + ScrnSup.GTotalLabelX + ScrnSup.GTotalUnits;
                 }
             }
             else
