@@ -483,7 +483,7 @@ namespace MeterView_XL
 
             int i;
             int j;
-            int k;
+            int blockOffset;
 
             DateTime reading_time;
             DateTime log_start_time = DateTime.Now;
@@ -506,38 +506,38 @@ namespace MeterView_XL
             RestartLog = 0;
 
             UInt16 bitNum;
-            UInt16 relayFlags;
+            UInt16 statusFlags;
 
-            k = 0;
+            blockOffset = 0;
             // Each block is LOG_BLOC_SIZE bytes. A zero at offset 2 ends the download early,
             // offset 3 is the year minus 2000, offset 4 is a UInt32 count of seconds from 1
             // January of that year, and offset 8 holds the 16 status flags.
             for (i = 0; i < CommServ.LogBlockCount; i++)
             {
-                if (LogBuffer[k + 2] == 0)
+                if (LogBuffer[blockOffset + 2] == 0)
                     break;
                 bitNum = 1;
-                relayFlags = BitConverter.ToUInt16(LogBuffer, k + 8);
+                statusFlags = BitConverter.ToUInt16(LogBuffer, blockOffset + 8);
                 // Every set flag bit writes its own row, labelled with LogStatus[j]. All rows from
                 // one block therefore share the same time, values and sequence number.
                 for (j = 0; j < 16; j++)
                 {
-                    if ((bitNum & relayFlags) != 0)
+                    if ((bitNum & statusFlags) != 0)
                     {
-                        reading_time = DateTime.Parse((LogBuffer[k + 3] + 2000).ToString() + "-01-01 00:00:00");
+                        reading_time = DateTime.Parse((LogBuffer[blockOffset + 3] + 2000).ToString() + "-01-01 00:00:00");
                         // BitConverter reads in machine byte order, which is little-endian on
                         // Windows PCs. For example, 90061 seconds gives 01:01:01 on 2 January of
                         // the block's year.
-                        reading_time = reading_time.AddSeconds(BitConverter.ToUInt32(LogBuffer, k + 4));
+                        reading_time = reading_time.AddSeconds(BitConverter.ToUInt32(LogBuffer, blockOffset + 4));
                         // The first block never hits the break, so its time becomes the reference.
                         // A later block that repeats this time stops writing its remaining flag
                         // rows.
-                        if (k == 0)
+                        if (blockOffset == 0)
                             log_start_time = reading_time;
                         else
                         {
                             // This break leaves only the bit loop. The block loop carries on, and
-                            // LogSequence and k still advance.
+                            // LogSequence and blockOffset still advance.
                             if (reading_time == log_start_time)
                                 break;
                         }
@@ -548,16 +548,16 @@ namespace MeterView_XL
                         // Values in the block start at offset 10: a float rate, a double total at
                         // 14 and a double grand total at 22. Each is passed to conv_from_base with
                         // its own selector (0, 2, 3).
-                        csv_string += ScrnSup.conv_from_base(BitConverter.ToSingle(LogBuffer, k + 10), 0).ToString(ScrnSup.get_DP_format(ScrnSup.CF_PV1DP)) + "," + ScrnSup.PV1Units + ",";
-                        csv_string += (ScrnSup.conv_from_base(BitConverter.ToDouble(LogBuffer, k + 14), 2) / ScrnSup.TotalXDiv[ScrnSup.CF_TotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_TotalDP)) + "," + ScrnSup.TotalLabelX + ScrnSup.TotalUnits + ",";
-                        csv_string += (ScrnSup.conv_from_base(BitConverter.ToDouble(LogBuffer, k + 22), 3) / ScrnSup.TotalXDiv[ScrnSup.CF_GTotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_GTotalDP)) + "," + ScrnSup.GTotalLabelX + ScrnSup.GTotalUnits + ",";
+                        csv_string += ScrnSup.conv_from_base(BitConverter.ToSingle(LogBuffer, blockOffset + 10), 0).ToString(ScrnSup.get_DP_format(ScrnSup.CF_PV1DP)) + "," + ScrnSup.PV1Units + ",";
+                        csv_string += (ScrnSup.conv_from_base(BitConverter.ToDouble(LogBuffer, blockOffset + 14), 2) / ScrnSup.TotalXDiv[ScrnSup.CF_TotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_TotalDP)) + "," + ScrnSup.TotalLabelX + ScrnSup.TotalUnits + ",";
+                        csv_string += (ScrnSup.conv_from_base(BitConverter.ToDouble(LogBuffer, blockOffset + 22), 3) / ScrnSup.TotalXDiv[ScrnSup.CF_GTotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_GTotalDP)) + "," + ScrnSup.GTotalLabelX + ScrnSup.GTotalUnits + ",";
 
                         // Output state bytes sit at offsets 30 to 33. Only the low nibble is used,
                         // so each state table must have 16 entries.
-                        csv_string += Outputstate1[LogBuffer[k + 30] & 0x0f] + ",";
-                        csv_string += Outputstate2[LogBuffer[k + 31] & 0x0f] + ",";
-                        csv_string += Outputstate[LogBuffer[k + 32] & 0x0f] + ",";
-                        csv_string += Outputstate[LogBuffer[k + 33] & 0x0f];
+                        csv_string += Outputstate1[LogBuffer[blockOffset + 30] & 0x0f] + ",";
+                        csv_string += Outputstate2[LogBuffer[blockOffset + 31] & 0x0f] + ",";
+                        csv_string += Outputstate[LogBuffer[blockOffset + 32] & 0x0f] + ",";
+                        csv_string += Outputstate[LogBuffer[blockOffset + 33] & 0x0f];
 
                         GPFileIO.write_meter_log(LogFileName, csv_string);
                     }
@@ -565,7 +565,7 @@ namespace MeterView_XL
                 }
                 // LogSequence counts blocks, not rows.
                 LogSequence += 1;
-                k += LOG_BLOC_SIZE;
+                blockOffset += LOG_BLOC_SIZE;
             }
 
             ShowStatus.update_PB(2072);
@@ -575,7 +575,7 @@ namespace MeterView_XL
         private void load_default_config(bool forceDefault)
         {
             string configFile;
-            bool msg = false;
+            bool typeNotDefined = false;
 
             // A last-used file that matches this model and SFT wins unless forceDefault is set.
             // This early return skips update_config_info and leaves the last-used record
@@ -630,7 +630,7 @@ namespace MeterView_XL
                             break;
 
                         default:
-                            msg = true;
+                            typeNotDefined = true;
                             configFile = "_MeterDefault.mve";
                             break;
                     }
@@ -655,7 +655,7 @@ namespace MeterView_XL
                             break;
 
                         default:
-                            msg = true;
+                            typeNotDefined = true;
                             configFile = "_MeterDefault.mve";
                             break;
                     }
@@ -666,7 +666,7 @@ namespace MeterView_XL
                         configFile = "_MeterDefault_6X34.mve";
                     else
                     {
-                        msg = true;
+                        typeNotDefined = true;
                         configFile = "_MeterDefault.mve";
                     }
                     break;
@@ -676,8 +676,8 @@ namespace MeterView_XL
             // ID_Model is put back. After the generic fallback it is left as the file set it.
             byte oldIDModel = ScrnSup.ID_Model;
 
-            // msg is not set on this fallback path, so the status text reports the generic file as
-            // a normal default load. The second read's result is not checked.
+            // typeNotDefined is not set on this fallback path, so the status text reports the
+            // generic file as a normal default load. The second read's result is not checked.
             if (!ConfigFileIO.read_config_data(Application.StartupPath + "\\Meter Data\\" + configFile))
             {
                 configFile = "_MeterDefault.mve";
@@ -693,7 +693,7 @@ namespace MeterView_XL
             update_ID_info();
             update_config_info();
 
-            if (msg)
+            if (typeNotDefined)
             {
                 ShowStatus.show_status("Meter type NOT defined. Loading generic default " + configFile, "File Loaded", 5);
             }
