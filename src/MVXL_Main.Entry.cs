@@ -130,10 +130,10 @@ public partial class MVXL_Main : System.Windows.Forms.Form
     }
     public int handle_numeric_entry(TextBox locControl, char locChar = '\r')
     {
-        string tstStr = locControl.Name;
+        string locName = locControl.Name;
         int locIndex;
         int locTstInt;
-        int locLength = locControl.SelectionLength;
+        int locSelLength = locControl.SelectionLength;
         float ftmpMax, ftmpMin, ftmpV;
         double locTstDouble;
         double locMLLimit;
@@ -145,11 +145,11 @@ public partial class MVXL_Main : System.Windows.Forms.Form
             return -1;
         }
         if (ValueLimits.Limits[locIndex].UseFeetInch) {
-            if (tstStr.Contains("PV1") && ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2) {
+            if (locName.Contains("PV1") && ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2) {
                 feetInch = true;
-            } else if (tstStr.Contains("PV2") && ScrnSup.CF_PV2UnitsType == 1 && ScrnSup.CF_PV2ScaleUnits == 2 && ScrnSup.CF_PV2Source == 0) {
+            } else if (locName.Contains("PV2") && ScrnSup.CF_PV2UnitsType == 1 && ScrnSup.CF_PV2ScaleUnits == 2 && ScrnSup.CF_PV2Source == 0) {
                 feetInch = true;
-            } else if (tstStr.Contains("PV2S1") && ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2 && ScrnSup.CF_PV2Source == 1) {
+            } else if (locName.Contains("PV2S1") && ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2 && ScrnSup.CF_PV2Source == 1) {
                 feetInch = true;
             }
         }
@@ -167,7 +167,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
             // Selected characters are replaced by the keystroke, so they do not count. With
             // MaxLength 5, text "12345" and 2 selected, 5 - 2 = 3 is not over 4, so the key is
             // accepted.
-            if (locControl.Text.Length - locLength > ValueLimits.Limits[locIndex].MaxLength - 1) {
+            if (locControl.Text.Length - locSelLength > ValueLimits.Limits[locIndex].MaxLength - 1) {
                 System.Windows.Forms.MessageBox.Show("Enterd value has too many characters, Please re-enter", "Error", MessageBoxButtons.OK);
                 return -1;
             }
@@ -202,7 +202,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 if (!NoEnteryMesg) {
                     System.Windows.Forms.MessageBox.Show("Enterd value has format error, Please re-enter", "Error", MessageBoxButtons.OK);
                 }
-                GPFileIO.write_debuglog(tstStr + " Enterd value format error");
+                GPFileIO.write_debuglog(locName + " Enterd value format error");
                 // A double format error returns -2, while the float and int branches return -1. A
                 // clamped value returns 0, the same as a value within range.
                 return -2;
@@ -212,7 +212,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 if (!NoEnteryMesg) { 
                     System.Windows.Forms.MessageBox.Show("Enterd value is over limit, Please re-enter", "Error", MessageBoxButtons.OK);
                 }
-                GPFileIO.write_debuglog(tstStr + " Enterd value is over limit");
+                GPFileIO.write_debuglog(locName + " Enterd value is over limit");
                 return 0;
             }
             if (locTstDouble < locLLimit) {
@@ -220,7 +220,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 if (!NoEnteryMesg) {
                     System.Windows.Forms.MessageBox.Show("Enterd value is under limit, Please re-enter", "Error", MessageBoxButtons.OK);
                 }
-                GPFileIO.write_debuglog(tstStr + " Enterd value is under limit");
+                GPFileIO.write_debuglog(locName + " Enterd value is under limit");
                 return 0;
             }
             locControl.Text = locTstDouble.ToString(formatDP(locControl));
@@ -235,7 +235,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 if (!NoEnteryMesg) {
                     System.Windows.Forms.MessageBox.Show("Enterd value has format error, Please re-enter", "Error", MessageBoxButtons.OK);
                 }
-                GPFileIO.write_debuglog(tstStr + " Enterd value format error");
+                GPFileIO.write_debuglog(locName + " Enterd value format error");
                 return -1;
             }
             if (ftmpV > ftmpMax) {
@@ -243,7 +243,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 if (!NoEnteryMesg) {
                     System.Windows.Forms.MessageBox.Show("Enterd value is over limit, Please re-enter", "Error", MessageBoxButtons.OK);
                 }
-                GPFileIO.write_debuglog(tstStr + " Enterd value is over limit");
+                GPFileIO.write_debuglog(locName + " Enterd value is over limit");
                 return 0;
             }
             if (ftmpV < ftmpMin) {
@@ -251,7 +251,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 if (!NoEnteryMesg) {
                     System.Windows.Forms.MessageBox.Show("Enterd value is under limit, Please re-enter", "Error", MessageBoxButtons.OK);
                 }
-                GPFileIO.write_debuglog(tstStr + " Enterd value is under limit");
+                GPFileIO.write_debuglog(locName + " Enterd value is under limit");
                 return 0;
             }
             locControl.Text = ftmpV.ToString(formatDP(locControl));
@@ -267,7 +267,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 if (!NoEnteryMesg) {
                     System.Windows.Forms.MessageBox.Show("Enterd value has format error, Please re-enter", "Error", MessageBoxButtons.OK);
                 }
-                GPFileIO.write_debuglog(tstStr + " Enterd value format error");
+                GPFileIO.write_debuglog(locName + " Enterd value format error");
                 return -1;
             }
             if (locTstInt > locMLLimit) {
@@ -277,7 +277,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 if (!NoEnteryMesg) {
                     System.Windows.Forms.MessageBox.Show("Enterd value is over limit, Please re-enter", "Error", MessageBoxButtons.OK);
                 }
-                GPFileIO.write_debuglog(tstStr + " Enterd value is over limit");
+                GPFileIO.write_debuglog(locName + " Enterd value is over limit");
                 return 0;
             }
             if (locTstInt < locLLimit) {
@@ -285,7 +285,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 if (!NoEnteryMesg) {
                     System.Windows.Forms.MessageBox.Show("Enterd value is under limit, Please re-enter", "Error", MessageBoxButtons.OK);
                 }
-                GPFileIO.write_debuglog(tstStr + " Enterd value is under limit");
+                GPFileIO.write_debuglog(locName + " Enterd value is under limit");
                 return 0;
             }
             break;
@@ -300,7 +300,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 if (!NoEnteryMesg) { 
                     System.Windows.Forms.MessageBox.Show("Enterd value has format error, Please re-enter", "Error", MessageBoxButtons.OK);
                 }
-                GPFileIO.write_debuglog(tstStr + " Enterd value format error");
+                GPFileIO.write_debuglog(locName + " Enterd value format error");
                 return -1;
             }
         // Screen types not listed get no limit check and report success.
@@ -484,7 +484,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
         Panel panCountF, panResetAct, panAlarm, panDelay, panFlags, panTimer, panTOn, panTOff,
               panClock, panInterval, panManual;
         byte pulse_mode_index = 0;
-        byte locValue;
+        byte locSource;
         byte locFuncIndex;
         byte locAlarmIndex;
         bool ret_value = false;
@@ -712,20 +712,20 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 }
                 // The alarm combo text picks the source that the setpoint units and decimal places
                 // follow. A name get_source_from_name does not know gives 0, the PV1 source.
-                locValue = get_source_from_name(cboAlarm.Text);
+                locSource = get_source_from_name(cboAlarm.Text);
                 // The source is stored before the setpoint and reset point are formatted, so a
                 // field whose limit names OC1Src or OC2Src gets the new source's decimal places.
                 if (whichOC) {
-                    ScrnSup.OC1Src = locValue;
+                    ScrnSup.OC1Src = locSource;
                     txtSetpoint.Text = ScrnSup.CF_OC1Setpoint.ToString(formatDP(txtSetpoint));
                     txtResetpoint.Text = ScrnSup.CF_OC1Resetpoint.ToString(formatDP(txtResetpoint));
                 } else {
-                    ScrnSup.OC2Src = locValue;
+                    ScrnSup.OC2Src = locSource;
                     txtSetpoint.Text = ScrnSup.CF_OC2Setpoint.ToString(formatDP(txtSetpoint));
                     txtResetpoint.Text = ScrnSup.CF_OC2Resetpoint.ToString(formatDP(txtResetpoint));
                 }
-                lblSetU.Text = ScrnSup.get_units(locValue);
-                lblResetU.Text = ScrnSup.get_units(locValue);
+                lblSetU.Text = ScrnSup.get_units(locSource);
+                lblResetU.Text = ScrnSup.get_units(locSource);
             } else if (ScrnSup.ID_SFT != 133 && locAlarmIndex == 4 || ScrnSup.ID_SFT == 133 && locAlarmIndex == 3) {
                 panDelay.Visible = true;
                 panDelay.Top = (int)(210 * HeightFactor);
