@@ -408,7 +408,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 tmpDouble = ScrnSup.conv_from_base(1, 2);
                 return (float)(ScrnSup.CF_TotalOC1PulseFact / tmpDouble);
             } else if (cboPOutFunction1.Text.Contains("test")) {
-                return (float)ScrnSup.CF_TestOC1PulseFact;
+                return ScrnSup.CF_TestOC1PulseFact;
             }
         } else {
             if (cboPOutFunction2.Text.Contains("rate") || cboPOutFunction2.Text.Contains("PV1")) { 
@@ -422,7 +422,7 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 tmpDouble = ScrnSup.conv_from_base(1, 2);
                 return (float)(ScrnSup.CF_TotalOC2PulseFact / tmpDouble);
             } else if (cboPOutFunction2.Text.Contains("test")) {
-                return (float)ScrnSup.CF_TestOC2PulseFact;
+                return ScrnSup.CF_TestOC2PulseFact;
             }
         }
         // Reached when the function text matches none of the names; the factor then shows as 0.
