@@ -354,7 +354,6 @@ public partial class MVXL_Main : System.Windows.Forms.Form
         return 255;
     }
     private void set_OC_factor(float factor, bool whichOC) {
-        double tVal;
         if (whichOC) {
             // "rate" and "PV1" share the PV1 factor. Source numbers 0 to 3 match those from
             // get_source.
@@ -365,11 +364,9 @@ public partial class MVXL_Main : System.Windows.Forms.Form
             } else if (cboPOutFunction1.Text.Contains("grand total")) {
                 // A total factor is divided by the size of one display unit in base units. For
                 // example, if conv_to_base(1, 2) is 2, an entered 10 is stored as 5.
-                tVal = ScrnSup.conv_to_base(1, 3);
-                ScrnSup.CF_GTotalOC1PulseFact = (float)(factor / tVal);
+                ScrnSup.CF_GTotalOC1PulseFact = (float)(factor / ScrnSup.conv_to_base(1, 3));
             } else if (cboPOutFunction1.Text.Contains("total")) {
-                tVal = ScrnSup.conv_to_base(1, 2);
-                ScrnSup.CF_TotalOC1PulseFact = (float)(factor / tVal);
+                ScrnSup.CF_TotalOC1PulseFact = (float)(factor / ScrnSup.conv_to_base(1, 2));
             } else if (cboPOutFunction1.Text.Contains("test")) {
                 // The test factor is stored as entered, with no unit conversion.
                 ScrnSup.CF_TestOC1PulseFact = factor;
@@ -380,11 +377,9 @@ public partial class MVXL_Main : System.Windows.Forms.Form
             } else if (cboPOutFunction2.Text.Contains("PV2")) {
                 ScrnSup.CF_PV2OC2PulseFact = (float)ScrnSup.conv_from_base(factor, 1);
             } else if (cboPOutFunction2.Text.Contains("grand total")) {
-                tVal = ScrnSup.conv_to_base(1, 3);
-                ScrnSup.CF_GTotalOC2PulseFact = (float)(factor / tVal);
+                ScrnSup.CF_GTotalOC2PulseFact = (float)(factor / ScrnSup.conv_to_base(1, 3));
             } else if (cboPOutFunction2.Text.Contains("total")) {
-                tVal = ScrnSup.conv_to_base(1, 2);
-                ScrnSup.CF_TotalOC2PulseFact = (float)(factor / tVal);
+                ScrnSup.CF_TotalOC2PulseFact = (float)(factor / ScrnSup.conv_to_base(1, 2));
             } else if (cboPOutFunction2.Text.Contains("test")) {
                 ScrnSup.CF_TestOC2PulseFact = factor;
             }
@@ -392,7 +387,6 @@ public partial class MVXL_Main : System.Windows.Forms.Form
     }
     private float get_OC_factor(bool whichOC)
     {
-        double tmpDouble;
         if (whichOC) {
             if (cboPOutFunction1.Text.Contains("rate") || cboPOutFunction1.Text.Contains("PV1")) { 
                 return (float)ScrnSup.conv_to_base((double)ScrnSup.CF_PV1OC1PulseFact, 0);
@@ -402,11 +396,9 @@ public partial class MVXL_Main : System.Windows.Forms.Form
                 // This inverts set_OC_factor by dividing by conv_from_base(1, n). The entered
                 // factor comes back only when conv_from_base(1, n) is the reciprocal of
                 // conv_to_base(1, n); then a stored 5 divided by 0.5 gives 10 again.
-                tmpDouble = ScrnSup.conv_from_base(1, 3);
-                return (float)(ScrnSup.CF_GTotalOC1PulseFact / tmpDouble);
+                return (float)(ScrnSup.CF_GTotalOC1PulseFact / ScrnSup.conv_from_base(1, 3));
             } else if (cboPOutFunction1.Text.Contains("total")) {
-                tmpDouble = ScrnSup.conv_from_base(1, 2);
-                return (float)(ScrnSup.CF_TotalOC1PulseFact / tmpDouble);
+                return (float)(ScrnSup.CF_TotalOC1PulseFact / ScrnSup.conv_from_base(1, 2));
             } else if (cboPOutFunction1.Text.Contains("test")) {
                 return ScrnSup.CF_TestOC1PulseFact;
             }
@@ -416,11 +408,9 @@ public partial class MVXL_Main : System.Windows.Forms.Form
             } else if (cboPOutFunction2.Text.Contains("PV2")) {
                 return (float)ScrnSup.conv_to_base((double)ScrnSup.CF_PV2OC2PulseFact, 1);
             } else if (cboPOutFunction2.Text.Contains("grand total")) {
-                tmpDouble = ScrnSup.conv_from_base(1, 3);
-                return (float)(ScrnSup.CF_GTotalOC2PulseFact / tmpDouble);
+                return (float)(ScrnSup.CF_GTotalOC2PulseFact / ScrnSup.conv_from_base(1, 3));
             } else if (cboPOutFunction2.Text.Contains("total")) {
-                tmpDouble = ScrnSup.conv_from_base(1, 2);
-                return (float)(ScrnSup.CF_TotalOC2PulseFact / tmpDouble);
+                return (float)(ScrnSup.CF_TotalOC2PulseFact / ScrnSup.conv_from_base(1, 2));
             } else if (cboPOutFunction2.Text.Contains("test")) {
                 return ScrnSup.CF_TestOC2PulseFact;
             }
