@@ -17,13 +17,13 @@ namespace MeterView_XL
             //  Create dynamic controls for select log days and times
             //
             int i;
-            int j;
-            float l = 50;
-            float t = 77;
+            int group;
+            float xpos = 50;
+            float ypos = 77;
 
-            j = 0;
+            group = 0;
             // Four schedule rows, each 55 units below the last: 77, 132, 187 and 242 before
-            // scaling. Since j only changes after i = 3, all four rows are added to the panel.
+            // scaling. Since group only changes after i = 3, all four rows are added to the panel.
             for (i = 0; i < 4; i++)
             {
                 chkLogSetTime[i] = new CheckBox();
@@ -33,7 +33,7 @@ namespace MeterView_XL
                 // decides the checked state.
                 chkLogSetTime[i].AutoCheck = false;
                 chkLogSetTime[i].Font = new Font("Microsoft Sans Serif", 7.8f, FontStyle.Regular, GraphicsUnit.Point, 0);
-                chkLogSetTime[i].Location = new Point((int)(l * WidthFactor), (int)(t * HeightFactor));
+                chkLogSetTime[i].Location = new Point((int)(xpos * WidthFactor), (int)(ypos * HeightFactor));
                 chkLogSetTime[i].Size = new Size((int)(130 * WidthFactor), (int)(25 * HeightFactor));
                 chkLogSetTime[i].Tag = i;
                 chkLogSetTime[i].Visible = true;
@@ -47,7 +47,7 @@ namespace MeterView_XL
                 cboLogSetTime[i].ForeColor = Color.FromArgb(0, 82, 186);
                 cboLogSetTime[i].Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 cboLogSetTime[i].Size = new Size((int)(128 * WidthFactor), (int)(28 * HeightFactor));
-                cboLogSetTime[i].Location = new Point((int)(l * WidthFactor), (int)((t + 20) * HeightFactor));
+                cboLogSetTime[i].Location = new Point((int)(xpos * WidthFactor), (int)((ypos + 20) * HeightFactor));
                 cboLogSetTime[i].Items.AddRange(new object[] { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Every day", "Week day", "Disable" });
                 cboLogSetTime[i].SelectionChangeCommitted += cboLogSetTime_SelectionChangeCommitted;
 
@@ -60,7 +60,7 @@ namespace MeterView_XL
                 dtpLogSetTime[i].ShowUpDown = true;
                 dtpLogSetTime[i].Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 dtpLogSetTime[i].Size = new Size((int)(75 * WidthFactor), (int)(27 * HeightFactor));
-                dtpLogSetTime[i].Location = new Point((int)((l + 137) * WidthFactor), (int)((t + 20) * HeightFactor));
+                dtpLogSetTime[i].Location = new Point((int)((xpos + 137) * WidthFactor), (int)((ypos + 20) * HeightFactor));
                 dtpLogSetTime[i].ValueChanged += dtpLogSetTime_ValueChanged;
 
                 lblLogSetTime[i] = new Label();
@@ -71,20 +71,20 @@ namespace MeterView_XL
                 lblLogSetTime[i].Font = new Font("Microsoft Sans Serif", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 lblLogSetTime[i].ForeColor = Color.FromArgb(0, 82, 186);
                 lblLogSetTime[i].AutoSize = true;
-                lblLogSetTime[i].Location = new Point((int)((l + 217) * WidthFactor), (int)((t + 27) * HeightFactor));
+                lblLogSetTime[i].Location = new Point((int)((xpos + 217) * WidthFactor), (int)((ypos + 27) * HeightFactor));
 
-                if (j == 0)
+                if (group == 0)
                 {
                     panLogTimeSetup.Controls.Add(chkLogSetTime[i]);
                     panLogTimeSetup.Controls.Add(cboLogSetTime[i]);
                     panLogTimeSetup.Controls.Add(dtpLogSetTime[i]);
                     panLogTimeSetup.Controls.Add(lblLogSetTime[i]);
                 }
-                t += 55;
+                ypos += 55;
                 if ((i & 3) == 3)
                 {
-                    j += 1;
-                    t = 38;
+                    group += 1;
+                    ypos = 38;
                 }
             }
         }
@@ -93,17 +93,17 @@ namespace MeterView_XL
         {
             int i;
 
-            float pos1;
-            float pos2;
+            float xpos;
+            float ypos;
 
             //
             // edits to allow user input
             //
-            pos1 = 127f;
-            pos2 = 45f;
+            xpos = 127f;
+            ypos = 45f;
             // Seven label edit fields are stacked 25 units apart, from 45 down to 195 before
             // scaling.
-            for (i = 0; i < 7; i++)
+            for (i = 0; i < LastUsedDataDef.READING_COUNT; i++)
             {
                 LabelEditField[i] = new TextBox();
                 LabelEditField[i].Name = "LabelEditField";
@@ -111,19 +111,19 @@ namespace MeterView_XL
                 LabelEditField[i].Tag = i;
                 LabelEditField[i].Height = (int)(22d * HeightFactor);
                 LabelEditField[i].Width = (int)(119d * WidthFactor);
-                LabelEditField[i].Location = new Point((int)(pos1 * WidthFactor), (int)(pos2 * HeightFactor));
+                LabelEditField[i].Location = new Point((int)(xpos * WidthFactor), (int)(ypos * HeightFactor));
                 LabelEditField[i].KeyPress += txtLabelEditField_KeyPress;
                 LabelEditField[i].Leave += txtLabelEditField_Leave;
                 panReadingLabelEdit.Controls.Add(LabelEditField[i]);
-                pos2 += 25;
+                ypos += 25;
             }
 
             //
             // labels with changeable text
             //
-            pos1 = 0;
-            pos2 = 4;
-            for (i = 0; i < 7; i++)
+            xpos = 0;
+            ypos = 4;
+            for (i = 0; i < LastUsedDataDef.READING_COUNT; i++)
             {
                 reading_labels[i] = new Label();
                 reading_labels[i].Visible = true;
@@ -142,7 +142,7 @@ namespace MeterView_XL
                     reading_labels[i].ForeColor = Color.FromArgb(0, 0, 0);
                     reading_labels[i].Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 }
-                reading_labels[i].Location = new Point((int)(pos1 * WidthFactor), (int)(pos2 * HeightFactor));
+                reading_labels[i].Location = new Point((int)(xpos * WidthFactor), (int)(ypos * HeightFactor));
                 panReadings.Controls.Add(reading_labels[i]);
                 if (i > 0)
                 {
@@ -155,10 +155,10 @@ namespace MeterView_XL
                     reading_values[i].Width = (int)(230d * WidthFactor);
                     reading_values[i].ForeColor = Color.FromArgb(0, 82, 186);
                     reading_values[i].Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
-                    reading_values[i].Location = new Point((int)((pos1 + 150) * WidthFactor), (int)(pos2 * HeightFactor));
+                    reading_values[i].Location = new Point((int)((xpos + 150) * WidthFactor), (int)(ypos * HeightFactor));
                     panReadings.Controls.Add(reading_values[i]);
                 }
-                pos2 += 25;
+                ypos += 25;
             }
 
             //
@@ -271,7 +271,7 @@ namespace MeterView_XL
                     txtFWVersion.Text = ScrnSup.ID_Version;
                     // These manual output modes are only set for SFT133. Other families keep
                     // whatever values they already had.
-                    ManualOCMode = (byte)12;
+                    ManualOCMode = MANUAL_MODE;
                     ManualRlyMode = (byte)7;
                     break;
                 default:
@@ -443,11 +443,11 @@ namespace MeterView_XL
                 {
                     // The bits of CF_TotalDispUnits above bit 5 select the TotalXDiv divisor. The
                     // scaled total is written with the label prefix ahead of the units.
-                    msg += "," + (ScrnSup.PL_Total / (double)ScrnSup.TotalXDiv[ScrnSup.CF_TotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_TotalDP)) + "," + ScrnSup.TotalLabelX + ScrnSup.TotalUnits;
+                    msg += "," + (ScrnSup.PL_Total / ScrnSup.TotalXDiv[ScrnSup.CF_TotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_TotalDP)) + "," + ScrnSup.TotalLabelX + ScrnSup.TotalUnits;
                 }
                 if ((PCLogFlags & 4) != 0)
                 {
-                    msg += "," + (ScrnSup.PL_GTotal / (double)ScrnSup.TotalXDiv[ScrnSup.CF_GTotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_GTotalDP)) + "," + ScrnSup.GTotalLabelX + ScrnSup.GTotalUnits;
+                    msg += "," + (ScrnSup.PL_GTotal / ScrnSup.TotalXDiv[ScrnSup.CF_GTotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_GTotalDP)) + "," + ScrnSup.GTotalLabelX + ScrnSup.GTotalUnits;
                 }
             }
             else
@@ -483,7 +483,7 @@ namespace MeterView_XL
 
             int i;
             int j;
-            int k;
+            int blockOffset;
 
             DateTime reading_time;
             DateTime log_start_time = DateTime.Now;
@@ -506,38 +506,38 @@ namespace MeterView_XL
             RestartLog = 0;
 
             UInt16 bitNum;
-            UInt16 relayFlags;
+            UInt16 statusFlags;
 
-            k = 0;
+            blockOffset = 0;
             // Each block is LOG_BLOC_SIZE bytes. A zero at offset 2 ends the download early,
             // offset 3 is the year minus 2000, offset 4 is a UInt32 count of seconds from 1
             // January of that year, and offset 8 holds the 16 status flags.
             for (i = 0; i < CommServ.LogBlockCount; i++)
             {
-                if (LogBuffer[k + 2] == 0)
+                if (LogBuffer[blockOffset + 2] == 0)
                     break;
                 bitNum = 1;
-                relayFlags = BitConverter.ToUInt16(LogBuffer, k + 8);
+                statusFlags = BitConverter.ToUInt16(LogBuffer, blockOffset + 8);
                 // Every set flag bit writes its own row, labelled with LogStatus[j]. All rows from
                 // one block therefore share the same time, values and sequence number.
                 for (j = 0; j < 16; j++)
                 {
-                    if ((bitNum & relayFlags) != 0)
+                    if ((bitNum & statusFlags) != 0)
                     {
-                        reading_time = DateTime.Parse((LogBuffer[k + 3] + 2000).ToString() + "-01-01 00:00:00");
+                        reading_time = DateTime.Parse((LogBuffer[blockOffset + 3] + 2000).ToString() + "-01-01 00:00:00");
                         // BitConverter reads in machine byte order, which is little-endian on
                         // Windows PCs. For example, 90061 seconds gives 01:01:01 on 2 January of
                         // the block's year.
-                        reading_time = reading_time.AddSeconds(BitConverter.ToUInt32(LogBuffer, k + 4));
+                        reading_time = reading_time.AddSeconds(BitConverter.ToUInt32(LogBuffer, blockOffset + 4));
                         // The first block never hits the break, so its time becomes the reference.
                         // A later block that repeats this time stops writing its remaining flag
                         // rows.
-                        if (k == 0)
+                        if (blockOffset == 0)
                             log_start_time = reading_time;
                         else
                         {
                             // This break leaves only the bit loop. The block loop carries on, and
-                            // LogSequence and k still advance.
+                            // LogSequence and blockOffset still advance.
                             if (reading_time == log_start_time)
                                 break;
                         }
@@ -548,16 +548,16 @@ namespace MeterView_XL
                         // Values in the block start at offset 10: a float rate, a double total at
                         // 14 and a double grand total at 22. Each is passed to conv_from_base with
                         // its own selector (0, 2, 3).
-                        csv_string += ScrnSup.conv_from_base(BitConverter.ToSingle(LogBuffer, k + 10), 0).ToString(ScrnSup.get_DP_format(ScrnSup.CF_PV1DP)) + "," + ScrnSup.PV1Units + ",";
-                        csv_string += (ScrnSup.conv_from_base(BitConverter.ToDouble(LogBuffer, k + 14), 2) / ScrnSup.TotalXDiv[ScrnSup.CF_TotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_TotalDP)) + "," + ScrnSup.TotalLabelX + ScrnSup.TotalUnits + ",";
-                        csv_string += (ScrnSup.conv_from_base(BitConverter.ToDouble(LogBuffer, k + 22), 3) / ScrnSup.TotalXDiv[ScrnSup.CF_GTotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_GTotalDP)) + "," + ScrnSup.GTotalLabelX + ScrnSup.GTotalUnits + ",";
+                        csv_string += ScrnSup.conv_from_base(BitConverter.ToSingle(LogBuffer, blockOffset + 10), 0).ToString(ScrnSup.get_DP_format(ScrnSup.CF_PV1DP)) + "," + ScrnSup.PV1Units + ",";
+                        csv_string += (ScrnSup.conv_from_base(BitConverter.ToDouble(LogBuffer, blockOffset + 14), 2) / ScrnSup.TotalXDiv[ScrnSup.CF_TotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_TotalDP)) + "," + ScrnSup.TotalLabelX + ScrnSup.TotalUnits + ",";
+                        csv_string += (ScrnSup.conv_from_base(BitConverter.ToDouble(LogBuffer, blockOffset + 22), 3) / ScrnSup.TotalXDiv[ScrnSup.CF_GTotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_GTotalDP)) + "," + ScrnSup.GTotalLabelX + ScrnSup.GTotalUnits + ",";
 
                         // Output state bytes sit at offsets 30 to 33. Only the low nibble is used,
                         // so each state table must have 16 entries.
-                        csv_string += Outputstate1[LogBuffer[k + 30] & 0x0f] + ",";
-                        csv_string += Outputstate2[LogBuffer[k + 31] & 0x0f] + ",";
-                        csv_string += Outputstate[LogBuffer[k + 32] & 0x0f] + ",";
-                        csv_string += Outputstate[LogBuffer[k + 33] & 0x0f];
+                        csv_string += Outputstate1[LogBuffer[blockOffset + 30] & 0x0f] + ",";
+                        csv_string += Outputstate2[LogBuffer[blockOffset + 31] & 0x0f] + ",";
+                        csv_string += Outputstate[LogBuffer[blockOffset + 32] & 0x0f] + ",";
+                        csv_string += Outputstate[LogBuffer[blockOffset + 33] & 0x0f];
 
                         GPFileIO.write_meter_log(LogFileName, csv_string);
                     }
@@ -565,7 +565,7 @@ namespace MeterView_XL
                 }
                 // LogSequence counts blocks, not rows.
                 LogSequence += 1;
-                k += LOG_BLOC_SIZE;
+                blockOffset += LOG_BLOC_SIZE;
             }
 
             ShowStatus.update_PB(2072);
@@ -575,7 +575,7 @@ namespace MeterView_XL
         private void load_default_config(bool forceDefault)
         {
             string configFile;
-            bool msg = false;
+            bool typeNotDefined = false;
 
             // A last-used file that matches this model and SFT wins unless forceDefault is set.
             // This early return skips update_config_info and leaves the last-used record
@@ -630,7 +630,7 @@ namespace MeterView_XL
                             break;
 
                         default:
-                            msg = true;
+                            typeNotDefined = true;
                             configFile = "_MeterDefault.mve";
                             break;
                     }
@@ -655,7 +655,7 @@ namespace MeterView_XL
                             break;
 
                         default:
-                            msg = true;
+                            typeNotDefined = true;
                             configFile = "_MeterDefault.mve";
                             break;
                     }
@@ -666,7 +666,7 @@ namespace MeterView_XL
                         configFile = "_MeterDefault_6X34.mve";
                     else
                     {
-                        msg = true;
+                        typeNotDefined = true;
                         configFile = "_MeterDefault.mve";
                     }
                     break;
@@ -676,8 +676,8 @@ namespace MeterView_XL
             // ID_Model is put back. After the generic fallback it is left as the file set it.
             byte oldIDModel = ScrnSup.ID_Model;
 
-            // msg is not set on this fallback path, so the status text reports the generic file as
-            // a normal default load. The second read's result is not checked.
+            // typeNotDefined is not set on this fallback path, so the status text reports the
+            // generic file as a normal default load. The second read's result is not checked.
             if (!ConfigFileIO.read_config_data(Application.StartupPath + "\\Meter Data\\" + configFile))
             {
                 configFile = "_MeterDefault.mve";
@@ -693,7 +693,7 @@ namespace MeterView_XL
             update_ID_info();
             update_config_info();
 
-            if (msg)
+            if (typeNotDefined)
             {
                 ShowStatus.show_status("Meter type NOT defined. Loading generic default " + configFile, "File Loaded", 5);
             }
