@@ -446,7 +446,7 @@ namespace MeterView_XL
 
                         RecDataIn = REC_DIN_FLAG.RDI_FALSE;
                         ExpRespType = HIDRespType.HRT_ID;
-                        MainForm.GPFileIO.write_commlog("Send ", usbTx, (ushort)CmdCount);
+                        MainForm.GPFileIO.write_commlog("Send ", usbTx, CmdCount);
                         // UseSerialPort stays false until the meter answers, so hid_send would
                         // send nothing. The probe and its retries therefore go straight through
                         // SerialComm.send_serial_block.
@@ -495,7 +495,7 @@ namespace MeterView_XL
                         // at 2 and 1, so there are three sends in all before giving up.
                         CommandTO = SERIAL_TO;
                         RecDataIn = REC_DIN_FLAG.RDI_FALSE;
-                        MainForm.GPFileIO.write_commlog("Send ", usbTx, (ushort)CmdCount);
+                        MainForm.GPFileIO.write_commlog("Send ", usbTx, CmdCount);
                         if (MainForm.SerialComm.send_serial_block(usbTx, CmdCount) == false)
                         {
                             HIDTimeState = HIDProcState.HPS_ERROR;

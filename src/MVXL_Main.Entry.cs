@@ -542,9 +542,9 @@ public partial class MVXL_Main : System.Windows.Forms.Form
         // current selection.
         if (findType) {
             if (ScrnSup.ID_SFT == (byte)MeterIO.Product.Beltara) {
-                pulse_mode_index = PulseMode133[(int)pulseMode];
+                pulse_mode_index = PulseMode133[pulseMode];
             } else {
-                pulse_mode_index = PulseMode124[(int)pulseMode];
+                pulse_mode_index = PulseMode124[pulseMode];
             }
             pulse_mode_index = cbo_selects(ScrnSup.POutType, ScrnSup.POutTypeMap,
                                            cboType, pulse_mode_index);

@@ -216,7 +216,7 @@ namespace MeterView_XL
                                     break;
 
                                 case HID_CMD_LIST.HCL_GET_POLL:
-                                    CmdData[0] = (byte)0x01;
+                                    CmdData[0] = 0x01;
                                     CommServ.send_command((int)CommService.CMD_IDS.CMD_GET_POLL, CmdData, 1);
                                     QueueState = PROC_QUEUE_STATES.PQ_WF_RESPONSE;
                                     break;
@@ -431,7 +431,7 @@ namespace MeterView_XL
                                     // Byte 1 of the ID block equal to 1 is taken as a valid ID
                                     // read. Otherwise nothing is updated and the prompt is not
                                     // shown.
-                                    if (ScrnSup.MeterID[0x01] == (byte)0x01)
+                                    if (ScrnSup.MeterID[0x01] == 0x01)
                                     {
                                         update_ID_info();
                                         // The read prompt appears only once per flag setting and

@@ -752,13 +752,13 @@ namespace MeterView_XL
             {
                 if (whichRly == true)
                 {
-                    rlyFunc.SelectedIndex = (int)(find_cbo_value(ScrnSup.ROut1FuncMap, relayFunc));
-                    rlyAlarm.SelectedIndex = (int)(find_cbo_value(ScrnSup.ROut1AlarmMap, altOutType));
+                    rlyFunc.SelectedIndex = find_cbo_value(ScrnSup.ROut1FuncMap, relayFunc);
+                    rlyAlarm.SelectedIndex = find_cbo_value(ScrnSup.ROut1AlarmMap, altOutType);
                 }
                 else
                 {
-                    rlyFunc.SelectedIndex = (int)(find_cbo_value(ScrnSup.ROut2FuncMap, relayFunc));
-                    rlyAlarm.SelectedIndex = (int)(find_cbo_value(ScrnSup.ROut2AlarmMap, altOutType));
+                    rlyFunc.SelectedIndex = find_cbo_value(ScrnSup.ROut2FuncMap, relayFunc);
+                    rlyAlarm.SelectedIndex = find_cbo_value(ScrnSup.ROut2AlarmMap, altOutType);
                 }
             }
             else

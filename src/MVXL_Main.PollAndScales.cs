@@ -343,7 +343,7 @@ namespace MeterView_XL
             // Percent becomes a fraction of the full height, e.g. 50% of a 200 px panel gives 100
             // px with Top at 100, so the bar grows up from the bottom.
             bg_value /= 100.0F;
-            cur_value = (bg_value * ((float)panBGMax.Height));
+            cur_value = (bg_value * panBGMax.Height);
 
             panBGValue.Height = (int)Math.Round(cur_value, 0);
             panBGValue.Top = panBGMax.Height - panBGValue.Height;

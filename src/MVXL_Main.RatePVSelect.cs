@@ -118,31 +118,31 @@ namespace MeterView_XL
 				// source length is copied, so any longer tail keeps the previous mode's entries,
 				// and each destination must be at least as long as its source. The byte counter
 				// wraps at 255, so a source of 256 or more entries would never end the loop.
-				for (index = (System.Byte) 0; index < ScrnSup.POutTypePulse.Length; index++)
+				for (index = 0; index < ScrnSup.POutTypePulse.Length; index++)
 				{
 					ScrnSup.POutType[index] = ScrnSup.POutTypePulse[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.POutFuncPulse.Length; index++)
+				for (index = 0; index < ScrnSup.POutFuncPulse.Length; index++)
 				{
 					ScrnSup.POutFuncType[index] = ScrnSup.POutFuncPulse[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.POutAlarmPulse.Length; index++)
+				for (index = 0; index < ScrnSup.POutAlarmPulse.Length; index++)
 				{
 					ScrnSup.POutAlarmType[index] = ScrnSup.POutAlarmPulse[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.ROutTypePulse.Length; index++)
+				for (index = 0; index < ScrnSup.ROutTypePulse.Length; index++)
 				{
 					ScrnSup.ROutType[index] = ScrnSup.ROutTypePulse[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.ROutAlarmPulse.Length; index++)
+				for (index = 0; index < ScrnSup.ROutAlarmPulse.Length; index++)
 				{
 					ScrnSup.ROutAlarmType[index] = ScrnSup.ROutAlarmPulse[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.ROutPumpPV.Length; index++)
+				for (index = 0; index < ScrnSup.ROutPumpPV.Length; index++)
 				{
 					ScrnSup.ROutPumpType[index] = ScrnSup.ROutPumpPV[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.POutAltPumpPV.Length; index++)
+				for (index = 0; index < ScrnSup.POutAltPumpPV.Length; index++)
 				{
 					ScrnSup.ROutAltPumpType[index] = ScrnSup.POutAltPumpPV[index];
 				}
@@ -266,31 +266,31 @@ namespace MeterView_XL
 				ScrnSup.CF_UserF3 = cbo_selects(ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);
 				ScrnSup.CF_UserDI = cbo_selects(ScrnSup.UserFuncKeysRate, ScrnSup.UserFuncMap, cboDigInput, ScrnSup.CF_UserDI);
 				
-				for (index = (System.Byte) 0; index < ScrnSup.POutTypeRate.Length; index++)
+				for (index = 0; index < ScrnSup.POutTypeRate.Length; index++)
 				{
 					ScrnSup.POutType[index] = ScrnSup.POutTypeRate[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.POutFuncRate.Length; index++)
+				for (index = 0; index < ScrnSup.POutFuncRate.Length; index++)
 				{
 					ScrnSup.POutFuncType[index] = ScrnSup.POutFuncRate[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.POutAlarmRate.Length; index++)
+				for (index = 0; index < ScrnSup.POutAlarmRate.Length; index++)
 				{
 					ScrnSup.POutAlarmType[index] = ScrnSup.POutAlarmRate[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.ROutTypeRate.Length; index++)
+				for (index = 0; index < ScrnSup.ROutTypeRate.Length; index++)
 				{
 					ScrnSup.ROutType[index] = ScrnSup.ROutTypeRate[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.ROutAlarmRate.Length; index++)
+				for (index = 0; index < ScrnSup.ROutAlarmRate.Length; index++)
 				{
 					ScrnSup.ROutAlarmType[index] = ScrnSup.ROutAlarmRate[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.ROutPumpPV.Length; index++)
+				for (index = 0; index < ScrnSup.ROutPumpPV.Length; index++)
 				{
 					ScrnSup.ROutPumpType[index] = ScrnSup.ROutPumpPV[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.POutAltPumpPV.Length; index++)
+				for (index = 0; index < ScrnSup.POutAltPumpPV.Length; index++)
 				{
 					ScrnSup.ROutAltPumpType[index] = ScrnSup.POutAltPumpPV[index];
 				}
@@ -375,31 +375,31 @@ namespace MeterView_XL
 				ScrnSup.CF_UserF2 = cbo_selects(ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboFkey2, ScrnSup.CF_UserF2);
 				ScrnSup.CF_UserF3 = cbo_selects(ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);
 				ScrnSup.CF_UserDI = cbo_selects(ScrnSup.UserFuncKeysPV1, ScrnSup.UserFuncMap, cboDigInput, ScrnSup.CF_UserDI);
-				for (index = (System.Byte) 0; index < ScrnSup.POutTypePV.Length; index++)
+				for (index = 0; index < ScrnSup.POutTypePV.Length; index++)
 				{
 					ScrnSup.POutType[index] = ScrnSup.POutTypePV[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.POutFuncPV1.Length; index++)
+				for (index = 0; index < ScrnSup.POutFuncPV1.Length; index++)
 				{
 					ScrnSup.POutFuncType[index] = ScrnSup.POutFuncPV1[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.POutAlarmPV1.Length; index++)
+				for (index = 0; index < ScrnSup.POutAlarmPV1.Length; index++)
 				{
 					ScrnSup.POutAlarmType[index] = ScrnSup.POutAlarmPV1[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.ROutTypePV.Length; index++)
+				for (index = 0; index < ScrnSup.ROutTypePV.Length; index++)
 				{
 					ScrnSup.ROutType[index] = ScrnSup.ROutTypePV[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.ROutAlarmPV1.Length; index++)
+				for (index = 0; index < ScrnSup.ROutAlarmPV1.Length; index++)
 				{
 					ScrnSup.ROutAlarmType[index] = ScrnSup.ROutAlarmPV1[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.ROutPumpPV.Length; index++)
+				for (index = 0; index < ScrnSup.ROutPumpPV.Length; index++)
 				{
 					ScrnSup.ROutPumpType[index] = ScrnSup.ROutPumpPV[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.POutAltPumpPV.Length; index++)
+				for (index = 0; index < ScrnSup.POutAltPumpPV.Length; index++)
 				{
 					ScrnSup.ROutAltPumpType[index] = ScrnSup.POutAltPumpPV[index];
 				}
@@ -495,33 +495,33 @@ namespace MeterView_XL
 				ScrnSup.CF_UserF3 = cbo_selects(ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboFkey3, ScrnSup.CF_UserF3);
 				ScrnSup.CF_UserDI = cbo_selects(ScrnSup.UserFuncKeysPV2, ScrnSup.UserFuncMap, cboDigInput, ScrnSup.CF_UserDI);
 				
-				for (index = (System.Byte) 0; index < ScrnSup.POutTypePV.Length; index++)
+				for (index = 0; index < ScrnSup.POutTypePV.Length; index++)
 				{
 					ScrnSup.POutType[index] = ScrnSup.POutTypePV[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.POutFuncPV2.Length; index++)
+				for (index = 0; index < ScrnSup.POutFuncPV2.Length; index++)
 				{
 					ScrnSup.POutFuncType[index] = ScrnSup.POutFuncPV2[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.POutAlarmPV2.Length; index++)
+				for (index = 0; index < ScrnSup.POutAlarmPV2.Length; index++)
 				{
 					ScrnSup.POutAlarmType[index] = ScrnSup.POutAlarmPV2[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.ROutTypePV.Length; index++)
+				for (index = 0; index < ScrnSup.ROutTypePV.Length; index++)
 				{
 					ScrnSup.ROutType[index] = ScrnSup.ROutTypePV[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.ROutAlarmPV2.Length; index++)
+				for (index = 0; index < ScrnSup.ROutAlarmPV2.Length; index++)
 				{
 					ScrnSup.ROutAlarmType[index] = ScrnSup.ROutAlarmPV2[index];
 				}
 				// Dual PV uses the PV2 pump tables, while every other mode uses ROutPumpPV and
 				// POutAltPumpPV.
-				for (index = (System.Byte) 0; index < ScrnSup.ROutPumpPV2.Length; index++)
+				for (index = 0; index < ScrnSup.ROutPumpPV2.Length; index++)
 				{
 					ScrnSup.ROutPumpType[index] = ScrnSup.ROutPumpPV2[index];
 				}
-				for (index = (System.Byte) 0; index < ScrnSup.POutAltPumpPV2.Length; index++)
+				for (index = 0; index < ScrnSup.POutAltPumpPV2.Length; index++)
 				{
 					ScrnSup.ROutAltPumpType[index] = ScrnSup.POutAltPumpPV2[index];
 				}

@@ -272,7 +272,7 @@ namespace MeterView_XL
                     // These manual output modes are only set for SFT133. Other families keep
                     // whatever values they already had.
                     ManualOCMode = MANUAL_MODE;
-                    ManualRlyMode = (byte)7;
+                    ManualRlyMode = 7;
                     break;
                 default:
                     meter_mask = 7;

@@ -570,7 +570,7 @@ namespace MeterView_XL
 			if (ScrnSup.CF_PV2Function != 0 && locPV2Source == 1 && ScrnSup.CF_PV1UnitsType != 1 && ScrnSup.CF_PV1UnitsType != 3 && ScrnSup.CF_PV1UnitsType != 6)
 			{
 				MessageBox.Show("Invalid entry - Selection conflicts with PV1 settings.", "Error", MessageBoxButtons.OK);
-				this.cboPV2Source.SelectedIndex = (int)ScrnSup.CF_PV2Source;
+				this.cboPV2Source.SelectedIndex = ScrnSup.CF_PV2Source;
 				return;
 			}
 			// The source is stored before set_PV2_panel runs, so the panel is built for the new

@@ -628,23 +628,23 @@ namespace MeterView_XL
             case "OC1Src":
                // For the OC and Rly sources, the limits come from the ScrnSup.SS entry for that
                // source, not from this ValueLimits entry. Here the entry only chooses the source.
-               highLimit = ScrnSup.conv_from_base(ScrnSup.SS[(int)ScrnSup.OC1Src].HighLimit, ScrnSup.OC1Src);
-               lowLimit = ScrnSup.conv_from_base(ScrnSup.SS[(int)ScrnSup.OC1Src].LowLimit, ScrnSup.OC1Src);
+               highLimit = ScrnSup.conv_from_base(ScrnSup.SS[ScrnSup.OC1Src].HighLimit, ScrnSup.OC1Src);
+               lowLimit = ScrnSup.conv_from_base(ScrnSup.SS[ScrnSup.OC1Src].LowLimit, ScrnSup.OC1Src);
                break;
 
             case "OC2Src":
-               highLimit = ScrnSup.conv_from_base(ScrnSup.SS[(int)ScrnSup.OC2Src].HighLimit, ScrnSup.OC2Src);
-               lowLimit = ScrnSup.conv_from_base(ScrnSup.SS[(int)ScrnSup.OC2Src].LowLimit, ScrnSup.OC2Src);
+               highLimit = ScrnSup.conv_from_base(ScrnSup.SS[ScrnSup.OC2Src].HighLimit, ScrnSup.OC2Src);
+               lowLimit = ScrnSup.conv_from_base(ScrnSup.SS[ScrnSup.OC2Src].LowLimit, ScrnSup.OC2Src);
                break;
 
             case "Rly1Src":
-               highLimit = ScrnSup.conv_from_base(ScrnSup.SS[(int)ScrnSup.Rly1Src].HighLimit, ScrnSup.Rly1Src);
-               lowLimit = ScrnSup.conv_from_base(ScrnSup.SS[(int)ScrnSup.Rly1Src].LowLimit, ScrnSup.Rly1Src);
+               highLimit = ScrnSup.conv_from_base(ScrnSup.SS[ScrnSup.Rly1Src].HighLimit, ScrnSup.Rly1Src);
+               lowLimit = ScrnSup.conv_from_base(ScrnSup.SS[ScrnSup.Rly1Src].LowLimit, ScrnSup.Rly1Src);
                break;
 
             case "Rly2Src":
-                highLimit = ScrnSup.conv_from_base(ScrnSup.SS[(int)ScrnSup.Rly2Src].HighLimit, ScrnSup.Rly2Src);
-                lowLimit = ScrnSup.conv_from_base(ScrnSup.SS[(int)ScrnSup.Rly2Src].LowLimit, ScrnSup.Rly2Src);
+                highLimit = ScrnSup.conv_from_base(ScrnSup.SS[ScrnSup.Rly2Src].HighLimit, ScrnSup.Rly2Src);
+                lowLimit = ScrnSup.conv_from_base(ScrnSup.SS[ScrnSup.Rly2Src].LowLimit, ScrnSup.Rly2Src);
                 break;
 
             // For RHTSrc and the Samp sources, the limits come from this entry and are converted

@@ -337,9 +337,9 @@ namespace MeterView_XL
             // These ratios scale the fixed screen positions to the panel's actual size. For
             // example, a main screen 490 high gives 490 / 613 ≈ 0.8, and the sub-screens then sit
             // at (int)(223 × 0.8) = 178.
-            HeightFactor = ((float)panMainScreen.Height) / 613f;
+            HeightFactor = panMainScreen.Height / 613f;
 
-            WidthFactor = ((float)panMainScreen.Width) / 1200f;
+            WidthFactor = panMainScreen.Width / 1200f;
             
             Icon = Icon.ExtractAssociatedIcon(Application.StartupPath + "\\MVXLPrivateLabel\\" + MVXL_APP_ID.IconFile);
 
@@ -414,7 +414,7 @@ namespace MeterView_XL
 
                 panDisplayScreen.Left = 0;
 
-                panDisplayScreen.Top = (int)((float)TopMainScreen * HeightFactor);
+                panDisplayScreen.Top = (int)(TopMainScreen * HeightFactor);
 
                 panDisplayScreen.Visible = true;
 
@@ -447,7 +447,7 @@ namespace MeterView_XL
 
                 panPulseOutScreen.Left = 0;
                 
-                panPulseOutScreen.Top = (int)((float)TopMainScreen * HeightFactor);
+                panPulseOutScreen.Top = (int)(TopMainScreen * HeightFactor);
                 
                 panPulseOutScreen.Visible = true;
 
@@ -480,7 +480,7 @@ namespace MeterView_XL
 
                 pan420mAScreen.Left = 0;
 
-                pan420mAScreen.Top = (int)((float)TopMainScreen * HeightFactor);
+                pan420mAScreen.Top = (int)(TopMainScreen * HeightFactor);
 
                 pan420mAScreen.Visible = true;
 
@@ -513,7 +513,7 @@ namespace MeterView_XL
 
                 panRelayOutScreen.Left = 0;
 
-                panRelayOutScreen.Top = (int)((float)TopMainScreen * HeightFactor);
+                panRelayOutScreen.Top = (int)(TopMainScreen * HeightFactor);
 
                 panRelayOutScreen.Visible = true;
 
@@ -546,7 +546,7 @@ namespace MeterView_XL
 
                 panAdvanceScreen.Left = 0;
 
-                panAdvanceScreen.Top = (int)((float)TopMainScreen * HeightFactor);
+                panAdvanceScreen.Top = (int)(TopMainScreen * HeightFactor);
 
                 panAdvanceScreen.Visible = true;
 
@@ -579,7 +579,7 @@ namespace MeterView_XL
 
                 panSystemScreen.Left = 0;
 
-                panSystemScreen.Top = (int)((float)TopMainScreen * HeightFactor);
+                panSystemScreen.Top = (int)(TopMainScreen * HeightFactor);
 
                 panSystemScreen.Visible = true;
 
