@@ -312,7 +312,7 @@ namespace MeterView_XL
                 dtpOutputInterval[locIndex].Text = ScrnSup.CF_GetTime(index);
                 index += 3;
             }
-            index = 0x2a0;
+            index = ScreenSupport.TOTAL_RESET_INDEX;
             for (locClock = 0x10; locClock < 0x18; locClock++)
             {
                 ScrnSup.CF_GetDayTime(index, out locDay, out locTime);
