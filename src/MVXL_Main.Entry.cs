@@ -358,28 +358,28 @@ public partial class MVXL_Main : System.Windows.Forms.Form
             // "rate" and "PV1" share the PV1 factor. Source numbers 0 to 3 match those from
             // get_source.
             if (cboPOutFunction1.Text.Contains("rate") || cboPOutFunction1.Text.Contains("PV1")) { 
-                ScrnSup.CF_PV1OC1PulseFact = (float)ScrnSup.conv_from_base(factor, 0);
+                ScrnSup.CF_PV1OC1PulseFact = (float)ScrnSup.conv_from_base(factor, ScreenSupport.PV1i);
             } else if (cboPOutFunction1.Text.Contains("PV2")) {
-                ScrnSup.CF_PV2OC1PulseFact = (float)ScrnSup.conv_from_base(factor, 1);
+                ScrnSup.CF_PV2OC1PulseFact = (float)ScrnSup.conv_from_base(factor, ScreenSupport.PV2i);
             } else if (cboPOutFunction1.Text.Contains("grand total")) {
                 // A total factor is divided by the size of one display unit in base units. For
                 // example, if conv_to_base(1, 2) is 2, an entered 10 is stored as 5.
-                ScrnSup.CF_GTotalOC1PulseFact = (float)(factor / ScrnSup.conv_to_base(1, 3));
+                ScrnSup.CF_GTotalOC1PulseFact = (float)(factor / ScrnSup.conv_to_base(1, ScreenSupport.GToti));
             } else if (cboPOutFunction1.Text.Contains("total")) {
-                ScrnSup.CF_TotalOC1PulseFact = (float)(factor / ScrnSup.conv_to_base(1, 2));
+                ScrnSup.CF_TotalOC1PulseFact = (float)(factor / ScrnSup.conv_to_base(1, ScreenSupport.Toti));
             } else if (cboPOutFunction1.Text.Contains("test")) {
                 // The test factor is stored as entered, with no unit conversion.
                 ScrnSup.CF_TestOC1PulseFact = factor;
             }
         } else {
             if (cboPOutFunction2.Text.Contains("rate") || cboPOutFunction2.Text.Contains("PV1")) { 
-                ScrnSup.CF_PV1OC2PulseFact = (float)ScrnSup.conv_from_base(factor, 0);
+                ScrnSup.CF_PV1OC2PulseFact = (float)ScrnSup.conv_from_base(factor, ScreenSupport.PV1i);
             } else if (cboPOutFunction2.Text.Contains("PV2")) {
-                ScrnSup.CF_PV2OC2PulseFact = (float)ScrnSup.conv_from_base(factor, 1);
+                ScrnSup.CF_PV2OC2PulseFact = (float)ScrnSup.conv_from_base(factor, ScreenSupport.PV2i);
             } else if (cboPOutFunction2.Text.Contains("grand total")) {
-                ScrnSup.CF_GTotalOC2PulseFact = (float)(factor / ScrnSup.conv_to_base(1, 3));
+                ScrnSup.CF_GTotalOC2PulseFact = (float)(factor / ScrnSup.conv_to_base(1, ScreenSupport.GToti));
             } else if (cboPOutFunction2.Text.Contains("total")) {
-                ScrnSup.CF_TotalOC2PulseFact = (float)(factor / ScrnSup.conv_to_base(1, 2));
+                ScrnSup.CF_TotalOC2PulseFact = (float)(factor / ScrnSup.conv_to_base(1, ScreenSupport.Toti));
             } else if (cboPOutFunction2.Text.Contains("test")) {
                 ScrnSup.CF_TestOC2PulseFact = factor;
             }
@@ -389,28 +389,28 @@ public partial class MVXL_Main : System.Windows.Forms.Form
     {
         if (whichOC) {
             if (cboPOutFunction1.Text.Contains("rate") || cboPOutFunction1.Text.Contains("PV1")) { 
-                return (float)ScrnSup.conv_to_base((double)ScrnSup.CF_PV1OC1PulseFact, 0);
+                return (float)ScrnSup.conv_to_base((double)ScrnSup.CF_PV1OC1PulseFact, ScreenSupport.PV1i);
             } else if (cboPOutFunction1.Text.Contains("PV2")) {
-                return (float)ScrnSup.conv_to_base((double)ScrnSup.CF_PV2OC1PulseFact, 1);
+                return (float)ScrnSup.conv_to_base((double)ScrnSup.CF_PV2OC1PulseFact, ScreenSupport.PV2i);
             } else if (cboPOutFunction1.Text.Contains("grand total")) {
                 // This inverts set_OC_factor by dividing by conv_from_base(1, n). The entered
                 // factor comes back only when conv_from_base(1, n) is the reciprocal of
                 // conv_to_base(1, n); then a stored 5 divided by 0.5 gives 10 again.
-                return (float)(ScrnSup.CF_GTotalOC1PulseFact / ScrnSup.conv_from_base(1, 3));
+                return (float)(ScrnSup.CF_GTotalOC1PulseFact / ScrnSup.conv_from_base(1, ScreenSupport.GToti));
             } else if (cboPOutFunction1.Text.Contains("total")) {
-                return (float)(ScrnSup.CF_TotalOC1PulseFact / ScrnSup.conv_from_base(1, 2));
+                return (float)(ScrnSup.CF_TotalOC1PulseFact / ScrnSup.conv_from_base(1, ScreenSupport.Toti));
             } else if (cboPOutFunction1.Text.Contains("test")) {
                 return ScrnSup.CF_TestOC1PulseFact;
             }
         } else {
             if (cboPOutFunction2.Text.Contains("rate") || cboPOutFunction2.Text.Contains("PV1")) { 
-                return (float)ScrnSup.conv_to_base((double)ScrnSup.CF_PV1OC2PulseFact, 0);
+                return (float)ScrnSup.conv_to_base((double)ScrnSup.CF_PV1OC2PulseFact, ScreenSupport.PV1i);
             } else if (cboPOutFunction2.Text.Contains("PV2")) {
-                return (float)ScrnSup.conv_to_base((double)ScrnSup.CF_PV2OC2PulseFact, 1);
+                return (float)ScrnSup.conv_to_base((double)ScrnSup.CF_PV2OC2PulseFact, ScreenSupport.PV2i);
             } else if (cboPOutFunction2.Text.Contains("grand total")) {
-                return (float)(ScrnSup.CF_GTotalOC2PulseFact / ScrnSup.conv_from_base(1, 3));
+                return (float)(ScrnSup.CF_GTotalOC2PulseFact / ScrnSup.conv_from_base(1, ScreenSupport.GToti));
             } else if (cboPOutFunction2.Text.Contains("total")) {
-                return (float)(ScrnSup.CF_TotalOC2PulseFact / ScrnSup.conv_from_base(1, 2));
+                return (float)(ScrnSup.CF_TotalOC2PulseFact / ScrnSup.conv_from_base(1, ScreenSupport.Toti));
             } else if (cboPOutFunction2.Text.Contains("test")) {
                 return ScrnSup.CF_TestOC2PulseFact;
             }

@@ -548,9 +548,9 @@ namespace MeterView_XL
                         // Values in the block start at offset 10: a float rate, a double total at
                         // 14 and a double grand total at 22. Each is passed to conv_from_base with
                         // its own selector (0, 2, 3).
-                        csv_string += ScrnSup.conv_from_base(BitConverter.ToSingle(LogBuffer, blockOffset + 10), 0).ToString(ScrnSup.get_DP_format(ScrnSup.CF_PV1DP)) + "," + ScrnSup.PV1Units + ",";
-                        csv_string += (ScrnSup.conv_from_base(BitConverter.ToDouble(LogBuffer, blockOffset + 14), 2) / ScrnSup.TotalXDiv[ScrnSup.CF_TotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_TotalDP)) + "," + ScrnSup.TotalLabelX + ScrnSup.TotalUnits + ",";
-                        csv_string += (ScrnSup.conv_from_base(BitConverter.ToDouble(LogBuffer, blockOffset + 22), 3) / ScrnSup.TotalXDiv[ScrnSup.CF_GTotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_GTotalDP)) + "," + ScrnSup.GTotalLabelX + ScrnSup.GTotalUnits + ",";
+                        csv_string += ScrnSup.conv_from_base(BitConverter.ToSingle(LogBuffer, blockOffset + 10), ScreenSupport.PV1i).ToString(ScrnSup.get_DP_format(ScrnSup.CF_PV1DP)) + "," + ScrnSup.PV1Units + ",";
+                        csv_string += (ScrnSup.conv_from_base(BitConverter.ToDouble(LogBuffer, blockOffset + 14), ScreenSupport.Toti) / ScrnSup.TotalXDiv[ScrnSup.CF_TotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_TotalDP)) + "," + ScrnSup.TotalLabelX + ScrnSup.TotalUnits + ",";
+                        csv_string += (ScrnSup.conv_from_base(BitConverter.ToDouble(LogBuffer, blockOffset + 22), ScreenSupport.GToti) / ScrnSup.TotalXDiv[ScrnSup.CF_GTotalDispUnits >> 6]).ToString(ScrnSup.get_DP_format(ScrnSup.CF_GTotalDP)) + "," + ScrnSup.GTotalLabelX + ScrnSup.GTotalUnits + ",";
 
                         // Output state bytes sit at offsets 30 to 33. Only the low nibble is used,
                         // so each state table must have 16 entries.

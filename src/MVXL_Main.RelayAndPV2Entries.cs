@@ -165,7 +165,7 @@ namespace MeterView_XL
 			// The combo index is the decimal-place count. SS[0] holds PV1's current DP and is set
 			// to match CF_PV1DP before update_units redraws the units.
 			ScrnSup.CF_PV1DP = (byte)this.cboRateDP.SelectedIndex;
-			ScrnSup.SS[0].CurrentDP = ScrnSup.CF_PV1DP;
+			ScrnSup.SS[ScreenSupport.PV1i].CurrentDP = ScrnSup.CF_PV1DP;
 			this.update_units();
 		}
 
@@ -174,14 +174,14 @@ namespace MeterView_XL
 			ScrnSup.CF_TotalDP = (byte)this.cboTotalDP.SelectedIndex;
 			// SS[2] carries the total's DP; SS[1] carries PV2's and SS[3] the grand total's in the
 			// neighbouring handlers.
-			ScrnSup.SS[2].CurrentDP = ScrnSup.CF_TotalDP;
+			ScrnSup.SS[ScreenSupport.Toti].CurrentDP = ScrnSup.CF_TotalDP;
 			this.update_units();
 		}
 
 		private void cboGTotalDP_SelectionChangeCommitted_1(object sender, System.EventArgs e)
 		{
 			ScrnSup.CF_GTotalDP = (byte)this.cboGTotalDP.SelectedIndex;
-			ScrnSup.SS[3].CurrentDP = ScrnSup.CF_GTotalDP;
+			ScrnSup.SS[ScreenSupport.GToti].CurrentDP = ScrnSup.CF_GTotalDP;
 			this.update_units();
 		}
 
@@ -726,7 +726,7 @@ namespace MeterView_XL
 		private void cboPV2DP_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
 			ScrnSup.CF_PV2DP = (byte)this.cboPV2DP.SelectedIndex;
-			ScrnSup.SS[1].CurrentDP = ScrnSup.CF_PV2DP;
+			ScrnSup.SS[ScreenSupport.PV2i].CurrentDP = ScrnSup.CF_PV2DP;
 			this.update_units();
 		}
 
@@ -860,7 +860,7 @@ namespace MeterView_XL
 			{
 				// The typed total is converted to base units before it is held in InitTotal. 2 is
 				// passed here for the total, and 3 for the grand total below.
-				this.InitTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialTotal.Text), 2);
+				this.InitTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialTotal.Text), ScreenSupport.Toti);
 				e.Handled = true;
 				return;
 			}
@@ -877,7 +877,7 @@ namespace MeterView_XL
 			// InitTotal.
 			if (this.txtInitialTotal.Text.Length > 0 && this.handle_numeric_entry(this.txtInitialTotal, '\r') == 0)
 			{
-				this.InitTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialTotal.Text), 2);
+				this.InitTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialTotal.Text), ScreenSupport.Toti);
 			}
 		}
 
@@ -886,7 +886,7 @@ namespace MeterView_XL
 			int errval = this.handle_numeric_entry(this.txtInitialGTotal, e.KeyChar);
 			if (errval == 0)
 			{
-				this.InitGTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), 3);
+				this.InitGTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), ScreenSupport.GToti);
 				e.Handled = true;
 				return;
 			}
@@ -901,7 +901,7 @@ namespace MeterView_XL
 		{
 			if (this.txtInitialGTotal.Text.Length > 0 && this.handle_numeric_entry(this.txtInitialGTotal, '\r') == 0)
 			{
-				this.InitGTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), 3);
+				this.InitGTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), ScreenSupport.GToti);
 			}
 		}
 
@@ -945,7 +945,7 @@ namespace MeterView_XL
 				// still used. If the text does not validate, InitTotal keeps its previous value.
 				if (this.handle_numeric_entry(this.txtInitialTotal, '\r') == 0)
 				{
-					this.InitTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialTotal.Text), 2);
+					this.InitTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialTotal.Text), ScreenSupport.Toti);
 				}
 				this.SetTotalInitFlag = true;
 				this.picInitTotalSet.Image = new Bitmap(Assembly.GetEntryAssembly().GetManifestResourceStream("MeterView_XL.images.SetTotalClick.png"));
@@ -983,7 +983,7 @@ namespace MeterView_XL
 			{
 				if (this.handle_numeric_entry(this.txtInitialGTotal, '\r') == 0)
 				{
-					this.InitGTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), 3);
+					this.InitGTotal = ScrnSup.conv_to_base(double.Parse(this.txtInitialGTotal.Text), ScreenSupport.GToti);
 				}
 				this.SetGTotalInitFlag = true;
 				this.picInitGTotalSet.Image = new Bitmap(Assembly.GetEntryAssembly().GetManifestResourceStream("MeterView_XL.images.SetGTotalClick.png"));

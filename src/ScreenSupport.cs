@@ -1809,57 +1809,57 @@ namespace MeterView_XL
     	// For SFT 133, PV1 is always treated as units family 5, the "vol rate" entry of
     	// UnitsFamilyPV, whatever config byte 2 holds.
     	if (ID_SFT != (byte)MeterIO.Product.Beltara)
-        	SS[0].CurrentUnits = CF_PV1UnitsType;
+        	SS[PV1i].CurrentUnits = CF_PV1UnitsType;
     	else
-        	SS[0].CurrentUnits = 5;
-    	SS[0].CurrentDP = CF_PV1DP;
-    	SS[0].CurrentDisplayUnits = CF_PV1DispUnits;
-    	SS[0].CurrentRateTimeUnits = CF_PV1DispRateTimeUnits;
-    	SS[0].CurrentCustomFact = CF_PV1FactorCustomUnits;
-    	SS[0].HighLimit = PV_HIGH_LIMIT;
-    	SS[0].LowLimit = PV_LOW_LIMIT;
-    	SS[0].CustomUnits = CF_PV1CustomUnits;
+        	SS[PV1i].CurrentUnits = 5;
+    	SS[PV1i].CurrentDP = CF_PV1DP;
+    	SS[PV1i].CurrentDisplayUnits = CF_PV1DispUnits;
+    	SS[PV1i].CurrentRateTimeUnits = CF_PV1DispRateTimeUnits;
+    	SS[PV1i].CurrentCustomFact = CF_PV1FactorCustomUnits;
+    	SS[PV1i].HighLimit = PV_HIGH_LIMIT;
+    	SS[PV1i].LowLimit = PV_LOW_LIMIT;
+    	SS[PV1i].CustomUnits = CF_PV1CustomUnits;
 
-    	SS[1].CurrentUnits = CF_PV2UnitsType;
-    	SS[1].CurrentDP = CF_PV2DP;
-    	SS[1].CurrentDisplayUnits = CF_PV2DispUnits;
-    	SS[1].CurrentRateTimeUnits = CF_PV2DispRateTimeUnits;
-    	SS[1].CurrentCustomFact = CF_PV2FactorCustomUnits;
-    	SS[1].HighLimit = PV_HIGH_LIMIT;
-    	SS[1].LowLimit = PV_LOW_LIMIT;
-    	SS[1].CustomUnits = CF_PV2CustomUnits;
+    	SS[PV2i].CurrentUnits = CF_PV2UnitsType;
+    	SS[PV2i].CurrentDP = CF_PV2DP;
+    	SS[PV2i].CurrentDisplayUnits = CF_PV2DispUnits;
+    	SS[PV2i].CurrentRateTimeUnits = CF_PV2DispRateTimeUnits;
+    	SS[PV2i].CurrentCustomFact = CF_PV2FactorCustomUnits;
+    	SS[PV2i].HighLimit = PV_HIGH_LIMIT;
+    	SS[PV2i].LowLimit = PV_LOW_LIMIT;
+    	SS[PV2i].CustomUnits = CF_PV2CustomUnits;
 
-    	SS[2].CurrentUnits = 0;
-    	SS[2].CurrentDP = CF_TotalDP;
+    	SS[Toti].CurrentUnits = 0;
+    	SS[Toti].CurrentDP = CF_TotalDP;
     	// The top two bits of a total's display-units byte are the TotalX multiplier, so they are
     	// masked off here. For example, 0x85 gives units 5. Totals use units family 0 and no rate
     	// time.
-    	SS[2].CurrentDisplayUnits = (byte)(CF_TotalDispUnits & 0x3f);
-    	SS[2].CurrentRateTimeUnits = 0;
-    	SS[2].CurrentCustomFact = CF_TotalFactorCustomUnits;
-    	SS[2].HighLimit = TOTAL_HIGH_LIMIT;
-    	SS[2].LowLimit = TOTAL_LOW_LIMIT;
-    	SS[2].CustomUnits = CF_TotalCustomUnits;
+    	SS[Toti].CurrentDisplayUnits = (byte)(CF_TotalDispUnits & 0x3f);
+    	SS[Toti].CurrentRateTimeUnits = 0;
+    	SS[Toti].CurrentCustomFact = CF_TotalFactorCustomUnits;
+    	SS[Toti].HighLimit = TOTAL_HIGH_LIMIT;
+    	SS[Toti].LowLimit = TOTAL_LOW_LIMIT;
+    	SS[Toti].CustomUnits = CF_TotalCustomUnits;
 
-    	SS[3].CurrentUnits = 0;
-    	SS[3].CurrentDP = CF_GTotalDP;
-    	SS[3].CurrentDisplayUnits = (byte)(CF_GTotalDispUnits & 0x3f);
-    	SS[3].CurrentRateTimeUnits = 0;
-    	SS[3].CurrentCustomFact = CF_GTotalFactorCustomUnits;
-    	SS[3].HighLimit = TOTAL_HIGH_LIMIT;
-    	SS[3].LowLimit = TOTAL_LOW_LIMIT;
-    	SS[3].CustomUnits = CF_GTotalCustomUnits;
+    	SS[GToti].CurrentUnits = 0;
+    	SS[GToti].CurrentDP = CF_GTotalDP;
+    	SS[GToti].CurrentDisplayUnits = (byte)(CF_GTotalDispUnits & 0x3f);
+    	SS[GToti].CurrentRateTimeUnits = 0;
+    	SS[GToti].CurrentCustomFact = CF_GTotalFactorCustomUnits;
+    	SS[GToti].HighLimit = TOTAL_HIGH_LIMIT;
+    	SS[GToti].LowLimit = TOTAL_LOW_LIMIT;
+    	SS[GToti].CustomUnits = CF_GTotalCustomUnits;
 
     	// The no-source entry carries zero units, zero decimals and a zero custom factor, with the
     	// PV limits.
-    	SS[4].CurrentUnits = 0;
-    	SS[4].CurrentDP = 0;
-    	SS[4].CurrentDisplayUnits = 0;
-    	SS[4].CurrentRateTimeUnits = 0;
-    	SS[4].CurrentCustomFact = 0;
-    	SS[4].HighLimit = PV_HIGH_LIMIT;
-    	SS[4].LowLimit = PV_LOW_LIMIT;
-    	SS[4].CustomUnits = "";
+    	SS[NoSrci].CurrentUnits = 0;
+    	SS[NoSrci].CurrentDP = 0;
+    	SS[NoSrci].CurrentDisplayUnits = 0;
+    	SS[NoSrci].CurrentRateTimeUnits = 0;
+    	SS[NoSrci].CurrentCustomFact = 0;
+    	SS[NoSrci].HighLimit = PV_HIGH_LIMIT;
+    	SS[NoSrci].LowLimit = PV_LOW_LIMIT;
+    	SS[NoSrci].CustomUnits = "";
 	}
 
 	/// <summary>
