@@ -312,13 +312,13 @@ namespace MeterView_XL
         /// </summary>
         private bool set_control_state(int cntlIndex, int cntlSize)
         {
-            string load_type = "";
+            string controlName = "";
             Control[] item = new Control[2];
             for (int i = cntlIndex; i < cntlIndex + cntlSize; i++)
             {
-                load_type = DispCtrlSets.ScreenControl[i].DDControl;
-                item = Controls.Find(load_type, true);
-                if (load_type.StartsWith("txt"))
+                controlName = DispCtrlSets.ScreenControl[i].DDControl;
+                item = Controls.Find(controlName, true);
+                if (controlName.StartsWith("txt"))
                 {
                     TextBox txtBox = (TextBox)item[0];
                     txtBox.Enabled = DispCtrlSets.ScreenControl[i].DDEnable;
@@ -338,7 +338,7 @@ namespace MeterView_XL
                         txtBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
-                else if (load_type.StartsWith("lbl"))
+                else if (controlName.StartsWith("lbl"))
                 {
                     Label lblLabel = (Label)item[0];
                     lblLabel.Enabled = DispCtrlSets.ScreenControl[i].DDEnable;
@@ -362,7 +362,7 @@ namespace MeterView_XL
                         lblLabel.Text = DispCtrlSets.ScreenControl[i].DDText;
                     }
                 }
-                else if (load_type.StartsWith("cbo"))
+                else if (controlName.StartsWith("cbo"))
                 {
                     ComboBox cboBox = (ComboBox)item[0];
                     cboBox.Enabled = DispCtrlSets.ScreenControl[i].DDEnable;
@@ -380,7 +380,7 @@ namespace MeterView_XL
                         cboBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
-                else if (load_type.StartsWith("chk"))
+                else if (controlName.StartsWith("chk"))
                 {
                     CheckBox chkBox = (CheckBox)item[0];
                     chkBox.Enabled = DispCtrlSets.ScreenControl[i].DDEnable;
@@ -398,7 +398,7 @@ namespace MeterView_XL
                         chkBox.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
-                else if (load_type.StartsWith("rad"))
+                else if (controlName.StartsWith("rad"))
                 {
                     RadioButton radBtn = (RadioButton)item[0];
                     radBtn.Enabled = DispCtrlSets.ScreenControl[i].DDEnable;
@@ -416,7 +416,7 @@ namespace MeterView_XL
                         radBtn.Height = (int)(DispCtrlSets.ScreenControl[i].DDHeight * HeightFactor);
                     }
                 }
-                else if (load_type.StartsWith("pan"))
+                else if (controlName.StartsWith("pan"))
                 {
                     Panel panBox = (Panel)item[0];
                     panBox.Enabled = DispCtrlSets.ScreenControl[i].DDEnable;
@@ -437,8 +437,8 @@ namespace MeterView_XL
                     // follows the panel's visibility and is placed 3 pixels up and left of it. Its
                     // Enabled state and size are left alone, and a missing border panel is
                     // skipped.
-                    load_type += "Bdr";
-                    item = Controls.Find(load_type, true);
+                    controlName += "Bdr";
+                    item = Controls.Find(controlName, true);
                     if (item.Length > 0)
                     {
                         Panel panBdr = (Panel)item[0];
@@ -446,7 +446,7 @@ namespace MeterView_XL
                         panBdr.Location = new Point(panBox.Left - 3, panBox.Top - 3);
                     }
                 }
-                else if (load_type.StartsWith("pic"))
+                else if (controlName.StartsWith("pic"))
                 {
                     PictureBox picBox = (PictureBox)item[0];
                     picBox.Enabled = DispCtrlSets.ScreenControl[i].DDEnable;

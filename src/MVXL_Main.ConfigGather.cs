@@ -538,11 +538,11 @@ namespace MeterView_XL
         /// </summary>
         public float ftin_text_to_float(string inStr)
         {
-            string[] dummyStr = inStr.Split('-');
-            if ((dummyStr.Length == 1)) {
-                return (float.Parse(dummyStr[0]) * 12);
-            } else if ((dummyStr.Length == 2)) {
-                return ((float.Parse(dummyStr[0]) * 12) + float.Parse(dummyStr[1]));
+            string[] ftinParts = inStr.Split('-');
+            if ((ftinParts.Length == 1)) {
+                return (float.Parse(ftinParts[0]) * 12);
+            } else if ((ftinParts.Length == 2)) {
+                return ((float.Parse(ftinParts[0]) * 12) + float.Parse(ftinParts[1]));
             } else {
                 return 0;
             }
