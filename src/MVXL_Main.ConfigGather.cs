@@ -265,7 +265,7 @@ namespace MeterView_XL
                         // With units type 1 and scale units 2, the display text is feet-inches. It
                         // is turned into inches and stored through the Base setter, not the plain
                         // display setter.
-                        if ((ScrnSup.CF_PV1UnitsType == 1 & ScrnSup.CF_PV1ScaleUnits == 2)) {
+                        if ((ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT & ScrnSup.CF_PV1ScaleUnits == 2)) {
                             ScrnSup.CF_ScaleSetDispPV1Base(ftin_text_to_float(this.currentTextBox.Text), (byte)lrow);
                         } else {
                             ScrnSup.CF_ScaleSetDisplayPV1(float.Parse(this.currentTextBox.Text), (byte)lrow);
@@ -314,14 +314,14 @@ namespace MeterView_XL
                             if (ScrnSup.CF_PV2Source == 0) {
                                 ScrnSup.CF_ScaleSetInputPV2(float.Parse(this.currentPV2TextBox.Text), (byte)lrow);
                             } else {
-                                if ((ScrnSup.CF_PV1UnitsType == 1 & ScrnSup.CF_PV1ScaleUnits == 2)) {
+                                if ((ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT & ScrnSup.CF_PV1ScaleUnits == 2)) {
                                     ScrnSup.CF_ScaleSetInputPV2(ftin_text_to_float(this.currentPV2TextBox.Text), (byte)lrow);
                                 } else {
                                     ScrnSup.CF_ScaleSetInputPV2S1(float.Parse(this.currentPV2TextBox.Text), (byte)lrow);
                                 }
                             }
                         } else {
-                            if ((ScrnSup.CF_PV2UnitsType == 1 & ScrnSup.CF_PV2ScaleUnits == 2)) {
+                            if ((ScrnSup.CF_PV2UnitsType == (byte)MeterIO.Units.HEIGHT & ScrnSup.CF_PV2ScaleUnits == 2)) {
                                 ScrnSup.CF_ScaleSetDispPV2Base(ftin_text_to_float(this.currentPV2TextBox.Text), (byte)lrow);
                             } else {
                                 ScrnSup.CF_ScaleSetDisplayPV2(float.Parse(this.currentPV2TextBox.Text), (byte)lrow);

@@ -145,11 +145,11 @@ public partial class MVXL_Main : System.Windows.Forms.Form
             return -1;
         }
         if (ValueLimits.Limits[locIndex].UseFeetInch) {
-            if (locName.Contains("PV1") && ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2) {
+            if (locName.Contains("PV1") && ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV1ScaleUnits == 2) {
                 feetInch = true;
-            } else if (locName.Contains("PV2") && ScrnSup.CF_PV2UnitsType == 1 && ScrnSup.CF_PV2ScaleUnits == 2 && ScrnSup.CF_PV2Source == 0) {
+            } else if (locName.Contains("PV2") && ScrnSup.CF_PV2UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV2ScaleUnits == 2 && ScrnSup.CF_PV2Source == 0) {
                 feetInch = true;
-            } else if (locName.Contains("PV2S1") && ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2 && ScrnSup.CF_PV2Source == 1) {
+            } else if (locName.Contains("PV2S1") && ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV1ScaleUnits == 2 && ScrnSup.CF_PV2Source == 1) {
                 feetInch = true;
             }
         }

@@ -77,12 +77,12 @@ namespace MeterView_XL
                     }
                     cboPV2ScaleUnits.Enabled = true;
                 }
-                else if (((ScrnSup.CF_PV1UnitsType == 1) || (ScrnSup.CF_PV1UnitsType == 3)) || (ScrnSup.CF_PV1UnitsType == 6))
+                else if (((ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT) || (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.PRESSURE)) || (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.NO_UNITS))
                 {
                     ScrnSup.CF_PV2UnitsType = cbo_selects(ScrnSup.UnitsFamilyPV, ScrnSup.UFMap2, cboPV2UnitsFamily, ScrnSup.CF_PV2UnitsType);
                     ScrnSup.CF_PV2DispUnits = cbo_units_select(ScrnSup.CF_PV2UnitsType, ScrnSup.DispUnitsMap2, cboDispPV2Units, ScrnSup.CF_PV2DispUnits);
                     ScrnSup.CF_PV2ScaleUnits = ScrnSup.CF_PV1ScaleUnits;
-                    if (ScrnSup.CF_PV1UnitsType == 3)
+                    if (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.PRESSURE)
                     {
                         cboPV2ScaleUnits.Enabled = false;
                         // PV1 scale units below 3 give gallons (RhtUnits 0), and those below 12
@@ -106,7 +106,7 @@ namespace MeterView_XL
                         // pick the starting entry.
                         ScrnSup.CF_RhtUnits = cbo_selects(ScrnSup.HeightRHTUnits, ScrnSup.ScaleUnitsMap2, cboPV2ScaleUnits, ScrnSup.CF_RhtUnits);
                     }
-                    else if (ScrnSup.CF_PV1UnitsType == 6)
+                    else if (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.NO_UNITS)
                     {
                         ScrnSup.CF_RhtUnits = cbo_selects(ScrnSup.HeightRHTUnits, ScrnSup.ScaleUnitsMap2, cboPV2ScaleUnits, ScrnSup.CF_RhtUnits);
                         cboPV2ScaleUnits.Enabled = true;
@@ -197,7 +197,7 @@ namespace MeterView_XL
             // The display column is in tank volume units when tank mode uses source 0. It is also
             // in tank volume units when tank mode takes PV1 as source and PV1 units type is 1, 3
             // or 6. Every other case shows PV2's own scale unit.
-            if (((((ScrnSup.CF_PV1UnitsType == 1) || (ScrnSup.CF_PV1UnitsType == 3)) || (ScrnSup.CF_PV1UnitsType == 6)) && ((ScrnSup.CF_PV2Source != 0) && (ScrnSup.CF_PV2Function != 0))) || ((ScrnSup.CF_PV2Function != 0) && (ScrnSup.CF_PV2Source == 0)))
+            if (((((ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT) || (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.PRESSURE)) || (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.NO_UNITS)) && ((ScrnSup.CF_PV2Source != 0) && (ScrnSup.CF_PV2Function != 0))) || ((ScrnSup.CF_PV2Function != 0) && (ScrnSup.CF_PV2Source == 0)))
             {
                 if (ScrnSup.CF_RhtUnits < 4)
                 {

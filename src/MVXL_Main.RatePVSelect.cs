@@ -405,7 +405,7 @@ namespace MeterView_XL
 				}
 
 				// The time-base controls appear only when PV1 is in the volume family (5).
-				if (ScrnSup.CF_PV1UnitsType == 0x05)
+				if (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.TPH_RATE)
 				{
 					lblScaleTB.Visible = true;
 					cboScaleTimeBase.Visible = true;
@@ -526,7 +526,7 @@ namespace MeterView_XL
 					ScrnSup.ROutAltPumpType[index] = ScrnSup.POutAltPumpPV2[index];
 				}
 				
-				if (ScrnSup.CF_PV1UnitsType == 0x05)
+				if (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.TPH_RATE)
 				{
 					lblScaleTB.Visible = true;
 					cboScaleTimeBase.Visible = true;

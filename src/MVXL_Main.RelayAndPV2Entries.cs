@@ -567,7 +567,7 @@ namespace MeterView_XL
 			// Source index 1 is refused while PV2Function is non-zero, unless the PV1 units type
 			// is 1, 3 or 6. On refusal the combo is put back to the stored CF_PV2Source, so the
 			// screen and the setting agree and nothing else changes.
-			if (ScrnSup.CF_PV2Function != 0 && locPV2Source == 1 && ScrnSup.CF_PV1UnitsType != 1 && ScrnSup.CF_PV1UnitsType != 3 && ScrnSup.CF_PV1UnitsType != 6)
+			if (ScrnSup.CF_PV2Function != 0 && locPV2Source == 1 && ScrnSup.CF_PV1UnitsType != (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV1UnitsType != (byte)MeterIO.Units.PRESSURE && ScrnSup.CF_PV1UnitsType != (byte)MeterIO.Units.NO_UNITS)
 			{
 				MessageBox.Show("Invalid entry - Selection conflicts with PV1 settings.", "Error", MessageBoxButtons.OK);
 				this.cboPV2Source.SelectedIndex = ScrnSup.CF_PV2Source;
@@ -588,7 +588,7 @@ namespace MeterView_XL
 					// With PV1 units type 1 and scale units 2, the copied cells hold feet-inch
 					// text. ftin_text_to_float converts that text, and the values go through
 					// CF_ScaleSetInputPV2 instead of the S1 setter.
-					if (ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2)
+					if (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV1ScaleUnits == 2)
 					{
 						ScrnSup.CF_ScaleSetInputPV2(this.ftin_text_to_float(this.dgvPV2Scale[1, 0].Value.ToString()), 0);
 						ScrnSup.CF_ScaleSetInputPV2(this.ftin_text_to_float(this.dgvPV2Scale[1, 1].Value.ToString()), 1);

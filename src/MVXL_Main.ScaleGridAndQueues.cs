@@ -56,7 +56,7 @@ namespace MeterView_XL {
 					ScrnSup.CF_ScaleSetInputPV1(float.Parse(currentTextBox.Text), (byte)zrow);
 				}
 				else {
-					if (ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2) {	// precision feet, base display
+					if (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV1ScaleUnits == 2) {	// precision feet, base display
 						// Feet-and-inches text is not a plain number, so it goes through
 						// ftin_text_to_float instead of float.Parse.
 						ScrnSup.CF_ScaleSetDispPV1Base(ftin_text_to_float(currentTextBox.Text), (byte)zrow);
@@ -111,7 +111,7 @@ namespace MeterView_XL {
 					ScrnSup.CF_ScaleSetInputPV1(float.Parse(currentTextBox.Text), (byte)zrow);
 				}
 				else {
-					if (ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2) {	// precision feet, base display
+					if (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV1ScaleUnits == 2) {	// precision feet, base display
 						ScrnSup.CF_ScaleSetDispPV1Base(ftin_text_to_float(currentTextBox.Text), (byte)zrow);
 					}
 					else {
@@ -150,7 +150,7 @@ namespace MeterView_XL {
 							ScrnSup.CF_ScaleSetInputPV1(float.Parse(currentTextBox.Text), (byte)zrow);
 						}
 						else {
-							if (ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2) {	// precision feet, base display
+							if (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV1ScaleUnits == 2) {	// precision feet, base display
 								ScrnSup.CF_ScaleSetDispPV1Base(ftin_text_to_float(currentTextBox.Text), (byte)zrow);
 							}
 							else {
@@ -220,7 +220,7 @@ namespace MeterView_XL {
 						// With a non-zero PV2 source, PV1's unit settings decide the parse, and a
 						// feet-and-inches value is stored through CF_ScaleSetInputPV2, not the S1
 						// setter.
-						if (ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2) {	// precision feet, base display
+						if (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV1ScaleUnits == 2) {	// precision feet, base display
 							ScrnSup.CF_ScaleSetInputPV2(ftin_text_to_float(currentPV2TextBox.Text), (byte)zrow);
 						}
 						else {
@@ -229,7 +229,7 @@ namespace MeterView_XL {
 					}
 				}
 				else {
-					if (ScrnSup.CF_PV2UnitsType == 1 && ScrnSup.CF_PV2ScaleUnits == 2) {	// precision feet, base display
+					if (ScrnSup.CF_PV2UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV2ScaleUnits == 2) {	// precision feet, base display
 						ScrnSup.CF_ScaleSetDispPV2Base(ftin_text_to_float(currentPV2TextBox.Text), (byte)zrow);
 					}
 					else {
@@ -271,7 +271,7 @@ namespace MeterView_XL {
 						ScrnSup.CF_ScaleSetInputPV2(float.Parse(currentPV2TextBox.Text), (byte)zrow);
 					}
 					else {
-						if (ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2) {	// precision feet, base display
+						if (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV1ScaleUnits == 2) {	// precision feet, base display
 							ScrnSup.CF_ScaleSetInputPV2(ftin_text_to_float(currentPV2TextBox.Text), (byte)zrow);
 						}
 						else {
@@ -280,7 +280,7 @@ namespace MeterView_XL {
 					}
 				}
 				else {
-					if (ScrnSup.CF_PV2UnitsType == 1 && ScrnSup.CF_PV2ScaleUnits == 2) {	// precision feet, base display
+					if (ScrnSup.CF_PV2UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV2ScaleUnits == 2) {	// precision feet, base display
 						ScrnSup.CF_ScaleSetDispPV2Base(ftin_text_to_float(currentPV2TextBox.Text), (byte)zrow);
 					}
 					else {
@@ -326,7 +326,7 @@ namespace MeterView_XL {
 								ScrnSup.CF_ScaleSetInputPV2(float.Parse(currentPV2TextBox.Text), (byte)zrow);
 							}
 							else {
-								if (ScrnSup.CF_PV1UnitsType == 1 && ScrnSup.CF_PV1ScaleUnits == 2) {	// precision feet, base display
+								if (ScrnSup.CF_PV1UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV1ScaleUnits == 2) {	// precision feet, base display
 									ScrnSup.CF_ScaleSetInputPV2(ftin_text_to_float(currentPV2TextBox.Text), (byte)zrow);
 								}
 								else {
@@ -335,7 +335,7 @@ namespace MeterView_XL {
 							}
 						}
 						else {
-							if (ScrnSup.CF_PV2UnitsType == 1 && ScrnSup.CF_PV2ScaleUnits == 2) {	// precision feet, base display
+							if (ScrnSup.CF_PV2UnitsType == (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV2ScaleUnits == 2) {	// precision feet, base display
 								ScrnSup.CF_ScaleSetDispPV2Base(ftin_text_to_float(currentPV2TextBox.Text), (byte)zrow);
 							}
 							else {

@@ -356,7 +356,7 @@ namespace MeterView_XL
             byte PV2FuncTrialVal = ScrnSup.PV2FuncMap[cboPV2ScaleFunc.SelectedIndex];
             // A nonzero PV2 function is refused when PV2 source is 1 and PV1 units type is
             // anything other than 1, 3 or 6.
-            if (PV2FuncTrialVal != 0 && ScrnSup.CF_PV2Source == 1 && ScrnSup.CF_PV1UnitsType != 1 && ScrnSup.CF_PV1UnitsType != 3 && ScrnSup.CF_PV1UnitsType!=6 )
+            if (PV2FuncTrialVal != 0 && ScrnSup.CF_PV2Source == 1 && ScrnSup.CF_PV1UnitsType != (byte)MeterIO.Units.HEIGHT && ScrnSup.CF_PV1UnitsType != (byte)MeterIO.Units.PRESSURE && ScrnSup.CF_PV1UnitsType!=(byte)MeterIO.Units.NO_UNITS )
             {
                 MessageBox.Show("Invalid entry - Selection conflicts with PV1 settings.", "Error", MessageBoxButtons.OK);
                 // On refusal the combo is put back to the stored function and CF_PV2Function is
